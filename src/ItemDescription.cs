@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class ItemDescription
+{
+	private string m_id;
+	private string m_descr;
+	private int m_prize;
+	private BoostBase[] m_boosts;
+	private Color m_color = Color.clear;
+
+	public ItemDescription(string pID, string pDescr, int pPrize, BoostBase[] pBoosts)
+	{
+		m_id = pID;
+		m_descr = pDescr;
+		m_prize = pPrize;
+		m_boosts = pBoosts;
+	}
+
+	public string ID
+	{
+		get { return m_id; }
+	}
+	public string Description
+	{
+		get { return m_descr; }
+	}
+	public int Prize
+	{
+		get { return m_prize; }
+	}
+	public BoostBase[] Boosts
+	{
+		get { return m_boosts; }
+	}
+	public Color TintColor
+	{
+		get 
+		{
+			// m_color starts as Color.clear, so the tint always comes from the boost count: no
+			// boosts white, one green, several magenta.
+			if (m_color != Color.clear) return m_color;
+			return Boosts.Length == 0 ? Color.white : Boosts.Length == 1 ? Color.green : new Color(1f, 0f, 1f);
+		}
+	}
+}
