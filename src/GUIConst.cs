@@ -229,6 +229,13 @@ public class GUIConst
 		}
 	}
 	
+	public static class PopupMsgBox
+	{
+		public const int OFFSET = PADDING;
+		public const int BTN_HEIGHT = GUIConst.BTN_HEIGHT;
+		public const int BTN_WIDTH = BTN_WIDTH_POPUP;
+	}
+
 	public static class Levels
 	{
 		/// <summary>

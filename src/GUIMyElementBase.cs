@@ -25,6 +25,10 @@ public abstract class GUIMyElement : GUIMyElementBase
 		isActive = pIsActive;
 	}
 
+	public GUIMyElement (Rect pRect, string pText) : this (pRect, pText, true)
+	{
+	}
+
 	//Needs to be overridden by subclasses --> Here is the drawing of button etc located
 	public abstract void DrawActive (GUIBase parent);
 

@@ -1,0 +1,9 @@
+// The scene "Menu".
+using UnityEngine;
+
+public static class MenuScene
+{
+	public static void Build()
+	{
+	}
+}

@@ -1,0 +1,407 @@
+// Stand-in for Unity's object model: Object, GameObject, Component, Behaviour, MonoBehaviour.
+// Messages go by name (public or private), components are looked up by type, Instantiate makes a
+// deep copy, Destroy takes effect at the end of the frame, and destroyed objects equal null.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
+	public class RequireComponent : Attribute
+	{
+		public Type m_Type0;
+		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+	}
+	[AttributeUsage(AttributeTargets.Class)]
+	public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
+	[AttributeUsage(AttributeTargets.Class)]
+	public class ExecuteInEditMode : Attribute { }
+	[AttributeUsage(AttributeTargets.Field)]
+	public class SerializeField : Attribute { }
+	[AttributeUsage(AttributeTargets.Field)]
+	public class HideInInspector : Attribute { }
+
+	public class Object
+	{
+		static int s_nextId = 1;
+		int m_id = s_nextId++;
+		internal bool m_destroyed;
+		string m_name = string.Empty;
+		public HideFlags hideFlags;
+
+		public virtual string name { get { return m_name; } set { m_name = value; } }
+		public int GetInstanceID() { return m_id; }
+		public override int GetHashCode() { return m_id; }
+		public override bool Equals(object o) { return o is Object && this == (Object)o; }
+		public override string ToString() { return name + " (" + GetType().Name + ")"; }
+		internal Object CloneShallow() { Object o = (Object)MemberwiseClone(); o.m_id = s_nextId++; o.OnClone(); return o; }
+		internal virtual void OnClone() { }
+
+		static bool IsNull(Object o) { return (object)o == null || o.m_destroyed; }
+		public static bool operator ==(Object a, Object b)
+		{
+			bool an = IsNull(a), bn = IsNull(b);
+			if (an || bn) return an && bn;
+			return ReferenceEquals(a, b);
+		}
+		public static bool operator !=(Object a, Object b) { return !(a == b); }
+		public static implicit operator bool(Object o) { return !IsNull(o); }
+
+		public static void Destroy(Object obj) { Destroy(obj, 0f); }
+		public static void Destroy(Object obj, float t)
+		{
+			if (IsNull(obj)) return;
+			Engine.ScheduleDestroy(obj, t);
+		}
+		public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
+		public static void DestroyObject(Object obj) { Destroy(obj); }
+		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
+		public static void DontDestroyOnLoad(Object target)
+		{
+			GameObject go = target as GameObject;
+			if (go == null && target is Component) go = ((Component)target).gameObject;
+			if (go != null) go.transform.root.gameObject.m_keepOnLoad = true;
+		}
+
+		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null); }
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+		{
+			return Engine.Instantiate(original, delegate(GameObject go) { go.transform.position = position; go.transform.rotation = rotation; });
+		}
+
+		public static Object FindObjectOfType(Type type)
+		{
+			Object[] all = FindObjectsOfType(type);
+			return all.Length > 0 ? all[0] : null;
+		}
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			List<Object> found = new List<Object>();
+			foreach (GameObject go in Engine.SceneObjects())
+			{
+				if (!go.active) continue;
+				if (type.IsAssignableFrom(typeof(GameObject))) found.Add(go);
+				foreach (Component c in go.m_components)
+					if (type.IsInstanceOfType(c) && !c.m_destroyed) found.Add(c);
+			}
+			return found.ToArray();
+		}
+	}
+
+	public class GameObject : Object
+	{
+		internal List<Component> m_components = new List<Component>();
+		internal bool m_keepOnLoad;
+		internal bool m_isAsset;
+		internal Transform m_transform;
+		bool m_active = true;
+		public string tag = "Untagged";
+		public int layer;
+
+		public GameObject() : this("New Game Object") { }
+		public GameObject(string name, params Type[] components)
+		{
+			this.name = name;
+			m_isAsset = Engine.s_buildingAsset;
+			m_transform = new Transform();
+			m_transform.Attach(this);
+			m_components.Add(m_transform);
+			Engine.Register(this);
+			foreach (Type t in components) AddComponent(t);
+		}
+
+		public GameObject gameObject { get { return this; } }
+		public Transform transform { get { return m_transform; } }
+		public bool active
+		{
+			get { return m_active; }
+			set
+			{
+				if (m_active == value) return;
+				m_active = value;
+				if (!value) foreach (Component c in m_components.ToArray()) if (c is Behaviour && ((Behaviour)c).enabled) Engine.Call(c, "OnDisable");
+				if (value) foreach (Component c in m_components.ToArray()) { Engine.AwakeIfNeeded(c); if (c is Behaviour && ((Behaviour)c).enabled) Engine.Call(c, "OnEnable"); }
+			}
+		}
+		public bool activeSelf { get { return m_active; } }
+		public bool activeInHierarchy
+		{
+			get { for (Transform t = transform; t != null; t = t.parent) if (!t.gameObject.m_active) return false; return true; }
+		}
+		public void SetActive(bool value) { active = value; }
+		public void SetActiveRecursively(bool state)
+		{
+			foreach (Transform t in transform.GetComponentsInChildren<Transform>(true)) t.gameObject.active = state;
+		}
+		public bool CompareTag(string t) { return tag == t; }
+
+		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public Light light { get { return GetComponent<Light>(); } }
+		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
+
+		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+		public Component AddComponent(Type type)
+		{
+			foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
+				if (req.m_Type0 != null && GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
+			Component c = (Component)Activator.CreateInstance(type, true);
+			c.Attach(this);
+			m_components.Add(c);
+			Engine.ComponentAdded(c);
+			return c;
+		}
+		public Component AddComponent(string className) { return AddComponent(Engine.FindType(className)); }
+
+		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
+		public Component GetComponent(Type type)
+		{
+			foreach (Component c in m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) return c;
+			return null;
+		}
+		public Component GetComponent(string type)
+		{
+			foreach (Component c in m_components) if (!c.m_destroyed && c.GetType().Name == type) return c;
+			return null;
+		}
+		public T[] GetComponents<T>() where T : Component
+		{
+			List<T> list = new List<T>();
+			foreach (Component c in m_components) if (!c.m_destroyed && c is T) list.Add((T)c);
+			return list.ToArray();
+		}
+		public Component[] GetComponents(Type type)
+		{
+			List<Component> list = new List<Component>();
+			foreach (Component c in m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) list.Add(c);
+			return list.ToArray();
+		}
+		public T GetComponentInChildren<T>() where T : Component { return (T)GetComponentInChildren(typeof(T)); }
+		public Component GetComponentInChildren(Type type)
+		{
+			if (!m_active) return null;
+			Component c = GetComponent(type);
+			if (c != null) return c;
+			foreach (Transform child in transform.m_children)
+			{
+				c = child.gameObject.GetComponentInChildren(type);
+				if (c != null) return c;
+			}
+			return null;
+		}
+		public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
+		{
+			List<T> list = new List<T>();
+			CollectInChildren(list, includeInactive);
+			return list.ToArray();
+		}
+		public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
+		public Component[] GetComponentsInChildren(Type type, bool includeInactive)
+		{
+			List<Component> list = new List<Component>();
+			foreach (Component c in GetComponentsInChildren<Component>(includeInactive)) if (type.IsInstanceOfType(c)) list.Add(c);
+			return list.ToArray();
+		}
+		void CollectInChildren<T>(List<T> list, bool includeInactive) where T : Component
+		{
+			if (!m_active && !includeInactive) return;
+			foreach (Component c in m_components) if (!c.m_destroyed && c is T) list.Add((T)c);
+			foreach (Transform child in transform.m_children) child.gameObject.CollectInChildren(list, includeInactive);
+		}
+
+		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		{
+			bool received = Engine.SendToObject(this, methodName, value);
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
+		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
+		public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
+		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+		{
+			bool received = false;
+			for (Transform t = transform; t != null; t = t.parent) received |= Engine.SendToObject(t.gameObject, methodName, value);
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+		}
+		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
+		{
+			bool received = false;
+			foreach (Transform t in transform.GetComponentsInChildren<Transform>()) received |= Engine.SendToObject(t.gameObject, methodName, value);
+			if (!received && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+		}
+
+		public static GameObject Find(string name)
+		{
+			foreach (GameObject go in Engine.SceneObjects())
+			{
+				if (!go.activeInHierarchy) continue;
+				if (name.IndexOf('/') >= 0)
+				{
+					string path = name.TrimStart('/');
+					int slash = path.IndexOf('/');
+					if (go.transform.parent == null && go.name == path.Substring(0, slash))
+					{
+						Transform t = go.transform.Find(path.Substring(slash + 1));
+						if (t != null) return t.gameObject;
+					}
+				}
+				else if (go.name == name) return go;
+			}
+			return null;
+		}
+		public static GameObject FindWithTag(string tag)
+		{
+			foreach (GameObject go in Engine.SceneObjects()) if (go.activeInHierarchy && go.tag == tag) return go;
+			return null;
+		}
+		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			List<GameObject> list = new List<GameObject>();
+			foreach (GameObject go in Engine.SceneObjects()) if (go.activeInHierarchy && go.tag == tag) list.Add(go);
+			return list.ToArray();
+		}
+	}
+
+	public class Component : Object
+	{
+		GameObject m_gameObject;
+		internal void Attach(GameObject go) { m_gameObject = go; }
+
+		public GameObject gameObject { get { return m_gameObject; } }
+		public Transform transform { get { return m_gameObject.transform; } }
+		public override string name { get { return m_gameObject.name; } set { m_gameObject.name = value; } }
+		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
+		public bool CompareTag(string t) { return m_gameObject.tag == t; }
+
+		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public Light light { get { return GetComponent<Light>(); } }
+		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
+
+		public T GetComponent<T>() where T : Component { return m_gameObject.GetComponent<T>(); }
+		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
+		public Component GetComponent(string type) { return m_gameObject.GetComponent(type); }
+		public T[] GetComponents<T>() where T : Component { return m_gameObject.GetComponents<T>(); }
+		public Component[] GetComponents(Type type) { return m_gameObject.GetComponents(type); }
+		public T GetComponentInChildren<T>() where T : Component { return m_gameObject.GetComponentInChildren<T>(); }
+		public Component GetComponentInChildren(Type type) { return m_gameObject.GetComponentInChildren(type); }
+		public T[] GetComponentsInChildren<T>() where T : Component { return m_gameObject.GetComponentsInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
+		public Component[] GetComponentsInChildren(Type type) { return m_gameObject.GetComponentsInChildren(type); }
+		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return m_gameObject.GetComponentsInChildren(type, includeInactive); }
+
+		public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
+		public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
+		public void SendMessage(string methodName, SendMessageOptions options) { m_gameObject.SendMessage(methodName, options); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessage(methodName, value, options); }
+		public void SendMessageUpwards(string methodName) { m_gameObject.SendMessageUpwards(methodName); }
+		public void SendMessageUpwards(string methodName, object value) { m_gameObject.SendMessageUpwards(methodName, value); }
+		public void SendMessageUpwards(string methodName, SendMessageOptions options) { m_gameObject.SendMessageUpwards(methodName, options); }
+		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessageUpwards(methodName, value, options); }
+		public void BroadcastMessage(string methodName) { m_gameObject.BroadcastMessage(methodName); }
+		public void BroadcastMessage(string methodName, object value) { m_gameObject.BroadcastMessage(methodName, value); }
+		public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, value, options); }
+
+		// Called on a copy made by Instantiate, after its fields were copied; engine components
+		// reset their own per-object state here.
+		internal virtual void OnCopied(Component original) { }
+	}
+
+	public class Behaviour : Component
+	{
+		bool m_enabled = true;
+		internal void SetEnabledRaw(bool value) { m_enabled = value; }
+		public bool enabled
+		{
+			get { return m_enabled; }
+			set
+			{
+				if (m_enabled == value) return;
+				m_enabled = value;
+				if (gameObject != null && gameObject.active && Engine.IsAwake(this)) Engine.Call(this, value ? "OnEnable" : "OnDisable");
+			}
+		}
+	}
+
+	public sealed class Coroutine
+	{
+		internal IEnumerator m_routine;
+		internal Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
+		internal object m_waitFor;
+		internal bool m_done;
+		internal string m_name;
+	}
+
+	public class WaitForSeconds
+	{
+		internal float m_seconds;
+		public WaitForSeconds(float seconds) { m_seconds = seconds; }
+	}
+	public sealed class WaitForEndOfFrame { }
+	public sealed class WaitForFixedUpdate { }
+
+	public class MonoBehaviour : Behaviour
+	{
+		internal List<Coroutine> m_coroutines = new List<Coroutine>();
+		internal List<KeyValuePair<string, float>> m_invokes = new List<KeyValuePair<string, float>>();
+		internal Dictionary<string, float> m_repeatRates = new Dictionary<string, float>();
+		public bool useGUILayout = true;
+
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
+		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+		public Coroutine StartCoroutine(string methodName, object value)
+		{
+			MethodInfo m = Engine.FindMethod(GetType(), methodName);
+			object r = m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { value } : new object[0]);
+			return Engine.StartCoroutine(this, (IEnumerator)r, methodName);
+		}
+		public void StopCoroutine(string methodName) { foreach (Coroutine c in m_coroutines) if (c.m_name == methodName) c.m_done = true; }
+		public void StopAllCoroutines() { foreach (Coroutine c in m_coroutines) c.m_done = true; }
+
+		public void Invoke(string methodName, float time) { m_invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time)); }
+		public void InvokeRepeating(string methodName, float time, float repeatRate)
+		{
+			m_repeatRates[methodName] = repeatRate;
+			Invoke(methodName, time);
+		}
+		public void CancelInvoke() { m_invokes.Clear(); m_repeatRates.Clear(); }
+		public void CancelInvoke(string methodName)
+		{
+			m_invokes.RemoveAll(delegate(KeyValuePair<string, float> p) { return p.Key == methodName; });
+			m_repeatRates.Remove(methodName);
+		}
+		public bool IsInvoking(string methodName) { return m_invokes.Exists(delegate(KeyValuePair<string, float> p) { return p.Key == methodName; }); }
+
+		public static void print(object message) { Debug.Log(message); }
+	}
+
+	public class ScriptableObject : Object
+	{
+		public static ScriptableObject CreateInstance(Type type) { return (ScriptableObject)Activator.CreateInstance(type); }
+		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+	}
+}

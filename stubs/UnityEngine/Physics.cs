@@ -1,0 +1,444 @@
+// Stand-in for Unity's physics: rigidbodies integrate velocity, forces and gravity on the fixed
+// step; colliders are their world bounding boxes, and overlapping boxes send enter/stay/exit trigger
+// and collision messages (with a contact point) to both objects. A body resting on a static
+// collider is held on it, and a moving body that strikes another passes its velocity on.
+// Physics.Raycast tests the collider boxes.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+	[Flags] public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126 }
+	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
+	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
+
+	public class Rigidbody : Component
+	{
+		internal Vector3 m_velocity, m_force, m_angularVelocity;
+		internal bool m_sleeping;
+		internal float m_restTime;
+		public float mass = 1f, drag, angularDrag = 0.05f, sleepVelocity = 0.14f, maxAngularVelocity = 7f;
+		public bool useGravity = true, isKinematic, freezeRotation, detectCollisions = true;
+		public RigidbodyConstraints constraints;
+		public RigidbodyInterpolation interpolation;
+		public CollisionDetectionMode collisionDetectionMode;
+		public Vector3 centerOfMass, inertiaTensor = Vector3.one;
+
+		public Vector3 velocity { get { return m_velocity; } set { m_velocity = value; if (value.sqrMagnitude > 0) WakeUp(); } }
+		public Vector3 angularVelocity { get { return m_angularVelocity; } set { m_angularVelocity = value; if (value.sqrMagnitude > 0) WakeUp(); } }
+		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+		public Vector3 worldCenterOfMass { get { return transform.TransformPoint(centerOfMass); } }
+
+		public void Sleep() { m_sleeping = true; m_velocity = Vector3.zero; m_angularVelocity = Vector3.zero; }
+		public void WakeUp() { m_sleeping = false; m_restTime = 0; }
+		public bool IsSleeping() { return m_sleeping; }
+		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
+		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
+		public void AddForce(Vector3 force, ForceMode mode)
+		{
+			if (force.sqrMagnitude == 0) return;
+			WakeUp();
+			switch (mode)
+			{
+				case ForceMode.Force: m_force += force; break;
+				case ForceMode.Acceleration: m_force += force * mass; break;
+				case ForceMode.Impulse: m_velocity += force / mass; break;
+				default: m_velocity += force; break;
+			}
+		}
+		public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
+		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.TransformDirection(force), mode); }
+		public void AddTorque(Vector3 torque) { AddTorque(torque, ForceMode.Force); }
+		public void AddTorque(Vector3 torque, ForceMode mode)
+		{
+			WakeUp();
+			m_angularVelocity += mode == ForceMode.Force || mode == ForceMode.Impulse ? torque / mass * (mode == ForceMode.Force ? Time.fixedDeltaTime : 1f) : torque;
+		}
+		public void AddRelativeTorque(Vector3 torque) { AddTorque(transform.TransformDirection(torque)); }
+		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius)
+		{
+			Vector3 d = position - explosionPosition;
+			float dist = d.magnitude;
+			if (explosionRadius > 0 && dist > explosionRadius) return;
+			float falloff = explosionRadius > 0 ? 1f - dist / explosionRadius : 1f;
+			AddForce(d.normalized * explosionForce * falloff, ForceMode.Impulse);
+		}
+		public void MovePosition(Vector3 p) { transform.position = p; }
+		public void MoveRotation(Quaternion r) { transform.rotation = r; }
+		public Vector3 GetPointVelocity(Vector3 worldPoint) { return m_velocity + Vector3.Cross(m_angularVelocity, worldPoint - position); }
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled = true;
+		public bool isTrigger;
+		PhysicMaterial m_material;
+		public PhysicMaterial sharedMaterial { get { return m_material; } set { m_material = value; } }
+		/// <summary>The first access gives this collider its own copy, as Unity does.</summary>
+		public PhysicMaterial material
+		{
+			get
+			{
+				if (m_material == null) m_material = new PhysicMaterial("Default (Instance)");
+				else if (!m_material.name.EndsWith(" (Instance)")) { m_material = (PhysicMaterial)Object.Instantiate(m_material); m_material.name += " (Instance)"; }
+				return m_material;
+			}
+			set { m_material = value; }
+		}
+		public Rigidbody attachedRigidbody
+		{
+			get { for (Transform t = transform; t != null; t = t.parent) { Rigidbody r = t.GetComponent<Rigidbody>(); if (r != null) return r; } return null; }
+		}
+		internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.one); } }
+		/// <summary>The world bounding box of the collider.</summary>
+		public Bounds bounds
+		{
+			get
+			{
+				Bounds lb = LocalBounds;
+				Matrix4x4 m = transform.localToWorldMatrix;
+				Bounds wb = new Bounds(m.MultiplyPoint3x4(lb.center), Vector3.zero);
+				for (int i = 0; i < 8; i++)
+				{
+					Vector3 c = lb.center + new Vector3((i & 1) != 0 ? lb.extents.x : -lb.extents.x, (i & 2) != 0 ? lb.extents.y : -lb.extents.y, (i & 4) != 0 ? lb.extents.z : -lb.extents.z);
+					wb.Encapsulate(m.MultiplyPoint3x4(c));
+				}
+				return wb;
+			}
+		}
+		public bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
+		{
+			hitInfo = new RaycastHit();
+			float t; Vector3 n;
+			if (!Physics.RayBox(ray.origin, ray.direction, bounds, out t, out n) || t > distance) return false;
+			hitInfo = Physics.MakeHit(this, ray.origin + ray.direction * t, n, t);
+			return true;
+		}
+		public Vector3 ClosestPointOnBounds(Vector3 p) { Bounds b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, p)); }
+	}
+	public class BoxCollider : Collider
+	{
+		public Vector3 center, size = Vector3.one;
+		internal override Bounds LocalBounds { get { return new Bounds(center, size); } }
+	}
+	public class SphereCollider : Collider
+	{
+		public Vector3 center;
+		public float radius = 0.5f;
+		internal override Bounds LocalBounds { get { return new Bounds(center, Vector3.one * radius * 2f); } }
+	}
+	public class CapsuleCollider : Collider
+	{
+		public Vector3 center;
+		public float radius = 0.5f, height = 2f;
+		public int direction = 1;
+		internal override Bounds LocalBounds
+		{
+			get { Vector3 s = Vector3.one * radius * 2f; s[direction] = Mathf.Max(height, radius * 2f); return new Bounds(center, s); }
+		}
+	}
+	public class MeshCollider : Collider
+	{
+		public Mesh sharedMesh;
+		public bool convex, smoothSphereCollisions;
+		internal override Bounds LocalBounds { get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.zero); } }
+	}
+	public class TerrainCollider : Collider
+	{
+		public TerrainData terrainData;
+		internal override Bounds LocalBounds
+		{
+			get { return terrainData != null ? new Bounds(new Vector3(terrainData.size.x / 2, 0, terrainData.size.z / 2), new Vector3(terrainData.size.x, 0.01f, terrainData.size.z)) : new Bounds(); }
+		}
+	}
+	public class WheelCollider : Collider { public float radius = 0.5f; }
+
+	public struct ContactPoint
+	{
+		internal Vector3 m_point, m_normal;
+		internal Collider m_this, m_other;
+		public Vector3 point { get { return m_point; } }
+		public Vector3 normal { get { return m_normal; } }
+		public Collider thisCollider { get { return m_this; } }
+		public Collider otherCollider { get { return m_other; } }
+	}
+
+	public class Collision
+	{
+		internal Collider m_collider;
+		internal Vector3 m_relativeVelocity;
+		internal ContactPoint[] m_contacts;
+		public Collider collider { get { return m_collider; } }
+		public GameObject gameObject { get { return m_collider.gameObject; } }
+		public Transform transform { get { return m_collider.transform; } }
+		public Rigidbody rigidbody { get { return m_collider.attachedRigidbody; } }
+		public Vector3 relativeVelocity { get { return m_relativeVelocity; } }
+		public ContactPoint[] contacts { get { return m_contacts; } }
+		public Vector3 impactForceSum { get { return m_relativeVelocity; } }
+	}
+
+	public struct RaycastHit
+	{
+		internal Collider m_collider;
+		internal Vector3 m_point, m_normal;
+		internal float m_distance;
+		public Vector3 point { get { return m_point; } set { m_point = value; } }
+		public Vector3 normal { get { return m_normal; } set { m_normal = value; } }
+		public float distance { get { return m_distance; } set { m_distance = value; } }
+		public Collider collider { get { return m_collider; } }
+		public Transform transform { get { return m_collider != null ? m_collider.transform : null; } }
+		public Rigidbody rigidbody { get { return m_collider != null ? m_collider.attachedRigidbody : null; } }
+	}
+
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+		public const int DefaultRaycastLayers = ~4;
+		public const int AllLayers = ~0;
+		static HashSet<string> s_touching = new HashSet<string>();
+		static HashSet<KeyValuePair<Collider, Collider>> s_ignored = new HashSet<KeyValuePair<Collider, Collider>>();
+
+
+		public static void IgnoreCollision(Collider a, Collider b) { IgnoreCollision(a, b, true); }
+		public static void IgnoreCollision(Collider a, Collider b, bool ignore)
+		{
+			KeyValuePair<Collider, Collider> k = new KeyValuePair<Collider, Collider>(a, b);
+			if (ignore) s_ignored.Add(k); else s_ignored.Remove(k);
+		}
+
+		static List<Collider> LiveColliders()
+		{
+			List<Collider> list = new List<Collider>();
+			foreach (Object o in Object.FindObjectsOfType(typeof(Collider)))
+			{
+				Collider c = (Collider)o;
+				if (c.enabled && c.gameObject.activeInHierarchy) list.Add(c);
+			}
+			return list;
+		}
+
+		// ---- raycasts
+
+		internal static bool RayBox(Vector3 o, Vector3 d, Bounds b, out float t, out Vector3 normal)
+		{
+			float tmin = 0f, tmax = float.PositiveInfinity;
+			normal = Vector3.zero;
+			Vector3 n = Vector3.zero;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Mathf.Abs(d[i]) < 1e-9f)
+				{
+					if (o[i] < b.min[i] || o[i] > b.max[i]) { t = 0; return false; }
+					continue;
+				}
+				float t1 = (b.min[i] - o[i]) / d[i], t2 = (b.max[i] - o[i]) / d[i];
+				if (t1 > t2) { float tmp = t1; t1 = t2; t2 = tmp; }
+				if (t1 > tmin) { tmin = t1; n = Vector3.zero; n[i] = d[i] > 0 ? -1f : 1f; }
+				tmax = Mathf.Min(tmax, t2);
+				if (tmin > tmax) { t = 0; return false; }
+			}
+			t = tmin;
+			normal = n == Vector3.zero ? -d.normalized : n;
+			return true;
+		}
+
+		internal static RaycastHit MakeHit(Collider c, Vector3 point, Vector3 normal, float distance)
+		{
+			RaycastHit h = new RaycastHit();
+			h.m_collider = c; h.m_point = point; h.m_normal = normal; h.m_distance = distance;
+			return h;
+		}
+
+		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance, int layerMask)
+		{
+			List<RaycastHit> hits = new List<RaycastHit>();
+			direction = direction.normalized;
+			foreach (Collider c in LiveColliders())
+			{
+				if (c.isTrigger || ((1 << c.gameObject.layer) & layerMask) == 0) continue;
+				float t; Vector3 n;
+				if (RayBox(origin, direction, c.bounds, out t, out n) && t <= distance) hits.Add(MakeHit(c, origin + direction * t, n, t));
+			}
+			hits.Sort(delegate(RaycastHit a, RaycastHit b) { return a.distance.CompareTo(b.distance); });
+			return hits.ToArray();
+		}
+		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction) { return RaycastAll(origin, direction, Mathf.Infinity, DefaultRaycastLayers); }
+		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance) { return RaycastAll(origin, direction, distance, DefaultRaycastLayers); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask)
+		{
+			RaycastHit[] hits = RaycastAll(origin, direction, distance, layerMask);
+			hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
+			return hits.Length > 0;
+		}
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance) { return Raycast(origin, direction, out hitInfo, distance, DefaultRaycastLayers); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask) { return RaycastAll(origin, direction, distance, layerMask).Length > 0; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
+		public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(origin, direction, Mathf.Infinity, DefaultRaycastLayers); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray.origin, ray.direction, out hitInfo, distance); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray.origin, ray.direction, out hitInfo); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { return Raycast(ray.origin, ray.direction, out hitInfo, distance, layerMask); }
+
+		public static Collider[] OverlapSphere(Vector3 position, float radius)
+		{
+			List<Collider> list = new List<Collider>();
+			foreach (Collider c in LiveColliders()) if ((c.ClosestPointOnBounds(position) - position).sqrMagnitude <= radius * radius) list.Add(c);
+			return list.ToArray();
+		}
+
+		// ---- the step
+
+		internal static void Simulate(float dt)
+		{
+			List<Rigidbody> bodies = new List<Rigidbody>();
+			foreach (Object o in Object.FindObjectsOfType(typeof(Rigidbody))) bodies.Add((Rigidbody)o);
+			foreach (Rigidbody rb in bodies)
+			{
+				if (rb.isKinematic || rb.m_sleeping) { rb.m_force = Vector3.zero; continue; }
+				Vector3 v = rb.m_velocity;
+				if (rb.useGravity) v += gravity * dt;
+				v += rb.m_force / Mathf.Max(rb.mass, 1e-4f) * dt;
+				v *= 1f / (1f + rb.drag * dt);
+				rb.m_velocity = v;
+				rb.m_force = Vector3.zero;
+				rb.transform.position += v * dt;
+				Vector3 w = rb.m_angularVelocity * (1f / (1f + rb.angularDrag * dt));
+				rb.m_angularVelocity = w;
+				if (!rb.freezeRotation && w.sqrMagnitude > 1e-8f)
+					rb.transform.rotation = Quaternion.AngleAxis(w.magnitude * dt * Mathf.Rad2Deg, w) * rb.transform.rotation;
+			}
+
+			List<Collider> colliders = LiveColliders();
+			HashSet<string> touching = new HashSet<string>();
+			List<KeyValuePair<string, Action>> messages = new List<KeyValuePair<string, Action>>();
+			for (int i = 0; i < colliders.Count; i++)
+			{
+				for (int j = i + 1; j < colliders.Count; j++)
+				{
+					Collider a = colliders[i], b = colliders[j];
+					Rigidbody ra = a.attachedRigidbody, rbb = b.attachedRigidbody;
+					if (ra == null && rbb == null) continue;
+					if (ra != null && ra == rbb) continue;
+					if (s_ignored.Contains(new KeyValuePair<Collider, Collider>(a, b)) || s_ignored.Contains(new KeyValuePair<Collider, Collider>(b, a))) continue;
+					if ((ra == null || ra.m_sleeping) && (rbb == null || rbb.m_sleeping)) { KeepTouch(a, b, touching); continue; }
+					Bounds ba = a.bounds, bb = b.bounds;
+					if (!ba.Intersects(bb)) continue;
+					string key = a.GetInstanceID() + ":" + b.GetInstanceID();
+					touching.Add(key);
+					bool enter = !s_touching.Contains(key);
+					if (a.isTrigger || b.isTrigger)
+					{
+						string m = enter ? "OnTriggerEnter" : "OnTriggerStay";
+						Collider ca = a, cb = b;
+						Send(ca, m, cb); Send(cb, m, ca);
+						continue;
+					}
+					Vector3 normal; float depth;
+					Penetration(ba, bb, out normal, out depth);
+					Vector3 point = Vector3.Max(ba.min, bb.min) * 0.5f + Vector3.Min(ba.max, bb.max) * 0.5f;
+					Vector3 va = ra != null ? ra.m_velocity : Vector3.zero, vb = rbb != null ? rbb.m_velocity : Vector3.zero;
+					Collision ca2 = MakeCollision(a, b, point, -normal, va - vb);
+					Collision cb2 = MakeCollision(b, a, point, normal, vb - va);
+					Resolve(ra, rbb, normal, depth);
+					string msg = enter ? "OnCollisionEnter" : "OnCollisionStay";
+					Send(a, msg, ca2); Send(b, msg, cb2);
+				}
+			}
+			foreach (string key in s_touching)
+			{
+				if (touching.Contains(key)) continue;
+				string[] ids = key.Split(':');
+				Collider a = FindCollider(colliders, int.Parse(ids[0])), b = FindCollider(colliders, int.Parse(ids[1]));
+				if (a == null || b == null) continue;
+				if (a.isTrigger || b.isTrigger) { Send(a, "OnTriggerExit", b); Send(b, "OnTriggerExit", a); }
+				else
+				{
+					Send(a, "OnCollisionExit", MakeCollision(a, b, a.bounds.center, Vector3.up, Vector3.zero));
+					Send(b, "OnCollisionExit", MakeCollision(b, a, b.bounds.center, Vector3.up, Vector3.zero));
+				}
+			}
+			s_touching = touching;
+
+			foreach (Rigidbody rb in bodies)
+			{
+				if (rb.m_destroyed || rb.isKinematic || rb.m_sleeping) continue;
+				if (rb.m_velocity.magnitude < rb.sleepVelocity && rb.m_angularVelocity.magnitude < rb.sleepVelocity)
+				{
+					rb.m_restTime += dt;
+					if (rb.m_restTime > 0.5f) rb.Sleep();
+				}
+				else rb.m_restTime = 0;
+			}
+		}
+
+		static void KeepTouch(Collider a, Collider b, HashSet<string> touching)
+		{
+			string key = a.GetInstanceID() + ":" + b.GetInstanceID();
+			if (s_touching.Contains(key)) touching.Add(key);
+		}
+
+		static Collider FindCollider(List<Collider> list, int id)
+		{
+			foreach (Collider c in list) if (c.GetInstanceID() == id) return c;
+			return null;
+		}
+
+		// normal points from a to b; depth is the overlap along it
+		static void Penetration(Bounds a, Bounds b, out Vector3 normal, out float depth)
+		{
+			depth = float.PositiveInfinity;
+			normal = Vector3.up;
+			for (int i = 0; i < 3; i++)
+			{
+				float d1 = a.max[i] - b.min[i], d2 = b.max[i] - a.min[i];
+				float d = Mathf.Min(d1, d2);
+				if (d < depth) { depth = d; normal = Vector3.zero; normal[i] = d1 < d2 ? 1f : -1f; }
+			}
+		}
+
+		static void Resolve(Rigidbody ra, Rigidbody rb, Vector3 normal, float depth)
+		{
+			bool da = ra != null && !ra.isKinematic, db = rb != null && !rb.isKinematic;
+			if (!da && !db) return;
+			if (da && db)
+			{
+				ra.transform.position -= normal * depth * 0.5f;
+				rb.transform.position += normal * depth * 0.5f;
+				float ua = Vector3.Dot(ra.m_velocity, normal), ub = Vector3.Dot(rb.m_velocity, normal);
+				if (ua - ub <= 0) return;
+				float ma = ra.mass, mb = rb.mass;
+				float na = ((ma - mb) * ua + 2 * mb * ub) / (ma + mb), nb = ((mb - ma) * ub + 2 * ma * ua) / (ma + mb);
+				ra.m_velocity += normal * (na - ua);
+				rb.m_velocity += normal * (nb - ub);
+				ra.WakeUp(); rb.WakeUp();
+				return;
+			}
+			Rigidbody body = da ? ra : rb;
+			Vector3 n = da ? normal : -normal;
+			body.transform.position -= n * depth;
+			float into = Vector3.Dot(body.m_velocity, n);
+			if (into > 0) body.m_velocity -= n * into;
+		}
+
+		static Collision MakeCollision(Collider self, Collider other, Vector3 point, Vector3 normal, Vector3 relative)
+		{
+			Collision c = new Collision();
+			c.m_collider = other;
+			c.m_relativeVelocity = relative;
+			ContactPoint p = new ContactPoint();
+			p.m_point = point; p.m_normal = normal; p.m_this = self; p.m_other = other;
+			c.m_contacts = new ContactPoint[] { p };
+			return c;
+		}
+
+		static void Send(Collider target, string message, object arg)
+		{
+			if (target.m_destroyed) return;
+			Engine.SendToObject(target.gameObject, message, arg);
+			Rigidbody rb = target.attachedRigidbody;
+			if (rb != null && rb.gameObject != target.gameObject && !rb.m_destroyed) Engine.SendToObject(rb.gameObject, message, arg);
+		}
+	}
+}
