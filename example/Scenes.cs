@@ -21,6 +21,13 @@ public static class Scenes
 		Engine.SceneBuilder = Build;
 		if (s_builders.Count > 0) return;
 		Add("Menu", MenuScene.Build);
+		Add("Flacht", LevelScenes.Flacht);
+		Add("Lausanne", LevelScenes.Lausanne);
+		Add("San Francisco", LevelScenes.SanFrancisco);
+		foreach (string level in LevelScenes.FTG_LEVELS) Add(level, LevelScenes.FTGLevel);
+		Add("Bowling", LevelScenes.Bowling);
+		Add("Darts", LevelScenes.Darts);
+		Add("story_1", LevelScenes.Story1);
 	}
 
 	static void Build(string name)

@@ -132,7 +132,8 @@ namespace UnityEngine
 		}
 		internal Material() { }
 		internal override void OnClone() { m_props = new Dictionary<string, object>(m_props); }
-		public bool HasProperty(string propertyName) { return propertyName == "_Color" || propertyName == "_MainTex" || m_props.ContainsKey(propertyName); }
+		// A placeholder material has a _MainTex slot only when it holds a texture.
+		public bool HasProperty(string propertyName) { return propertyName == "_Color" || (propertyName == "_MainTex" && mainTexture != null) || m_props.ContainsKey(propertyName); }
 		public void SetColor(string propertyName, Color value) { if (propertyName == "_Color") color = value; else m_props[propertyName] = value; }
 		public Color GetColor(string propertyName) { object v; return propertyName == "_Color" ? color : (m_props.TryGetValue(propertyName, out v) ? (Color)v : Color.black); }
 		public void SetFloat(string propertyName, float value) { m_props[propertyName] = value; }

@@ -62,6 +62,12 @@ namespace UnityEngine
 			MethodInfo m = FindMethod(c.GetType(), name);
 			if (m == null) return false;
 			ParameterInfo[] ps = m.GetParameters();
+			// a name given for a component (send's ARG, e.g. a Collider) stands for that object's component
+			if (ps.Length == 1 && arg is string && typeof(Component).IsAssignableFrom(ps[0].ParameterType))
+			{
+				GameObject named = GameObject.Find((string)arg);
+				arg = named != null ? named.GetComponent(ps[0].ParameterType) : null;
+			}
 			if (ps.Length == 1 && arg != null && !ps[0].ParameterType.IsInstanceOfType(arg))
 				arg = Convert.ChangeType(arg, ps[0].ParameterType);
 			object r;
@@ -357,6 +363,16 @@ namespace UnityEngine
 				if (!mb.m_destroyed && mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, name);
 		}
 
+		static void StartNew()
+		{
+			foreach (MonoBehaviour mb in Behaviours<MonoBehaviour>(true))
+			{
+				if (s_started.Contains(mb) || mb.m_destroyed) continue;
+				s_started.Add(mb);
+				Call(mb, "Start");
+			}
+		}
+
 		/// <summary>Runs one frame of the player loop.</summary>
 		public static void Frame()
 		{
@@ -365,12 +381,7 @@ namespace UnityEngine
 			Time.Advance(FrameStep);
 			Input.BeginFrame();
 
-			foreach (MonoBehaviour mb in Behaviours<MonoBehaviour>(true))
-			{
-				if (s_started.Contains(mb) || mb.m_destroyed) continue;
-				s_started.Add(mb);
-				Call(mb, "Start");
-			}
+			StartNew();
 
 			s_fixedAccumulator += Time.deltaTime;
 			int steps = 0;
@@ -384,6 +395,7 @@ namespace UnityEngine
 				Time.s_inFixed = false;
 			}
 
+			StartNew(); // what the physics step made starts before its first Update, as in Unity
 			CallAll("Update");
 			RunInvokes();
 			RunCoroutines(false);

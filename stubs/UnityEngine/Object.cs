@@ -89,7 +89,10 @@ namespace UnityEngine
 				foreach (Component c in go.m_components)
 					if (type.IsInstanceOfType(c) && !c.m_destroyed) found.Add(c);
 			}
-			return found.ToArray();
+			// typed as asked, as Unity's is, so callers may cast it to T[]
+			Object[] typed = (Object[])Array.CreateInstance(typeof(Object).IsAssignableFrom(type) ? type : typeof(Object), found.Count);
+			found.CopyTo(typed);
+			return typed;
 		}
 	}
 

@@ -1,7 +1,9 @@
 // Stand-in for Unity's physics: rigidbodies integrate velocity, forces and gravity on the fixed
 // step; colliders are their world bounding boxes, and overlapping boxes send enter/stay/exit trigger
 // and collision messages (with a contact point) to both objects. A body resting on a static
-// collider is held on it, and a moving body that strikes another passes its velocity on.
+// collider is held on it, and a moving body that strikes another passes its velocity on. A body
+// whose joint is connected moves with the body at the end of that chain (a ragdoll moves as one;
+// its parts do not collide with each other), until the joint or that body is gone.
 // Physics.Raycast tests the collider boxes.
 using System;
 using System.Collections.Generic;
@@ -259,7 +261,9 @@ namespace UnityEngine
 			{
 				if (c.isTrigger || ((1 << c.gameObject.layer) & layerMask) == 0) continue;
 				float t; Vector3 n;
-				if (RayBox(origin, direction, c.bounds, out t, out n) && t <= distance) hits.Add(MakeHit(c, origin + direction * t, n, t));
+				Bounds b = c.bounds;
+				// as in Unity, a ray that starts inside a collider does not hit it
+				if (!b.Contains(origin) && RayBox(origin, direction, b, out t, out n) && t <= distance) hits.Add(MakeHit(c, origin + direction * t, n, t));
 			}
 			hits.Sort(delegate(RaycastHit a, RaycastHit b) { return a.distance.CompareTo(b.distance); });
 			return hits.ToArray();
@@ -296,7 +300,7 @@ namespace UnityEngine
 			foreach (Object o in Object.FindObjectsOfType(typeof(Rigidbody))) bodies.Add((Rigidbody)o);
 			foreach (Rigidbody rb in bodies)
 			{
-				if (rb.isKinematic || rb.m_sleeping) { rb.m_force = Vector3.zero; continue; }
+				if (rb.isKinematic || rb.m_sleeping || JointRoot(rb) != rb) { rb.m_force = Vector3.zero; continue; }
 				Vector3 v = rb.m_velocity;
 				if (rb.useGravity) v += gravity * dt;
 				v += rb.m_force / Mathf.Max(rb.mass, 1e-4f) * dt;
@@ -309,6 +313,15 @@ namespace UnityEngine
 				if (!rb.freezeRotation && w.sqrMagnitude > 1e-8f)
 					rb.transform.rotation = Quaternion.AngleAxis(w.magnitude * dt * Mathf.Rad2Deg, w) * rb.transform.rotation;
 			}
+			foreach (Rigidbody rb in bodies)
+			{
+				Rigidbody root = JointRoot(rb);
+				if (root == rb || rb.isKinematic) continue;
+				rb.m_velocity = root.m_velocity;
+				rb.m_angularVelocity = root.m_angularVelocity;
+				rb.m_sleeping = root.m_sleeping;
+				if (!rb.transform.IsChildOf(root.transform)) rb.transform.position += root.m_velocity * dt;
+			}
 
 			List<Collider> colliders = LiveColliders();
 			HashSet<string> touching = new HashSet<string>();
@@ -320,7 +333,7 @@ namespace UnityEngine
 					Collider a = colliders[i], b = colliders[j];
 					Rigidbody ra = a.attachedRigidbody, rbb = b.attachedRigidbody;
 					if (ra == null && rbb == null) continue;
-					if (ra != null && ra == rbb) continue;
+					if (ra != null && rbb != null && JointRoot(ra) == JointRoot(rbb)) continue;
 					if (s_ignored.Contains(new KeyValuePair<Collider, Collider>(a, b)) || s_ignored.Contains(new KeyValuePair<Collider, Collider>(b, a))) continue;
 					if ((ra == null || ra.m_sleeping) && (rbb == null || rbb.m_sleeping)) { KeepTouch(a, b, touching); continue; }
 					Bounds ba = a.bounds, bb = b.bounds;
@@ -341,7 +354,7 @@ namespace UnityEngine
 					Vector3 va = ra != null ? ra.m_velocity : Vector3.zero, vb = rbb != null ? rbb.m_velocity : Vector3.zero;
 					Collision ca2 = MakeCollision(a, b, point, -normal, va - vb);
 					Collision cb2 = MakeCollision(b, a, point, normal, vb - va);
-					Resolve(ra, rbb, normal, depth);
+					Resolve(ra != null ? JointRoot(ra) : null, rbb != null ? JointRoot(rbb) : null, normal, depth);
 					string msg = enter ? "OnCollisionEnter" : "OnCollisionStay";
 					Send(a, msg, ca2); Send(b, msg, cb2);
 				}
@@ -371,6 +384,17 @@ namespace UnityEngine
 				}
 				else rb.m_restTime = 0;
 			}
+		}
+
+		static Rigidbody JointRoot(Rigidbody rb)
+		{
+			for (int n = 0; n < 64; n++)
+			{
+				Joint joint = rb.GetComponent<Joint>();
+				if (joint == null || joint.connectedBody == null || joint.connectedBody == rb) break;
+				rb = joint.connectedBody;
+			}
+			return rb;
 		}
 
 		static void KeepTouch(Collider a, Collider b, HashSet<string> touching)

@@ -121,6 +121,7 @@ namespace UnityEngine
 
 		static Object ParsePrefab(string assetName, string[] lines, int start)
 		{
+			bool outer = Engine.s_buildingAsset;
 			Engine.s_buildingAsset = true;
 			Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
 			List<KeyValuePair<object, string[]>> references = new List<KeyValuePair<object, string[]>>();
@@ -165,13 +166,16 @@ namespace UnityEngine
 							break;
 					}
 				}
+				// references to several objects of the prefab fill an array in order
+				Dictionary<object, HashSet<string>> filled = new Dictionary<object, HashSet<string>>();
 				foreach (KeyValuePair<object, string[]> r in references)
 				{
 					GameObject go = objects[r.Value[1]];
-					SetMember(r.Key, r.Value[0], null, null, null, go);
+					if (!filled.ContainsKey(r.Key)) filled[r.Key] = new HashSet<string>();
+					SetMember(r.Key, r.Value[0], null, filled[r.Key], null, go);
 				}
 			}
-			finally { Engine.s_buildingAsset = false; }
+			finally { Engine.s_buildingAsset = outer; }
 			if (root != null) root.name = assetName;
 			return root;
 		}

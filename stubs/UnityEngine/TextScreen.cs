@@ -1,12 +1,16 @@
 // Part of the Unity stand-in: the text screen and typed input that take the place of the player's
 // window. After each command it prints the scene, the clock, new log lines and the controls drawn
 // in the last frame, one a line, in draw order. Commands, one a line:
-//   click TEXT        the enabled button or toggle showing TEXT
+//   click TEXT        the enabled button or toggle showing TEXT; "click LABEL TEXT" the one showing
+//                     TEXT nearest the control showing LABEL; else a click on the image or label
+//                     showing TEXT (whatever lies under it takes the click). \n in TEXT is a line break
+//                     "click TEXT #N" (or "click #N" for controls without text) the Nth showing TEXT
 //   type LABEL TEXT   the text field (or slider) drawn after the label or box LABEL
 //   hover TEXT        moves the mouse over the control showing TEXT (for tooltips)
 //   key NAME          press and release a KeyCode;  hold NAME / release NAME
 //   wait SECONDS      run frames;  screen;  quit
 //   send OBJECT METHOD [ARG]   SendMessage to a scene object, standing in for engine events
+//                     (an ARG naming a scene object passes its component, e.g. its Collider)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -56,13 +60,44 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>The enabled button or toggle showing text, or for "LABEL TEXT" the one showing TEXT nearest the control showing LABEL.</summary>
+		public static GUIControl FindButton(string text)
+		{
+			GUIControl found = Find(text, true);
+			for (int sp = text.LastIndexOf(' '); found == null && sp > 0; sp = text.LastIndexOf(' ', sp - 1))
+			{
+				GUIControl label = Find(text.Substring(0, sp), false);
+				if (label == null) continue;
+				string wanted = text.Substring(sp + 1);
+				float best = float.MaxValue;
+				foreach (GUIControl c in GUI.Controls)
+				{
+					if (c.Text != wanted || !c.Clickable || (c.Kind != "Button" && c.Kind != "Toggle")) continue;
+					float d = (c.Rect.center - label.Rect.center).sqrMagnitude;
+					if (d < best) { best = d; found = c; }
+				}
+			}
+			return found;
+		}
+
+		/// <summary>For "TEXT #N" (or "#N" for controls without text), the Nth enabled button or toggle showing TEXT.</summary>
+		static GUIControl FindNth(string text)
+		{
+			int hash = text.LastIndexOf('#'), n;
+			if (hash < 0 || !int.TryParse(text.Substring(hash + 1), NumberStyles.None, CultureInfo.InvariantCulture, out n)) return null;
+			string wanted = text.Substring(0, hash).TrimEnd();
+			foreach (GUIControl c in GUI.Controls)
+				if (c.Text == wanted && c.Clickable && (c.Kind == "Button" || c.Kind == "Toggle") && --n == 0) return c;
+			return null;
+		}
+
 		/// <summary>Runs one command; false for quit. error tells why a command could not be done.</summary>
 		public static bool Execute(string line, out string error)
 		{
 			error = null;
 			string cmd = line, rest = string.Empty;
 			int sp = line.IndexOf(' ');
-			if (sp > 0) { cmd = line.Substring(0, sp); rest = line.Substring(sp + 1).Trim(); }
+			if (sp > 0) { cmd = line.Substring(0, sp); rest = line.Substring(sp + 1).Trim().Replace("\\n", "\n"); }
 			switch (cmd.ToLowerInvariant())
 			{
 				case "quit":
@@ -76,7 +111,9 @@ namespace UnityEngine
 					return true;
 				case "click":
 				{
-					GUIControl c = Find(rest, true);
+					GUIControl c = FindNth(rest);
+					if (c == null) c = FindButton(rest);
+					if (c == null) { c = Find(rest, false); if (c != null && (c.Kind == "Button" || c.Kind == "Toggle")) c = null; }
 					if (c == null) { error = "no enabled button or toggle \"" + rest + "\""; return true; }
 					GUI.Click(c.Rect.center);
 					break;

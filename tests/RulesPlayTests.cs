@@ -1,0 +1,257 @@
+// Rules of play helpers: UtilityGUI text, dart scores, the debug key code and the pose lerpers on a
+// small rig built in the test.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class RulesPlayTests
+{
+	[Fact]
+	public void TimeStringShowsMinutesSecondsAndHundredths()
+	{
+		Assert.Equal("02:05:67", UtilityGUI.GetTimeString(125.678f));
+		Assert.Equal("00:01:06", UtilityGUI.GetTimeString(1.0625f));
+		Assert.Equal("100:00:00", UtilityGUI.GetTimeString(6000f));
+	}
+
+	[Fact]
+	public void RankIsOneBasedWithItsSuffix()
+	{
+		Assert.Equal(new[] { "1st", "2nd", "3rd", "4th", "11th" }, new[] { "0", "1", "2", "3", "10" }.Select(UtilityGUI.FormatRank));
+		Assert.Throws<FormatException>(delegate { UtilityGUI.FormatRank("first"); });
+	}
+
+	[Fact]
+	public void CleanUpStringKeepsNameCharactersAndCutsAt75()
+	{
+		Assert.Equal("Jos name <b>x<b> 1 e.@_*+$-ü", UtilityGUI.CleanUpString("Jo's name; <b>x</b> #1 e.@_*+$-ü!"));
+		Assert.Equal(new string('a', 75), UtilityGUI.CleanUpString(new string('a', 80) + "!"));
+	}
+
+	// ---- darts: a board as a scene sets it (20 sectors of 18 degrees, 20 at the top), turned and moved
+	// so that scores come from the board's own axes
+
+	static readonly int[] s_numbers = { 20, 1, 18, 4, 13, 6, 10, 15, 2, 17, 3, 19, 7, 16, 8, 11, 14, 9, 12, 5 };
+
+	static Dartboard NewBoard()
+	{
+		GameObject go = new GameObject("Dartboard");
+		go.transform.position = new Vector3(5, 1, 0);
+		go.transform.rotation = Quaternion.Euler(0, 90, 0);
+		go.AddComponent<BoxCollider>().size = new Vector3(2.4f, 0.1f, 2.4f);
+		Dartboard board = go.AddComponent<Dartboard>();
+		board.m_numbers = s_numbers;
+		board.m_numberAreaMinAngles = s_numbers.Select((n, i) => -9f + 18f * i).ToArray();
+		board.m_numberAreaMaxAngles = s_numbers.Select((n, i) => 9f + 18f * i).ToArray();
+		board.m_bulleye_distMax = 0.05f;
+		board.m_bull_distMax = 0.1f;
+		board.m_triple_distMin = 0.55f;
+		board.m_triple_distMax = 0.6f;
+		board.m_double_distMin = 0.95f;
+		board.m_double_distMax = 1f;
+		return board;
+	}
+
+	/// <summary>A dart touching the board at an angle (clockwise from the top) and distance from the centre.</summary>
+	static void Throw(Dartboard board, string dart, float angle, float dist)
+	{
+		GameObject go = new GameObject(dart);
+		go.transform.position = board.transform.TransformPoint(Quaternion.Euler(0, angle, 0) * Vector3.forward * dist);
+		go.AddComponent<BoxCollider>().size = Vector3.one * 0.01f;
+		go.AddComponent<Rigidbody>().useGravity = false;
+		Engine.Frame();
+		UnityEngine.Object.Destroy(go);
+		Engine.Frame();
+	}
+
+	static Dartboard.Result Score(string dart, float angle, float dist)
+	{
+		Dartboard board = NewBoard();
+		Throw(board, dart, angle, dist);
+		UnityEngine.Object.Destroy(board.gameObject);
+		Engine.Frame();
+		return board.PlayerResult;
+	}
+
+	[Fact]
+	public void DartScoresNumberTimesRingWithBullsAndMisses()
+	{
+		TestSetup.Fresh();
+		Dartboard.Result bullsEye = Score("Dart", 0, 0.02f), bull = Score("Dart", 0, 0.08f);
+		Dartboard.Result triple = Score("Dart", 90, 0.57f), single = Score("Dart", -90, 0.3f);
+		Assert.Equal(new[] { 50, 25, 18, 11 }, new[] { bullsEye.Score, bull.Score, triple.Score, single.Score });
+		Assert.Equal(new[] { " - GREAT! -> Bull's Eye <-", " - Bull", " - Triple 6", "" },
+			new[] { bullsEye.ToString(), bull.ToString(), triple.ToString(), single.ToString() });
+		Assert.Null(Score("Dart", 0, 1.1f));
+		Assert.Null(Score("Alrotia_Hand", 0, 0.02f));
+
+		// only the first hit counts
+		Dartboard board = NewBoard();
+		Throw(board, "Dart", 180, 0.3f);
+		Throw(board, "Dart", 0, 0.02f);
+		Assert.Equal(3, board.PlayerResult.Score);
+	}
+
+	// ---- the debug overlay's key code: digit N means the key released N times, keys A, W, D, S in turn
+
+	static GameObject NewOverlay()
+	{
+		GameObject go = new GameObject("Debug", typeof(GUIDebug));
+		Engine.Frame();
+		return go;
+	}
+
+	static void Keys(string keys)
+	{
+		foreach (string key in keys.Split(' ')) Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), key));
+		while (Input.HasQueued) Engine.Frame();
+		Engine.Frame();
+	}
+
+	[Fact]
+	public void DebugCodeUnlocksTheOverlayWithinItsWindowThenRunsCommands()
+	{
+		TestSetup.Fresh();
+		GameObject first = NewOverlay();
+		Keys("A D W D S");
+		Engine.Run(20);
+		Assert.True(first == null);
+		GameObject late = NewOverlay();
+		Assert.True(late == null);
+
+		TestSetup.Restart();
+		GameObject overlay = NewOverlay();
+		Keys("A W D S");
+		Engine.Log.Clear();
+		Keys("A A W D S S S S S S S S");
+		Assert.Equal(new[] { "Log: exec: code_combineMeshes" }, Engine.Log.Where(line => line.Contains("exec:")));
+		Engine.Run(20);
+		Engine.LoadLevelNow("Menu");
+		Engine.Frame();
+		Assert.True(overlay != null);
+		Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(GUIDebug)));
+	}
+
+	// ---- poses on a small rig: hips with spine (and head) and a leg
+
+	static Transform Bone(string name, Transform parent, Vector3 local)
+	{
+		Transform bone = new GameObject(name).transform;
+		bone.parent = parent;
+		bone.localPosition = local;
+		return bone;
+	}
+
+	static Transform Rig()
+	{
+		Transform hips = Bone("Male_Hips", null, Vector3.zero);
+		Bone("Male_Head", Bone("Male_Spine", hips, new Vector3(0, 1, 0)), new Vector3(0, 0.5f, 0));
+		Bone("Male_Leg", hips, new Vector3(0.2f, -1, 0));
+		return hips;
+	}
+
+	/// <summary>A lerper from the rig with the hips at height a to the same rig with the hips at height b.</summary>
+	static PlayerAnimationPoseLerper Lerper(Transform hips, float a, float b)
+	{
+		PlayerAnimationPoseLerper lerper = new PlayerAnimationPoseLerper();
+		hips.localPosition = new Vector3(0, a, 0);
+		lerper.SetStartPose(hips);
+		hips.localPosition = new Vector3(0, b, 0);
+		lerper.SetPose(false, hips);
+		return lerper;
+	}
+
+	[Fact]
+	public void PoseLerperBlendsEveryBoneFromPoseAToPoseBOverItsDuration()
+	{
+		TestSetup.Fresh();
+		Transform hips = Rig(), spine = hips.GetChild(0), head = spine.GetChild(0);
+		PlayerAnimationPoseLerper lerper = new PlayerAnimationPoseLerper();
+		lerper.SetStartPose(hips);
+		hips.localPosition = new Vector3(0, 4, 0);
+		spine.localRotation = Quaternion.Euler(0, 0, 90);
+		head.localPosition = new Vector3(0, 1.5f, 0);
+		lerper.SetPose(false, hips);
+
+		lerper.Apply(hips, 0.25f);
+		Assert.Equal(1f, hips.localPosition.y, 4);
+		Assert.Equal(0.75f, head.localPosition.y, 4);
+		Assert.True(Quaternion.Lerp(Quaternion.identity, Quaternion.Euler(0, 0, 90), 0.25f) == spine.localRotation);
+
+		lerper.Start(1f);
+		float start = Time.time;
+		Engine.Run(0.5f);
+		Assert.True(lerper.Update(hips));
+		Assert.Equal(4f * (Time.time - start), hips.localPosition.y, 3);
+		Assert.False(lerper.IsFinished());
+		Engine.Run(0.6f);
+		Assert.False(lerper.Update(hips));
+		Assert.True(lerper.IsFinished());
+		Assert.Equal(4f, hips.localPosition.y);
+		Assert.True(Quaternion.Euler(0, 0, 90) == spine.localRotation);
+
+		// a rig whose child count changed keeps the new pose of this bone only
+		Bone("Male_Tail", hips, Vector3.zero);
+		Engine.Log.Clear();
+		hips.localPosition = Vector3.zero;
+		head.localPosition = Vector3.zero;
+		lerper.SetPose(false, hips);
+		Assert.Contains("Error: PlayerAnimationPoseLerper: SetPoseA: child count differs from prior pose!", Engine.Log);
+		lerper.Apply(hips, 1);
+		Assert.Equal(new[] { 0f, 1.5f }, new[] { hips.localPosition.y, head.localPosition.y });
+	}
+
+	[Fact]
+	public void PoseSequencePlaysEachSegmentInTurnAndEndsOnTheLastPose()
+	{
+		TestSetup.Fresh();
+		Transform hips = Rig();
+		PlayerAnimationPoseLerperSeq seq = new PlayerAnimationPoseLerperSeq();
+		seq.AddPose(Lerper(hips, 0, 2), 0.5f);
+		seq.AddPose(Lerper(hips, 2, 3), 1f);
+		seq.Apply(hips);
+		Assert.Equal(3f, hips.localPosition.y);
+
+		hips.localPosition = new Vector3(0, -7, 0);
+		seq.SetStartPose(hips);
+		seq.Start(99f);
+		float start = Time.time;
+		Engine.Run(0.2f);
+		Assert.True(seq.Update(hips));
+		Assert.Equal(-7f + 9f * (Time.time - start) / 0.5f, hips.localPosition.y, 3);
+		Engine.Run(0.5f);
+		Assert.True(seq.Update(hips));
+		Assert.Equal(2f + (Time.time - start - 0.5f), hips.localPosition.y, 3);
+		Engine.Run(1f);
+		Assert.False(seq.Update(hips));
+		Assert.True(seq.IsFinished());
+		Assert.Equal(3f, hips.localPosition.y);
+	}
+
+	[Fact]
+	public void PoseSaverRestoresTheLocalPoseOfEveryBone()
+	{
+		TestSetup.Fresh();
+		Transform rider = new GameObject("Rider").transform;
+		Transform hips = Rig();
+		hips.parent = rider;
+		Transform head = hips.GetChild(0).GetChild(0);
+		head.localScale = new Vector3(2, 2, 2);
+		PlayerAnimationPoseSaver pose = new PlayerAnimationPoseSaver(hips);
+
+		rider.position = new Vector3(10, 0, 0);
+		hips.localPosition = new Vector3(0, 3, 0);
+		head.localPosition = Vector3.zero;
+		head.localRotation = Quaternion.Euler(0, 90, 0);
+		head.localScale = Vector3.one;
+		pose.Apply(hips);
+		Assert.True(hips.position == new Vector3(10, 0, 0));
+		Assert.True(head.localPosition == new Vector3(0, 0.5f, 0));
+		Assert.True(head.localRotation == Quaternion.identity);
+		Assert.True(head.localScale == new Vector3(2, 2, 2));
+
+		UnityEngine.Object.DestroyImmediate(hips.GetChild(1).gameObject);
+		Assert.ThrowsAny<ArgumentException>(delegate { pose.Apply(hips); });
+	}
+}
