@@ -109,10 +109,10 @@ public class WorldTests
 		Transform head = Bone(rider, "Male_Head");
 		head.localPosition = new Vector3(0, 0.3f, 0);
 		Engine.Frame();
-		head.localPosition = new Vector3(0, 1.2f, 0);
+		head.localPosition = new Vector3(0, 1.2f, 0); // 0.9 farther from the parent than at Start: kept
 		Engine.Frame();
 		Assert.NotNull(head.GetComponent<PlayerDeadGutsFX>());
-		head.localPosition = new Vector3(0, 0, 1.31f);
+		head.localPosition = new Vector3(0, 0, 1.31f); // 1.01 farther, in any direction: torn off
 		Engine.Frame();
 		Assert.Null(head.GetComponent<PlayerDeadGutsFX>());
 		Assert.Equal(new Vector3(0, 0.3f, 0), head.localPosition);
@@ -648,6 +648,24 @@ public class WorldTests
 				before.Apply(hips);
 			}
 			new PlayerAnimationPoseDeadFace().Apply(head);
+
+			// a blend records the rig at rest and in a pose, and plays the way over onto it
+			PlayerAnimationPoseSaver rest = new PlayerAnimationPoseSaver(hips);
+			PlayerAnimationPoseLerper lerper = new PlayerAnimationPoseLerper();
+			lerper.SetStartPose(hips);
+			new PlayerAnimationPoseAir().Apply(hips);
+			Quaternion air = hips.localRotation;
+			lerper.SetPose(false, hips);
+			rest.Apply(hips);
+			PlayerAnimationPoseLerperSeq blend = new PlayerAnimationPoseLerperSeq();
+			blend.AddPose(lerper, 0.5f);
+			blend.Start(0f);
+			Engine.Run(0.26f);
+			Assert.True(blend.Update(hips));
+			Assert.InRange(Quaternion.Angle(air, hips.localRotation), 1f, Quaternion.Angle(air, Quaternion.identity) - 1f);
+			Engine.Run(0.26f);
+			Assert.False(blend.Update(hips));
+			Assert.True(blend.IsFinished() && Quaternion.Angle(air, hips.localRotation) < 0.01f);
 		}
 	}
 }

@@ -324,6 +324,8 @@ namespace UnityEngine
 			}
 
 			List<Collider> colliders = LiveColliders();
+			// each box once a step, again only for the colliders a resolved contact moved
+			Dictionary<Collider, Bounds> boxes = new Dictionary<Collider, Bounds>();
 			HashSet<string> touching = new HashSet<string>();
 			List<KeyValuePair<string, Action>> messages = new List<KeyValuePair<string, Action>>();
 			for (int i = 0; i < colliders.Count; i++)
@@ -336,7 +338,7 @@ namespace UnityEngine
 					if (ra != null && rbb != null && JointRoot(ra) == JointRoot(rbb)) continue;
 					if (s_ignored.Contains(new KeyValuePair<Collider, Collider>(a, b)) || s_ignored.Contains(new KeyValuePair<Collider, Collider>(b, a))) continue;
 					if ((ra == null || ra.m_sleeping) && (rbb == null || rbb.m_sleeping)) { KeepTouch(a, b, touching); continue; }
-					Bounds ba = a.bounds, bb = b.bounds;
+					Bounds ba = BoundsOf(a, boxes), bb = BoundsOf(b, boxes);
 					if (!ba.Intersects(bb)) continue;
 					string key = a.GetInstanceID() + ":" + b.GetInstanceID();
 					touching.Add(key);
@@ -355,6 +357,7 @@ namespace UnityEngine
 					Collision ca2 = MakeCollision(a, b, point, -normal, va - vb);
 					Collision cb2 = MakeCollision(b, a, point, normal, vb - va);
 					Resolve(ra != null ? JointRoot(ra) : null, rbb != null ? JointRoot(rbb) : null, normal, depth);
+					boxes.Clear();
 					string msg = enter ? "OnCollisionEnter" : "OnCollisionStay";
 					Send(a, msg, ca2); Send(b, msg, cb2);
 				}
@@ -384,6 +387,13 @@ namespace UnityEngine
 				}
 				else rb.m_restTime = 0;
 			}
+		}
+
+		static Bounds BoundsOf(Collider c, Dictionary<Collider, Bounds> boxes)
+		{
+			Bounds b;
+			if (!boxes.TryGetValue(c, out b)) boxes[c] = b = c.bounds;
+			return b;
 		}
 
 		static Rigidbody JointRoot(Rigidbody rb)
