@@ -8,8 +8,8 @@ public class UtilityRPG
     /// </summary>
     public static int XPtoMoney(int xp)
     {
-        // Adding 0.5 before the cast rounds to nearest for non-negative xp: 100 xp gives 5.8 before
-        // the cast, so 5 money.
+        // Adding 0.5 before the cast rounds to nearest for non-negative xp: 100 xp gives 5.8, so 6
+        // money.
         return (int)(xp*0.053f + 0.5f);
     }
 

@@ -142,7 +142,7 @@ public class LevelTests
 		Assert.False(GUILevelBase.IsLevelFailed);
 		Assert.NotNull(GameObject.FindWithTag("DeadPlayer"));
 		Do("wait 7");
-		Shows("You made it!", "Score: 5 - Well done", "+100XP");
+		Shows("You made it!", "Score: 9 - Nice job!", "+180XP");
 		Assert.False(Has("Skip"));
 	}
 

@@ -1,9 +1,10 @@
 // Stand-in for Unity's physics: rigidbodies integrate velocity, forces and gravity on the fixed
 // step; colliders are their world bounding boxes, and overlapping boxes send enter/stay/exit trigger
 // and collision messages (with a contact point) to both objects. A body resting on a static
-// collider is held on it, and a moving body that strikes another passes its velocity on. A body
-// whose joint is connected moves with the body at the end of that chain (a ragdoll moves as one;
-// its parts do not collide with each other), until the joint or that body is gone.
+// collider is held on it, climbs a static box no higher than a step, and a moving body that
+// strikes another passes its velocity on. A body whose joint is connected moves with the body at
+// the end of that chain (a ragdoll moves as one; its parts do not collide with each other), until
+// the joint or that body is gone.
 // Physics.Raycast tests the collider boxes.
 using System;
 using System.Collections.Generic;
@@ -352,6 +353,7 @@ namespace UnityEngine
 					}
 					Vector3 normal; float depth;
 					Penetration(ba, bb, out normal, out depth);
+					StepUp(ra, rbb, ba, bb, ref normal, ref depth);
 					Vector3 point = Vector3.Max(ba.min, bb.min) * 0.5f + Vector3.Min(ba.max, bb.max) * 0.5f;
 					Vector3 va = ra != null ? ra.m_velocity : Vector3.zero, vb = rbb != null ? rbb.m_velocity : Vector3.zero;
 					Collision ca2 = MakeCollision(a, b, point, -normal, va - vb);
@@ -430,6 +432,19 @@ namespace UnityEngine
 				float d = Mathf.Min(d1, d2);
 				if (d < depth) { depth = d; normal = Vector3.zero; normal[i] = d1 < d2 ? 1f : -1f; }
 			}
+		}
+
+		const float STEP_HEIGHT = 0.6f;
+
+		// a body that runs into the side of a static box whose top is at most STEP_HEIGHT above its
+		// bottom (a kerb, a ramp) climbs onto it
+		static void StepUp(Rigidbody ra, Rigidbody rb, Bounds a, Bounds b, ref Vector3 normal, ref float depth)
+		{
+			if (normal.y != 0 || (ra == null) == (rb == null)) return;
+			float step = ra != null ? b.max.y - a.min.y : a.max.y - b.min.y;
+			if (step > STEP_HEIGHT) return;
+			normal = ra != null ? Vector3.down : Vector3.up;
+			depth = step;
 		}
 
 		static void Resolve(Rigidbody ra, Rigidbody rb, Vector3 normal, float depth)
