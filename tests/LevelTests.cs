@@ -9,48 +9,12 @@ public class LevelTests
 {
 	// ---------------------------------------------------------------- helpers
 
-	/// <summary>Loads a level on empty PlayerPrefs, with none of an earlier level's choices left.</summary>
-	static void Play(string level)
-	{
-		Forget();
-		TestSetup.Load(level);
-	}
-
-	/// <summary>Starts the game at the menu's Login window on empty PlayerPrefs and plays offline, with the first missions done.</summary>
-	static void Offline(int missionsDone)
-	{
-		Forget();
-		TestSetup.Load("Menu");
-		Do("click Play offline");
-		Do("click Yes play offline");
-		Do("wait 3");
-		if (missionsDone == 0) return;
-		Database.Instance.SetBool(Database.Variable.IS_CHARACTER_SET, true);
-		for (int i = 0; i < missionsDone; i++) Database.Instance.SetBool(Database.Variable.IS_MISSION_DONE_0 + i, true);
-		Engine.LoadLevelNow("Menu");
-		Do("wait 0.5");
-	}
-
-	// The level flow's statics outlive a load in one process: the mission, the prefabs, the mode and
-	// start choices, and the window the menu comes back to.
-	static void Forget()
-	{
-		SetStatic(typeof(GUILevelBase), "s_levelMission", null);
-		GetStatic<System.Collections.Generic.List<string>>(typeof(GUILevelBase), "s_prefabs").Clear();
-		GUILevelCreator.s_overrideGUIType = GUILevelCreator.GUIType.UNDEFINED;
-		SetStatic(typeof(GUILevelCreator), "s_isStartPosSet", false);
-		SetStatic(typeof(GUILevelCreator), "s_isStartRotSet", false);
-		SetStatic(typeof(GUIMainMenu), "s_lastMission", null);
-		SetStatic(typeof(GUIMainMenu), "s_currentWindowType", GUIWindowType.LOGIN);
-		Engine.Log.Clear();
-	}
-
-	static void SetStatic(Type type, string name, object value) { type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, value); }
-	static T GetStatic<T>(Type type, string name) { return (T)type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null); }
+	static void Play(string level) { TestSetup.Load(level); }
+	static void Offline(int missionsDone) { TestSetup.Offline(missionsDone); }
 	static void Do(string command) { TestSetup.Do(command); }
 	static GUIControl Shown(string text) { return TextScreen.Find(text, false); }
-	static bool Has(string text) { return Shown(text) != null; }
-	static void Shows(params string[] texts) { foreach (string t in texts) Assert.True(Has(t), "no \"" + t + "\" on\n" + Screen()); }
+	static bool Has(string text) { return TestSetup.Has(text); }
+	static void Shows(params string[] texts) { TestSetup.Shows(texts); }
 	static string Screen() { System.IO.StringWriter w = new System.IO.StringWriter(); TextScreen.Print(w); return w.ToString(); }
 	static GUIControl Styled(string style) { return GUI.Controls.Find(c => c.Style == style); }
 	static GameObject Rider() { return GameObject.FindWithTag("Player"); }

@@ -10,50 +10,11 @@ public class RidingTests
 {
 	// ---------------------------------------------------------------- helpers
 
-	static void Play(string level)
-	{
-		Forget();
-		TestSetup.Load(level);
-	}
-
-	/// <summary>Plays offline from the menu with the first missions done.</summary>
-	static void Offline(int missionsDone)
-	{
-		Forget();
-		TestSetup.Load("Menu");
-		Do("click Play offline");
-		Do("click Yes play offline");
-		Do("wait 3");
-		Database.Instance.SetBool(Database.Variable.IS_CHARACTER_SET, true);
-		for (int i = 0; i < missionsDone; i++) Database.Instance.SetBool(Database.Variable.IS_MISSION_DONE_0 + i, true);
-		Engine.LoadLevelNow("Menu");
-		Do("wait 0.5");
-	}
-
-	// what an earlier level leaves behind in one process: its mission, prefabs and start, and the menu's window
-	static void Forget()
-	{
-		BindingFlags statics = BindingFlags.Static | BindingFlags.NonPublic;
-		typeof(GUILevelBase).GetField("s_levelMission", statics).SetValue(null, null);
-		((List<string>)typeof(GUILevelBase).GetField("s_prefabs", statics).GetValue(null)).Clear();
-		GUILevelCreator.s_overrideGUIType = GUILevelCreator.GUIType.UNDEFINED;
-		typeof(GUILevelCreator).GetField("s_isStartPosSet", statics).SetValue(null, false);
-		typeof(GUILevelCreator).GetField("s_isStartRotSet", statics).SetValue(null, false);
-		typeof(GUIMainMenu).GetField("s_lastMission", statics).SetValue(null, null);
-		typeof(GUIMainMenu).GetField("s_currentWindowType", statics).SetValue(null, GUIWindowType.LOGIN);
-	}
-
+	static void Play(string level) { TestSetup.Load(level); }
+	static void Offline(int missionsDone) { TestSetup.Offline(missionsDone); }
 	static void Do(string command) { TestSetup.Do(command); }
-	static bool Has(string text) { return TextScreen.Find(text, false) != null; }
-	static void Shows(params string[] texts)
-	{
-		foreach (string t in texts)
-		{
-			System.IO.StringWriter screen = new System.IO.StringWriter();
-			TextScreen.Print(screen);
-			Assert.True(Has(t), "no \"" + t + "\" on\n" + screen);
-		}
-	}
+	static bool Has(string text) { return TestSetup.Has(text); }
+	static void Shows(params string[] texts) { TestSetup.Shows(texts); }
 	static GameObject Rider() { return GameObject.FindWithTag("Player"); }
 	static PlayerController Player() { return Rider().GetComponent<PlayerController>(); }
 	static float Speed() { Vector3 v = Rider().rigidbody.velocity; return new Vector2(v.x, v.z).magnitude; }

@@ -26,7 +26,8 @@ public static class TestSetup
 
 	/// <summary>Starts the game anew on the PlayerPrefs as stored: forgets the game's statics that outlive a
 	/// start in one process (the cached Database with its profile and OnSave, the level-up flag, the debug
-	/// overlay's expiry and log handler, the menu's window, a pending upload).</summary>
+	/// overlay's expiry and log handler, the menu's window, a pending upload, and the level flow's mission,
+	/// prefabs, mode and start choices).</summary>
 	public static void Restart()
 	{
 		SetStatic(typeof(Database), "m_instance", null);
@@ -36,6 +37,39 @@ public static class TestSetup
 		SetStatic(typeof(GUIMainMenu), "s_currentWindowType", GUIWindowType.LOGIN);
 		SetStatic(typeof(DatabaseHelper), "s_isSaveWaitingForEndOfFrame", false);
 		Application.RegisterLogCallback(null);
+		SetStatic(typeof(GUILevelBase), "s_levelMission", null);
+		((System.Collections.Generic.List<string>)typeof(GUILevelBase).GetField("s_prefabs", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
+		GUILevelCreator.s_overrideGUIType = GUILevelCreator.GUIType.UNDEFINED;
+		SetStatic(typeof(GUILevelCreator), "s_isStartPosSet", false);
+		SetStatic(typeof(GUILevelCreator), "s_isStartRotSet", false);
+		SetStatic(typeof(GUIMainMenu), "s_lastMission", null);
+		Engine.Log.Clear();
+	}
+
+	/// <summary>Starts at the menu's Login window on empty PlayerPrefs and plays offline, with the first missions done.</summary>
+	public static void Offline(int missionsDone)
+	{
+		Load("Menu");
+		Do("click Play offline");
+		Do("click Yes play offline");
+		Do("wait 3");
+		if (missionsDone == 0) return;
+		Database.Instance.SetBool(Database.Variable.IS_CHARACTER_SET, true);
+		for (int i = 0; i < missionsDone; i++) Database.Instance.SetBool(Database.Variable.IS_MISSION_DONE_0 + i, true);
+		Engine.LoadLevelNow("Menu");
+		Do("wait 0.5");
+	}
+
+	public static bool Has(string text) { return TextScreen.Find(text, false) != null; }
+
+	public static void Shows(params string[] texts)
+	{
+		foreach (string t in texts)
+		{
+			System.IO.StringWriter screen = new System.IO.StringWriter();
+			TextScreen.Print(screen);
+			Assert.True(Has(t), "no \"" + t + "\" on\n" + screen);
+		}
 	}
 
 	static void SetStatic(System.Type type, string field, object value)
