@@ -1,5 +1,6 @@
 // The level scenes: the riding levels (one builder: the level GUI, the rider, the camera, straight
 // roads with their off-road sides and finish, the abyss below), "Bowling", "Darts" and "story_1".
+// Lausanne has a lake below its road, San Francisco a pedestrian, crates and houses beside it.
 // Roads are flat boxes, as the physics stand-in has boxes only; each runs from a start the code
 // names (the scene's own first, then the missions' and the preview's) the way the rider faces.
 using System.Reflection;
@@ -34,12 +35,17 @@ public static class LevelScenes
 	public static void Lausanne()
 	{
 		Riding(60f, new Road(0f, 30f, 0f, 0f, 100f));
+		Water("Lake", 20f);
 	}
 
 	public static void SanFrancisco()
 	{
 		// the race road's finish is far: "Missions/SanFranciscoEarlyFinish" holds a nearer one; the second road is the trick start's
 		Riding(120f, new Road(74.5f, 70f, 0f, 0f, 200f), new Road(74.5f, 55.6f, 430.5f, -10f, 100f));
+		// on the sidewalks (the off-road sides) of the race road: a pedestrian and a stack of crates; houses behind
+		Object.Instantiate(Resources.Load("Pedestrians/PedestrianWalk"), new Vector3(82f, 70f, 20f), Quaternion.identity);
+		Crates(new Vector3(67.5f, 70f, 10f), 3);
+		Houses(new Vector3(94.5f, 70f, 0f), 4);
 	}
 
 	/// <summary>The levels of GUIWindowFTGLevelSelection: one road each, longer the later the level.</summary>
@@ -151,6 +157,8 @@ public static class LevelScenes
 		board.transform.position = new Vector3(0f, 0.6f, 30f);
 		board.transform.rotation = Quaternion.LookRotation(Vector3.up, Vector3.back);
 		board.AddComponent<BoxCollider>().size = new Vector3(2.6f, 0.2f, 2.6f);
+		// the rider sticks in the board like a dart
+		board.AddComponent<StickySurface>();
 		Dartboard dartboard = board.AddComponent<Dartboard>();
 		dartboard.m_numbers = new int[] { 20, 1, 18, 4, 13, 6, 10, 15, 2, 17, 3, 19, 7, 16, 8, 11, 14, 9, 12, 5 };
 		dartboard.m_numberAreaMinAngles = new float[20];
@@ -239,6 +247,55 @@ public static class LevelScenes
 		camera.AddComponent<AudioSource>().playOnAwake = false;
 		camera.AddComponent<CameraWind>().SoundWind = (AudioClip)Resources.Load("Sound/Misc/Wind");
 		return camera;
+	}
+
+	/// <summary>Water below the roads: what falls in dies, and its height is the surface the dead body floats up to.</summary>
+	static void Water(string name, float surface)
+	{
+		GameObject water = Box(name, new Vector3(0f, surface, 0f), new Vector3(2000f, 10f, 2000f), true);
+		water.tag = "Water";
+		water.GetComponent<BoxCollider>().center = Vector3.down * 5f;
+		water.AddComponent<DeadlySurface>();
+	}
+
+	/// <summary>A row of house fronts along the road (one placeholder quad each), merged into one mesh at start.</summary>
+	static void Houses(Vector3 start, int count)
+	{
+		GameObject houses = new GameObject("Houses");
+		houses.AddComponent<CombineChildMeshes>();
+		houses.AddComponent<QualityController>().DESTROY_ON_MOBILE_LOW_QUALITY = true;
+		Mesh front = new Mesh();
+		front.vertices = new Vector3[] { Vector3.zero, Vector3.up * 8f, new Vector3(0f, 8f, 10f), Vector3.forward * 10f };
+		front.triangles = new int[] { 0, 1, 2, 0, 2, 3 };
+		Material wall = new Material(Shader.Find("Diffuse"));
+		wall.name = "House";
+		for (int i = 0; i < count; i++)
+		{
+			GameObject house = new GameObject("House");
+			house.transform.parent = houses.transform;
+			house.transform.position = start + Vector3.forward * 12f * i;
+			house.AddComponent<MeshFilter>().sharedMesh = front;
+			house.AddComponent<MeshRenderer>().sharedMaterial = wall;
+		}
+	}
+
+	/// <summary>A stack of loose crates that sleep until struck; an event takes one away (DestroySelected: the
+	/// next of the stack, or Destroy on a crate).</summary>
+	static void Crates(Vector3 position, int count)
+	{
+		GameObject crates = new GameObject("Crates");
+		crates.transform.position = position;
+		DestroyOnEventSelected selected = crates.AddComponent<DestroyOnEventSelected>();
+		selected.ToDestroy = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			GameObject crate = Box("Crate", position + Vector3.up * (0.5f + i), Vector3.one, false);
+			crate.transform.parent = crates.transform;
+			crate.AddComponent<Rigidbody>();
+			crate.AddComponent<RigidbodySleepOnStart>();
+			crate.AddComponent<DestroyOnEvent>();
+			selected.ToDestroy[count - 1 - i] = crate;
+		}
 	}
 
 	static GameObject Box(string name, Vector3 center, Vector3 size, bool trigger)

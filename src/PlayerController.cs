@@ -461,6 +461,8 @@ public class PlayerController : MonoBehaviour
 	{
 		m_character.transform.parent = null;
 		m_character.tag = "DeadPlayer";
+		// PlayerDeadWaterDriftManager plays its splash on the parent of the hips.
+		m_character.AddComponent<AudioSource>();
 
 		Transform hipsBone = PlayerAnimationHelper.GetHipsBone(m_character);
 		Transform headBone = PlayerAnimationHelper.GetHeadBone(m_character);
@@ -468,19 +470,24 @@ public class PlayerController : MonoBehaviour
 		addDeadBodyPart(headBone, 0, true);
 		PlayerAnimationHelper.ConnectDeadBodyJoints(m_character.GetComponentsInChildren<Transform>());
 		hipsBone.gameObject.AddComponent<PlayerDeadAnimationManager>();
+		// PlayerDeadGutsFX turns the blood on when the head tears off.
+		hipsBone.gameObject.AddComponent<BloodFlowScript>().enabled = false;
+		hipsBone.gameObject.AddComponent<PlayerDeadWaterDriftManager>().WaterSplashSounds = (AudioClip)Resources.Load("Sound/Misc/WaterSplash");
+		headBone.gameObject.AddComponent<PlayerDeadGutsFX>();
 
 		new PlayerAnimationPoseDeadFace().Apply(headBone);
 	}
 
 	/// <summary>
-	/// Gives pBone a collider and a body moving at the rider's speed, joined to the part above it
-	/// when pIsJoined, and does the same for its children down to pDepth levels.
+	/// Gives pBone a collider, a body moving at the rider's speed and blood skids, joined to the part
+	/// above it when pIsJoined, and does the same for its children down to pDepth levels.
 	/// </summary>
 	private void addDeadBodyPart(Transform pBone, int pDepth, bool pIsJoined)
 	{
 		pBone.gameObject.AddComponent<BoxCollider>().size = Vector3.one * DEAD_BODY_PART_SIZE;
 		Rigidbody body = pBone.gameObject.AddComponent<Rigidbody>();
 		body.velocity = rigidbody.velocity;
+		pBone.gameObject.AddComponent<BloodSkidEffect>();
 		if (pIsJoined)
 		{
 			pBone.gameObject.AddComponent<CharacterJoint>();

@@ -23,6 +23,8 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 		}
 		else
 		{
+			// Update still runs this frame, before the destroy takes effect.
+			m_bodies = new Rigidbody[0];
 			Destroy(this);
 		}
 	}

@@ -1,6 +1,6 @@
 // The world's scripts on placeholder objects built as a level scene or a prefab holds them, with the
 // engine stand-in doing the engine's part: death effects, pedestrians, props, quality, meshes,
-// editor tools and poses.
+// editor tools and poses; then in the level scenes of example/.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -248,6 +248,65 @@ public class WorldTests
 		Engine.Run(0.8f);
 		Assert.False(rock.rigidbody.isKinematic);
 		Assert.True(rock.transform.position.y < 0);
+	}
+
+	// ---------------------------------------------------------------- in the level scenes
+
+	[Fact]
+	public void TheRidersBodyBleedsTearsAndFloatsInLausannesLake()
+	{
+		TestSetup.Load("Lausanne");
+		TestSetup.Do("hold UpArrow");
+		TestSetup.Do("wait 1");
+		GameObject.FindWithTag("Player").transform.position = new Vector3(-20, 30, 20); // off the road's side
+		Engine.Run(2.5f);
+		GameObject body = GameObject.FindWithTag("DeadPlayer");
+		Transform hips = PlayerAnimationHelper.GetHipsBone(body), head = PlayerAnimationHelper.GetHeadBone(body);
+		Rigidbody[] parts = body.GetComponentsInChildren<Rigidbody>();
+		Assert.Equal(8, parts.Length);
+		foreach (Rigidbody part in parts) Assert.NotNull(part.GetComponent<BloodSkidEffect>());
+		Assert.Equal(new string[] { "WaterSplash" }, body.audio.Played.ToArray());
+		Assert.Single(All("WaterSplash(Clone)"));
+		Assert.InRange(hips.position.y, 18.5f, 20f); // sank in, floating up to the surface
+
+		TestSetup.Do("send " + head.name + " Break");
+		Assert.Equal(Vector3.zero, head.localScale);
+		Assert.True(hips.GetComponent<BloodFlowScript>().enabled);
+		Assert.Single(All("GutsFX(Clone)"));
+	}
+
+	[Fact]
+	public void SanFranciscosCratesSleepItsPedestrianWalksUntilHitAndItsHousesAreMerged()
+	{
+		TestSetup.Load("San Francisco");
+		List<GameObject> crates = All("Crate"); // asleep from the start, not only once at rest
+		Assert.True(crates.Count == 3 && crates.TrueForAll(delegate(GameObject c) { return c.rigidbody.IsSleeping(); }));
+		Transform walker = GameObject.Find("Pedestrian").transform;
+		Vector3 start = walker.position;
+		TestSetup.Do("key UpArrow");
+		TestSetup.Do("wait 1");
+		Assert.InRange(walker.position.z - start.z, 1f, 2f);
+		GameObject.FindWithTag("Player").transform.position = walker.position; // strayed onto the sidewalk
+		TestSetup.Do("wait 0.5");
+		Assert.True(walker == null);
+		Assert.Equal(new string[] { "PedestrianPain" }, GameObject.Find("PedestrianDead(Clone)").audio.Played.ToArray());
+
+		GameObject houses = GameObject.Find("Houses");
+		Assert.Null(houses.GetComponent<QualityController>());
+		Assert.Equal(16, houses.transform.Find("_CombMesh").GetComponent<MeshFilter>().sharedMesh.vertexCount);
+	}
+
+	[Fact]
+	public void TheRiderSticksInTheDartboard()
+	{
+		TestSetup.Load("Darts");
+		TestSetup.Do("key UpArrow");
+		TestSetup.Do("wait 5");
+		Rigidbody rider = GameObject.FindWithTag("Player").rigidbody;
+		Vector3 stuck = rider.position;
+		TestSetup.Do("key UpArrow");
+		Assert.True(rider.isKinematic && rider.position == stuck);
+		Assert.Null(GameObject.Find("Dartboard").GetComponent<StickySurface>());
 	}
 
 	// ---------------------------------------------------------------- pedestrians
