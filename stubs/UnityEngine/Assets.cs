@@ -6,26 +6,17 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum TextureFormat { Alpha8 = 1, ARGB4444, RGB24, RGBA32, ARGB32 }
-	public enum FilterMode { Point, Bilinear, Trilinear }
-	public enum TextureWrapMode { Repeat, Clamp }
 
 	public class Texture : Object
 	{
 		internal int m_width, m_height;
 		public virtual int width { get { return m_width; } set { m_width = value; } }
 		public virtual int height { get { return m_height; } set { m_height = value; } }
-		public FilterMode filterMode;
-		public TextureWrapMode wrapMode;
-		public int anisoLevel;
 	}
 
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height) { m_width = width; m_height = height; }
-		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
-		public void SetPixel(int x, int y, Color color) { }
-		public void Apply() { }
 
 		/// <summary>Reads width and height from PNG or JPEG data; the pixels are not kept.</summary>
 		internal static Texture2D FromBytes(string name, byte[] data)
@@ -55,7 +46,6 @@ namespace UnityEngine
 		}
 	}
 
-	public class RenderTexture : Texture { }
 
 	/// <summary>A movie plays silently for its duration once Play is called.</summary>
 	public class MovieTexture : Texture
@@ -64,7 +54,6 @@ namespace UnityEngine
 		public bool loop;
 		float m_startedAt = -1f;
 		public bool isPlaying { get { return m_startedAt >= 0 && (loop || Time.time - m_startedAt < duration); } }
-		public bool isReadyToPlay { get { return true; } }
 		public void Play() { m_startedAt = Time.time; }
 		public void Stop() { m_startedAt = -1f; }
 		public void Pause() { m_startedAt = -1f; }
@@ -74,8 +63,6 @@ namespace UnityEngine
 	public class AudioClip : Object
 	{
 		public float length;
-		public bool isReadyToPlay = true;
-		public int samples, channels = 1, frequency = 44100;
 
 		/// <summary>Reads the length of a WAV file; other data counts as one second of sound.</summary>
 		internal static AudioClip FromBytes(string name, byte[] data)
@@ -95,10 +82,7 @@ namespace UnityEngine
 					if (data[pos] == 'd' && data[pos + 1] == 'a' && data[pos + 2] == 't' && data[pos + 3] == 'a')
 					{
 						int frame = Math.Max(1, channels * bits / 8);
-						c.samples = size / frame;
-						c.channels = channels;
-						c.frequency = rate;
-						c.length = rate > 0 ? (float)c.samples / rate : 0f;
+						c.length = rate > 0 ? (float)(size / frame) / rate : 0f;
 						break;
 					}
 					pos += 8 + size;
@@ -120,34 +104,23 @@ namespace UnityEngine
 		public Color color = Color.white;
 		public Texture mainTexture;
 		public Vector2 mainTextureOffset;
-		public Vector2 mainTextureScale = Vector2.one;
-		public int renderQueue;
-		Dictionary<string, object> m_props = new Dictionary<string, object>();
 		public Material(Shader shader) { this.shader = shader; }
 		public Material(Material source)
 		{
 			name = source.name; shader = source.shader; color = source.color; mainTexture = source.mainTexture;
-			mainTextureOffset = source.mainTextureOffset; mainTextureScale = source.mainTextureScale;
-			m_props = new Dictionary<string, object>(source.m_props);
+			mainTextureOffset = source.mainTextureOffset;
 		}
 		internal Material() { }
-		internal override void OnClone() { m_props = new Dictionary<string, object>(m_props); }
 		// A placeholder material has a _MainTex slot only when it holds a texture.
-		public bool HasProperty(string propertyName) { return propertyName == "_Color" || (propertyName == "_MainTex" && mainTexture != null) || m_props.ContainsKey(propertyName); }
-		public void SetColor(string propertyName, Color value) { if (propertyName == "_Color") color = value; else m_props[propertyName] = value; }
-		public Color GetColor(string propertyName) { object v; return propertyName == "_Color" ? color : (m_props.TryGetValue(propertyName, out v) ? (Color)v : Color.black); }
-		public void SetFloat(string propertyName, float value) { m_props[propertyName] = value; }
-		public float GetFloat(string propertyName) { object v; return m_props.TryGetValue(propertyName, out v) ? (float)v : 0f; }
-		public void SetTexture(string propertyName, Texture value) { if (propertyName == "_MainTex") mainTexture = value; else m_props[propertyName] = value; }
-		public Texture GetTexture(string propertyName) { object v; return propertyName == "_MainTex" ? mainTexture : (m_props.TryGetValue(propertyName, out v) ? (Texture)v : null); }
+		public bool HasProperty(string propertyName) { return propertyName == "_Color" || (propertyName == "_MainTex" && mainTexture != null); }
 	}
 
 	public enum PhysicMaterialCombine { Average = 0, Multiply = 1, Minimum = 2, Maximum = 3 }
 
 	public class PhysicMaterial : Object
 	{
-		public float dynamicFriction = 0.6f, staticFriction = 0.6f, bounciness;
-		public PhysicMaterialCombine frictionCombine, bounceCombine;
+		public float bounciness;
+		public PhysicMaterialCombine bounceCombine;
 		public PhysicMaterial() { }
 		public PhysicMaterial(string name) { this.name = name; }
 	}
@@ -157,9 +130,6 @@ namespace UnityEngine
 		Vector3[] m_vertices = new Vector3[0];
 		public Vector3[] normals = new Vector3[0];
 		public Vector2[] uv = new Vector2[0];
-		public Vector2[] uv2 = new Vector2[0];
-		public Color[] colors = new Color[0];
-		public Vector4[] tangents = new Vector4[0];
 		int[] m_triangles = new int[0];
 		List<int[]> m_subMeshes = new List<int[]>();
 		public Bounds bounds;
@@ -170,20 +140,7 @@ namespace UnityEngine
 			get { return (int[])m_triangles.Clone(); }
 			set { m_triangles = (int[])value.Clone(); m_subMeshes.Clear(); m_subMeshes.Add(m_triangles); }
 		}
-		public int subMeshCount
-		{
-			get { return Math.Max(1, m_subMeshes.Count); }
-			set { while (m_subMeshes.Count < value) m_subMeshes.Add(new int[0]); while (m_subMeshes.Count > value) m_subMeshes.RemoveAt(m_subMeshes.Count - 1); }
-		}
 		public int[] GetTriangles(int submesh) { return submesh < m_subMeshes.Count ? (int[])m_subMeshes[submesh].Clone() : (submesh == 0 ? triangles : new int[0]); }
-		public void SetTriangles(int[] tris, int submesh)
-		{
-			subMeshCount = Math.Max(subMeshCount, submesh + 1);
-			m_subMeshes[submesh] = (int[])tris.Clone();
-			List<int> all = new List<int>();
-			foreach (int[] t in m_subMeshes) all.AddRange(t);
-			m_triangles = all.ToArray();
-		}
 		internal override void OnClone()
 		{
 			m_vertices = (Vector3[])m_vertices.Clone();
@@ -210,7 +167,6 @@ namespace UnityEngine
 			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
 			normals = n;
 		}
-		public void Optimize() { }
 
 		public void CombineMeshes(CombineInstance[] combine) { CombineMeshes(combine, true); }
 		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes)
@@ -267,11 +223,8 @@ namespace UnityEngine
 	public class AnimationCurve
 	{
 		public Keyframe[] keys;
-		public WrapMode preWrapMode, postWrapMode;
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
 		public AnimationCurve() : this(new Keyframe[0]) { }
-		public int length { get { return keys.Length; } }
-		public Keyframe this[int index] { get { return keys[index]; } }
 		public int AddKey(float time, float value)
 		{
 			List<Keyframe> list = new List<Keyframe>(keys);

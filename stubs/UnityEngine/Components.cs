@@ -10,8 +10,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f, pitch = 1f, minDistance = 1f, maxDistance = 500f, panLevel = 1f;
-		public bool loop, mute, playOnAwake = true, ignoreListenerVolume;
+		public float volume = 1f, pitch = 1f;
+		public bool loop, playOnAwake = true;
 		float m_startedAt = -1f;
 		float m_pausedAt = -1f;
 		/// <summary>Every clip started on this source, newest last (PlayOneShot ones too).</summary>
@@ -43,20 +43,15 @@ namespace UnityEngine
 		public void Pause() { if (m_startedAt >= 0) m_pausedAt = Time.realtimeSinceStartup; }
 		public void PlayOneShot(AudioClip oneShot) { PlayOneShot(oneShot, 1f); }
 		public void PlayOneShot(AudioClip oneShot, float volumeScale) { if (oneShot != null) Played.Add(oneShot.name); }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 
 		internal void AutoPlay() { if (playOnAwake && clip != null) Play(); }
 	}
 
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-	public enum AnimationBlendMode { Blend, Additive }
 
 	public class AnimationClip : Object
 	{
 		public float length = 1f;
-		public float frameRate = 30f;
 		public WrapMode wrapMode;
 	}
 
@@ -69,11 +64,8 @@ namespace UnityEngine
 		public float time, speed = 1f, weight;
 		public int layer;
 		public WrapMode wrapMode;
-		public AnimationBlendMode blendMode;
 		public bool enabled { get { return m_enabled; } set { m_enabled = value; } }
 		public float length { get { return clip.length; } }
-		public float normalizedTime { get { return length > 0 ? time / length : 1f; } set { time = value * length; } }
-		public void AddMixingTransform(Transform mix) { }
 		internal bool Loops { get { WrapMode w = wrapMode != WrapMode.Default ? wrapMode : m_owner.wrapMode; return w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever; } }
 	}
 
@@ -83,7 +75,6 @@ namespace UnityEngine
 		static List<Animation> s_all = new List<Animation>();
 		internal List<AnimationState> m_states = new List<AnimationState>();
 		public AnimationClip clip;
-		public bool playAutomatically = true, animatePhysics;
 		public WrapMode wrapMode;
 
 		public Animation() { s_all.Add(this); }
@@ -113,7 +104,6 @@ namespace UnityEngine
 		{
 			get { foreach (AnimationState s in m_states) if (s.name == name) return s; return null; }
 		}
-		public int GetClipCount() { return m_states.Count; }
 		// The clips a model brings, as its prefab file lists them.
 		internal AnimationClip[] m_Animations
 		{
@@ -128,7 +118,6 @@ namespace UnityEngine
 			s.clip = clip;
 			s.wrapMode = clip.wrapMode;
 		}
-		public void RemoveClip(string clipName) { m_states.RemoveAll(delegate(AnimationState s) { return s.name == clipName; }); }
 
 		public bool isPlaying { get { foreach (AnimationState s in m_states) if (s.m_enabled) return true; return false; } }
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.m_enabled; }
@@ -150,37 +139,17 @@ namespace UnityEngine
 		public void CrossFade(string name) { CrossFade(name, 0.3f, PlayMode.StopSameLayer); }
 		public void CrossFade(string name, float fadeLength) { CrossFade(name, fadeLength, PlayMode.StopSameLayer); }
 		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name, mode); }
-		public void Blend(string name) { Blend(name, 1f, 0.3f); }
-		public void Blend(string name, float targetWeight) { Blend(name, targetWeight, 0.3f); }
-		public void Blend(string name, float targetWeight, float fadeLength)
-		{
-			AnimationState s = this[name];
-			if (s == null) return;
-			if (!s.m_enabled) s.time = 0;
-			s.m_enabled = true;
-			s.weight = targetWeight;
-		}
-		public AnimationState PlayQueued(string name) { Play(name); return this[name]; }
 		public void Stop() { foreach (AnimationState s in m_states) { s.m_enabled = false; s.time = 0; } }
 		public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.m_enabled = false; s.time = 0; } }
-		public void Sample() { }
 	}
 
 	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-	public enum RenderingPath { UsePlayerSettings = -1, VertexLit, Forward, DeferredLighting }
-	[Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, near = 0.3f, far = 1000f, depth, aspect = 16f / 9f, orthographicSize = 5f;
-		public bool orthographic;
+		public float fieldOfView = 60f, far = 1000f, depth;
 		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
 		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public RenderingPath renderingPath = RenderingPath.UsePlayerSettings;
-		public DepthTextureMode depthTextureMode;
-		public int cullingMask = -1;
-		public float nearClipPlane { get { return near; } set { near = value; } }
-		public float farClipPlane { get { return far; } set { far = value; } }
 
 		/// <summary>The enabled camera tagged MainCamera.</summary>
 		public static Camera main
@@ -204,39 +173,25 @@ namespace UnityEngine
 			Vector3 dir = new Vector3(nx * h * Screen.width / Screen.height, ny * h, 1f);
 			return new Ray(transform.position, transform.TransformDirection(dir));
 		}
-		public Vector3 WorldToScreenPoint(Vector3 position)
-		{
-			Vector3 local = transform.InverseTransformPoint(position);
-			float h = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
-			if (Mathf.Abs(local.z) < 1e-6f) local.z = 1e-6f;
-			float nx = local.x / (local.z * h * Screen.width / Screen.height), ny = local.y / (local.z * h);
-			return new Vector3((nx + 1f) * 0.5f * Screen.width, (ny + 1f) * 0.5f * Screen.height, local.z);
-		}
 	}
 
 	public enum LightType { Spot, Directional, Point }
 	public enum LightShadows { None, Hard, Soft }
-	public enum LightRenderMode { Auto, ForcePixel, ForceVertex }
 
 	public class Light : Behaviour
 	{
 		public LightType type = LightType.Point;
 		public LightShadows shadows;
-		public LightRenderMode renderMode;
 		public Color color = Color.white;
-		public float intensity = 1f, range = 10f, spotAngle = 30f, shadowStrength = 1f;
-		public int cullingMask = -1;
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public bool castShadows = true, receiveShadows = true;
-		public int lightmapIndex = -1;
 		internal Material[] m_materials = new Material[0];
 		bool m_instanced;
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.one); } }
-		public bool isVisible { get { return enabled; } }
 		internal override void OnCopied(Component original) { m_materials = (Material[])m_materials.Clone(); m_instanced = false; }
 
 		public Material sharedMaterial
@@ -270,8 +225,6 @@ namespace UnityEngine
 	public class SkinnedMeshRenderer : Renderer
 	{
 		public Mesh sharedMesh;
-		public Transform[] bones = new Transform[0];
-		public Transform rootBone;
 		/// <summary>The mesh's bounds in the renderer's own space.</summary>
 		public Bounds localBounds
 		{
@@ -280,8 +233,6 @@ namespace UnityEngine
 		}
 		public bool updateWhenOffscreen;
 	}
-	public class LineRenderer : Renderer { }
-	public class TrailRenderer : Renderer { public float time = 5f; }
 	public class ParticleRenderer : Renderer { }
 
 	public class MeshFilter : Component
@@ -305,21 +256,18 @@ namespace UnityEngine
 	public struct Particle
 	{
 		public Vector3 position, velocity;
-		public float energy, startEnergy, size;
-		public Color color;
+		public float size;
 	}
 
 	/// <summary>Emits particles with positions and energies; nothing is drawn.</summary>
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true, useWorldSpace = true;
-		public float minSize = 0.1f, maxSize = 0.1f, minEnergy = 3f, maxEnergy = 3f, minEmission = 50f, maxEmission = 50f, emitterVelocityScale;
+		public float minSize = 0.1f, maxSize = 0.1f, minEmission = 50f, maxEmission = 50f;
 		public Vector3 worldVelocity, localVelocity, rndVelocity;
 		public bool enabled = true;
 		List<Particle> m_particles = new List<Particle>();
 		internal override void OnCopied(Component original) { m_particles = new List<Particle>(); }
 		public int particleCount { get { return m_particles.Count; } }
-		public Particle[] particles { get { return m_particles.ToArray(); } set { m_particles = new List<Particle>(value); } }
 		public void Emit() { Emit((int)Random.Range(minEmission, maxEmission)); }
 		public void Emit(int count)
 		{
@@ -328,20 +276,11 @@ namespace UnityEngine
 				Particle p = new Particle();
 				p.position = transform.position;
 				p.velocity = worldVelocity + transform.TransformDirection(localVelocity) + Vector3.Scale(Random.insideUnitSphere, rndVelocity);
-				p.energy = p.startEnergy = Random.Range(minEnergy, maxEnergy);
 				p.size = Random.Range(minSize, maxSize);
 				m_particles.Add(p);
 			}
 		}
-		public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color)
-		{
-			Particle p = new Particle();
-			p.position = pos; p.velocity = velocity; p.size = size; p.energy = p.startEnergy = energy; p.color = color;
-			m_particles.Add(p);
-		}
-		public void ClearParticles() { m_particles.Clear(); }
 	}
-	public class ParticleAnimator : Component { public bool autodestruct; }
 
 	public class TerrainData : Object
 	{
@@ -366,7 +305,6 @@ namespace UnityEngine
 			for (int z = 0; z < heights.GetLength(0); z++)
 				for (int x = 0; x < heights.GetLength(1); x++) m_heights[yBase + z, xBase + x] = Mathf.Clamp01(heights[z, x]);
 		}
-		public float GetHeight(int x, int y) { return m_heights[y, x] * size.y; }
 		internal override void OnClone() { m_heights = (float[,])m_heights.Clone(); }
 	}
 
@@ -374,42 +312,15 @@ namespace UnityEngine
 	{
 		public TerrainData terrainData;
 		public float heightmapPixelError = 5f, basemapDistance = 1000f, treeDistance = 5000f, treeBillboardDistance = 50f,
-			detailObjectDistance = 80f, detailObjectDensity = 1f, treeCrossFadeLength = 5f;
-		public int treeMaximumFullLODCount = 50;
-		public bool castShadows = true;
-		public static Terrain activeTerrain { get { return (Terrain)Object.FindObjectOfType(typeof(Terrain)); } }
-		public float SampleHeight(Vector3 worldPosition)
-		{
-			if (terrainData == null) return 0f;
-			Vector3 local = worldPosition - transform.position;
-			int x = Mathf.Clamp(Mathf.RoundToInt(local.x / terrainData.size.x * (terrainData.heightmapWidth - 1)), 0, terrainData.heightmapWidth - 1);
-			int z = Mathf.Clamp(Mathf.RoundToInt(local.z / terrainData.size.z * (terrainData.heightmapHeight - 1)), 0, terrainData.heightmapHeight - 1);
-			return terrainData.GetHeight(x, z);
-		}
+			detailObjectDistance = 80f, detailObjectDensity = 1f;
 	}
 
 	public class Joint : Component
 	{
 		public Rigidbody connectedBody;
-		public Vector3 anchor, axis = Vector3.right;
 		public float breakForce = float.PositiveInfinity, breakTorque = float.PositiveInfinity;
 	}
-	public struct SoftJointLimit { public float limit, spring, damper, bounciness; }
-	public class CharacterJoint : Joint
-	{
-		public Vector3 swingAxis = Vector3.up;
-		public SoftJointLimit lowTwistLimit, highTwistLimit, swing1Limit, swing2Limit;
-	}
-	public class HingeJoint : Joint { }
-	public class FixedJoint : Joint { }
-	public class SpringJoint : Joint { public float spring, damper; }
-	public class ConfigurableJoint : Joint { }
-
-	public class Projector : Behaviour { public Material material; }
-	public class GUITexture : Behaviour { public Texture texture; public Color color = Color.gray; }
-	public class GUIText : Behaviour { public string text; }
-	public class GUILayer : Behaviour { }
-	public class AudioListenerComponent : Behaviour { }
+	public class CharacterJoint : Joint { }
 
 	/// <summary>Static batching only changes how a renderer draws; there is nothing to merge here.</summary>
 	public static class StaticBatchingUtility
@@ -424,7 +335,6 @@ namespace UnityEngine
 		public static implicit operator int(LayerMask m) { return m.value; }
 		public static implicit operator LayerMask(int v) { LayerMask m; m.value = v; return m; }
 		public static int NameToLayer(string layerName) { return Array.IndexOf(s_names, layerName); }
-		public static string LayerToName(int layer) { return layer >= 0 && layer < s_names.Length ? s_names[layer] : string.Empty; }
 	}
 
 	/// <summary>Gizmos are recorded as text lines, the newest frame's only.</summary>
@@ -434,10 +344,7 @@ namespace UnityEngine
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static List<string> Drawn = new List<string>();
 		public static void DrawSphere(Vector3 center, float radius) { Drawn.Add("Sphere " + center + " r=" + radius); }
-		public static void DrawWireSphere(Vector3 center, float radius) { Drawn.Add("WireSphere " + center + " r=" + radius); }
 		public static void DrawRay(Vector3 from, Vector3 direction) { Drawn.Add("Ray " + from + " " + direction); }
 		public static void DrawLine(Vector3 from, Vector3 to) { Drawn.Add("Line " + from + " " + to); }
-		public static void DrawCube(Vector3 center, Vector3 size) { Drawn.Add("Cube " + center + " " + size); }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { Drawn.Add("WireCube " + center + " " + size); }
 	}
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 		public static float maximumDeltaTime = 0.3333333f;
 		public static float time { get { return s_time; } }
 		public static float deltaTime { get { return s_inFixed ? fixedDeltaTime * timeScale : s_deltaTime; } }
-		public static float fixedTime { get { return s_time; } }
-		public static float smoothDeltaTime { get { return s_deltaTime; } }
 		public static float realtimeSinceStartup { get { return s_realtime; } }
 		public static float timeSinceLevelLoad { get { return s_time - s_levelLoadTime; } }
 		public static int frameCount { get { return s_frameCount; } }
@@ -32,7 +30,6 @@ namespace UnityEngine
 	}
 
 	public enum LogType { Error, Assert, Warning, Log, Exception }
-	public enum RuntimePlatform { WindowsPlayer, OSXPlayer, WindowsWebPlayer, OSXWebPlayer, WindowsEditor, OSXEditor, IPhonePlayer, Android }
 
 	public static class Application
 	{
@@ -45,20 +42,15 @@ namespace UnityEngine
 		{
 			get { string v = Environment.GetEnvironmentVariable("UNITY_IS_EDITOR"); return v == "1" || v == "true"; }
 		}
-		public static bool isPlaying { get { return true; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsWebPlayer; } }
 		public static int loadedLevel { get { return s_loadedLevel; } }
 		public static string loadedLevelName { get { return s_loadedLevelName; } }
-		public static int levelCount { get { return Engine.LevelNames.Count; } }
 		public static void LoadLevel(string name) { Engine.RequestLevel(name); }
 		public static void LoadLevel(int index) { Engine.RequestLevel(Engine.LevelNames[index]); }
 		public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
-		public static bool CanStreamedLevelBeLoaded(int levelIndex) { return true; }
 		public static float GetStreamProgressForLevel(string levelName) { return 1f; }
 		public static void RegisterLogCallback(LogCallback handler) { s_logCallback = handler; }
 		/// <summary>There is no browser: the URL is logged.</summary>
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
-		public static void Quit() { Debug.Log("Application.Quit"); }
 	}
 
 	public static class Debug
@@ -71,23 +63,14 @@ namespace UnityEngine
 			if (Application.s_logCallback != null) Application.s_logCallback(text, stack ?? string.Empty, type);
 		}
 		public static void Log(object message) { Write(message, LogType.Log, null); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { Write(message, LogType.Warning, null); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Write(message, LogType.Error, null); }
-		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogException(Exception e) { Write(e.GetType().Name + ": " + e.Message, LogType.Exception, e.StackTrace); }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void Break() { }
 	}
 
 	public static class Random
 	{
 		static System.Random s_random = new System.Random(0);
-		public static int seed { set { s_random = new System.Random(value); } }
 		public static float value { get { return (float)s_random.NextDouble(); } }
 		public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
 		public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
@@ -100,7 +83,6 @@ namespace UnityEngine
 				return v;
 			}
 		}
-		public static Vector3 onUnitSphere { get { Vector3 v; do v = insideUnitSphere; while (v.sqrMagnitude < 1e-4f); return v.normalized; } }
 		public static Vector2 insideUnitCircle
 		{
 			get
@@ -110,7 +92,6 @@ namespace UnityEngine
 				return v;
 			}
 		}
-		public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
 	}
 
 	public struct Resolution
@@ -125,8 +106,6 @@ namespace UnityEngine
 		public static int width { get { return s_width; } }
 		public static int height { get { return s_height; } }
 		public static bool fullScreen { get { return s_fullScreen; } set { s_fullScreen = value; } }
-		public static bool showCursor = true;
-		public static bool lockCursor;
 		public static Resolution[] resolutions
 		{
 			get
@@ -137,7 +116,6 @@ namespace UnityEngine
 				return r;
 			}
 		}
-		public static Resolution currentResolution { get { Resolution r = new Resolution(); r.width = s_width; r.height = s_height; r.refreshRate = 60; return r; } }
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
 			Debug.Log("Screen.SetResolution " + width + "x" + height + (fullscreen ? " fullscreen" : ""));
@@ -151,7 +129,6 @@ namespace UnityEngine
 		public static string[] names { get { return new string[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
 		public static int GetQualityLevel() { return s_level; }
 		public static void SetQualityLevel(int index) { s_level = index; }
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_level = index; }
 	}
 
 	public enum FogMode { Linear = 1, Exponential, ExponentialSquared }
@@ -164,7 +141,6 @@ namespace UnityEngine
 		public static float fogDensity = 0.01f;
 		public static float fogStartDistance;
 		public static float fogEndDistance = 300f;
-		public static Color ambientLight = Color.gray;
 	}
 
 	public static class AudioListener

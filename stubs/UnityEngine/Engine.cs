@@ -1,5 +1,5 @@
 // Stand-in for the Unity player loop: the scene's objects, Awake/Start/Update/LateUpdate/
-// FixedUpdate/OnGUI by name, coroutines and Invoke, end-of-frame Destroy, and LoadLevel, which asks
+// FixedUpdate/OnGUI by name, coroutines, end-of-frame Destroy, and LoadLevel, which asks
 // the host (example/) to build the named scene. Time runs on a simulated clock of fixed frames.
 using System;
 using System.Collections;
@@ -271,7 +271,6 @@ namespace UnityEngine
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
 		{
 			Coroutine co = new Coroutine();
-			co.m_name = name;
 			co.m_stack.Push(routine);
 			owner.m_coroutines.Add(co);
 			Advance(co);
@@ -320,21 +319,6 @@ namespace UnityEngine
 					if (Ready(co.m_waitFor, endOfFrame)) Advance(co);
 				}
 				mb.m_coroutines.RemoveAll(delegate(Coroutine c) { return c.m_done; });
-			}
-		}
-
-		static void RunInvokes()
-		{
-			foreach (MonoBehaviour mb in Behaviours<MonoBehaviour>(false))
-			{
-				foreach (KeyValuePair<string, float> inv in mb.m_invokes.ToArray())
-				{
-					if (inv.Value > Time.time || mb.m_destroyed) continue;
-					mb.m_invokes.Remove(inv);
-					float rate;
-					if (mb.m_repeatRates.TryGetValue(inv.Key, out rate)) mb.m_invokes.Add(new KeyValuePair<string, float>(inv.Key, inv.Value + rate));
-					Call(mb, inv.Key);
-				}
 			}
 		}
 
@@ -397,7 +381,6 @@ namespace UnityEngine
 
 			StartNew(); // what the physics step made starts before its first Update, as in Unity
 			CallAll("Update");
-			RunInvokes();
 			RunCoroutines(false);
 			Animation.StepAll();
 			CallAll("LateUpdate");

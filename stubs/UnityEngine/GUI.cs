@@ -11,17 +11,12 @@ namespace UnityEngine
 	public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, KeyDown = 4, KeyUp = 5, ScrollWheel = 6, Repaint = 7, Layout = 8, Used = 12, Ignore = 11 }
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-	public enum ImagePosition { ImageLeft, ImageAbove, ImageOnly, TextOnly }
 
 	public class Event
 	{
 		internal static Event s_current = new Event();
 		public EventType type = EventType.Repaint;
 		public Vector2 mousePosition;
-		public int button;
-		public KeyCode keyCode;
-		public char character;
 		public static Event current { get { return s_current; } }
 		public void Use() { type = EventType.Used; }
 	}
@@ -35,55 +30,35 @@ namespace UnityEngine
 		public GUIContent(string text) { this.text = text; }
 		public GUIContent(string text, string tooltip) { this.text = text; this.tooltip = tooltip; }
 		public GUIContent(Texture image) { this.image = image; }
-		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
-		public GUIContent(Texture image, string tooltip) { this.image = image; this.tooltip = tooltip; }
-		public GUIContent(GUIContent src) { text = src.text; tooltip = src.tooltip; image = src.image; }
-		public static GUIContent none { get { return new GUIContent(); } }
 	}
 
 	public class RectOffset
 	{
 		public int left, right, top, bottom;
-		public RectOffset() { }
 		public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
 		public int horizontal { get { return left + right; } }
 		public int vertical { get { return top + bottom; } }
 	}
 
-	public class Font : Object { }
-
 	public class GUIStyleState
 	{
-		public Texture2D background;
 		public Color textColor = Color.black;
 	}
 
 	public class GUIStyle
 	{
 		public string name = string.Empty;
-		public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState(), focused = new GUIStyleState();
-		public GUIStyleState onNormal = new GUIStyleState(), onHover = new GUIStyleState(), onActive = new GUIStyleState(), onFocused = new GUIStyleState();
-		public RectOffset padding = new RectOffset(), margin = new RectOffset(), border = new RectOffset(), overflow = new RectOffset();
-		public Font font;
+		public GUIStyleState normal = new GUIStyleState();
+		public RectOffset padding = new RectOffset(0, 0, 0, 0);
 		public int fontSize;
-		public FontStyle fontStyle;
 		public TextAnchor alignment;
-		public bool wordWrap, richText, stretchWidth = true, stretchHeight;
+		public bool wordWrap;
 		public float fixedWidth, fixedHeight;
-		public Vector2 contentOffset;
-		public ImagePosition imagePosition;
-		public GUIStyle() { }
-		public GUIStyle(GUIStyle other)
-		{
-			name = other.name; normal = other.normal; hover = other.hover; active = other.active; focused = other.focused;
-			padding = other.padding; margin = other.margin; border = other.border; font = other.font; fontSize = other.fontSize;
-			fontStyle = other.fontStyle; alignment = other.alignment; wordWrap = other.wordWrap; fixedWidth = other.fixedWidth; fixedHeight = other.fixedHeight;
-		}
 		public static GUIStyle none { get { return new GUIStyle(); } }
 		public static implicit operator GUIStyle(string name) { return GUI.skin.GetStyle(name); }
 
 		float CharWidth { get { return (fontSize > 0 ? fontSize : 12) * 0.6f; } }
-		public float lineHeight { get { return Mathf.Round((fontSize > 0 ? fontSize : 12) * 1.25f); } }
+		float lineHeight { get { return Mathf.Round((fontSize > 0 ? fontSize : 12) * 1.25f); } }
 
 		// Text metrics are estimated from the font size: there is no font renderer.
 		public Vector2 CalcSize(GUIContent content)
@@ -113,21 +88,13 @@ namespace UnityEngine
 		}
 	}
 
-	public class GUISettingsData
-	{
-		public bool doubleClickSelectsWord = true;
-		public Color cursorColor = Color.white;
-	}
-
 	public class GUISkin : ScriptableObject
 	{
-		public Font font;
 		public GUIStyle box = Named("box"), button = Named("button"), label = Named("label"), textField = Named("textfield"), textArea = Named("textarea"),
 			toggle = Named("toggle"), window = Named("window"), horizontalSlider = Named("horizontalslider"), horizontalSliderThumb = Named("horizontalsliderthumb"),
 			verticalSlider = Named("verticalslider"), verticalSliderThumb = Named("verticalsliderthumb"), horizontalScrollbar = Named("horizontalscrollbar"),
 			verticalScrollbar = Named("verticalscrollbar"), scrollView = Named("scrollview");
 		public GUIStyle[] customStyles = new GUIStyle[0];
-		public GUISettingsData settings = new GUISettingsData();
 		static GUIStyle Named(string n) { GUIStyle s = new GUIStyle(); s.name = n; return s; }
 
 		IEnumerable<GUIStyle> All()
@@ -172,14 +139,6 @@ namespace UnityEngine
 		}
 	}
 
-	public static class GUIUtility
-	{
-		public static int hotControl;
-		public static int keyboardControl;
-		public static Vector2 GUIToScreenPoint(Vector2 p) { return GUI.ToScreen(p); }
-		public static Vector2 ScreenToGUIPoint(Vector2 p) { return GUI.FromScreen(p); }
-	}
-
 	public static class GUI
 	{
 		static GUISkin s_skin, s_defaultSkin;
@@ -193,8 +152,6 @@ namespace UnityEngine
 		static Dictionary<Rect, string> s_typed = new Dictionary<Rect, string>();
 
 		public static Color color = Color.white;
-		public static Color backgroundColor = Color.white;
-		public static Color contentColor = Color.white;
 		public static bool enabled = true;
 		public static bool changed;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
@@ -292,7 +249,7 @@ namespace UnityEngine
 				e.type = type;
 				e.mousePosition = mouse;
 				Event.s_current = e;
-				s_skin = null; color = Color.white; backgroundColor = Color.white; contentColor = Color.white;
+				s_skin = null; color = Color.white;
 				enabled = true; changed = false; matrix = Matrix4x4.identity; s_tooltip = string.Empty;
 				s_clips.Clear(); s_offsets.Clear();
 				depth = DepthOf(mb);
@@ -377,20 +334,16 @@ namespace UnityEngine
 
 		public static void Label(Rect r, string text) { Label(r, new GUIContent(text), skin.label); }
 		public static void Label(Rect r, string text, GUIStyle style) { Label(r, new GUIContent(text), style); }
-		public static void Label(Rect r, Texture image) { Label(r, new GUIContent(image), skin.label); }
 		public static void Label(Rect r, GUIContent content) { Label(r, content, skin.label); }
 		public static void Label(Rect r, GUIContent content, GUIStyle style) { Record("Label", r, Text(content), content.tooltip, style); }
 
 		public static void Box(Rect r, string text) { Box(r, new GUIContent(text), skin.box); }
 		public static void Box(Rect r, string text, GUIStyle style) { Box(r, new GUIContent(text), style); }
-		public static void Box(Rect r, Texture image) { Box(r, new GUIContent(image), skin.box); }
 		public static void Box(Rect r, GUIContent content) { Box(r, content, skin.box); }
 		public static void Box(Rect r, GUIContent content, GUIStyle style) { Record("Box", r, Text(content), content.tooltip, style); }
 
 		public static bool Button(Rect r, string text) { return Button(r, new GUIContent(text), skin.button); }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Button(r, new GUIContent(text), style); }
-		public static bool Button(Rect r, Texture image) { return Button(r, new GUIContent(image), skin.button); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, new GUIContent(image), style); }
 		public static bool Button(Rect r, GUIContent content) { return Button(r, content, skin.button); }
 		public static bool Button(Rect r, GUIContent content, GUIStyle style)
 		{
@@ -415,19 +368,10 @@ namespace UnityEngine
 		public static string TextField(Rect r, string text, int maxLength, GUIStyle style)
 		{
 			Record("TextField", r, text, null, style);
-			if (Clicked(r)) GUIUtility.keyboardControl = 1;
 			string typed = Typed(r);
 			if (typed == null) return text;
 			if (maxLength >= 0 && typed.Length > maxLength) typed = typed.Substring(0, maxLength);
 			if (typed != text) changed = true;
-			return typed;
-		}
-		public static string PasswordField(Rect r, string password, char maskChar)
-		{
-			Record("TextField", r, new string(maskChar, (password ?? string.Empty).Length), null, skin.textField);
-			string typed = Typed(r);
-			if (typed == null) return password;
-			if (typed != password) changed = true;
 			return typed;
 		}
 
@@ -485,15 +429,6 @@ namespace UnityEngine
 		{
 			if (s_clips.Count > 0) { s_clips.RemoveAt(s_clips.Count - 1); s_offsets.RemoveAt(s_offsets.Count - 1); }
 		}
-		public static void BeginGroup(Rect position)
-		{
-			Rect clip = ScreenRect(position);
-			if (s_clips.Count > 0) clip = Intersect(clip, s_clips[s_clips.Count - 1]);
-			Vector2 off = s_offsets.Count > 0 ? s_offsets[s_offsets.Count - 1] : Vector2.zero;
-			s_clips.Add(clip);
-			s_offsets.Add(new Vector2(off.x + position.x, off.y + position.y));
-		}
-		public static void EndGroup() { EndScrollView(); }
 		static Rect Intersect(Rect a, Rect b)
 		{
 			return Rect.MinMaxRect(Mathf.Max(a.xMin, b.xMin), Mathf.Max(a.yMin, b.yMin), Mathf.Min(a.xMax, b.xMax), Mathf.Min(a.yMax, b.yMax));

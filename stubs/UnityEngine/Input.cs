@@ -19,13 +19,10 @@ namespace UnityEngine
 		Mouse0 = 323, Mouse1, Mouse2
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
-		public TouchPhase phase;
 	}
 
 	public static class Input
@@ -39,11 +36,8 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get { return s_mouse; } }
 		public static int touchCount { get { return 0; } }
 		public static Touch GetTouch(int index) { throw new IndexOutOfRangeException("no touch " + index); }
-		public static bool anyKey { get { return s_held.Count > 0; } }
-		public static bool anyKeyDown { get { return s_down.Count > 0; } }
 
 		public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return s_down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return s_up.Contains(key); }
 		public static bool GetMouseButton(int button) { return s_held.Contains(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonDown(int button) { return s_down.Contains(KeyCode.Mouse0 + button); }

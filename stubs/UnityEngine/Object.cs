@@ -9,7 +9,6 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
 	public class RequireComponent : Attribute
@@ -19,12 +18,8 @@ namespace UnityEngine
 	}
 	[AttributeUsage(AttributeTargets.Class)]
 	public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-	[AttributeUsage(AttributeTargets.Class)]
-	public class ExecuteInEditMode : Attribute { }
 	[AttributeUsage(AttributeTargets.Field)]
 	public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)]
-	public class HideInInspector : Attribute { }
 
 	public class Object
 	{
@@ -32,7 +27,6 @@ namespace UnityEngine
 		int m_id = s_nextId++;
 		internal bool m_destroyed;
 		string m_name = string.Empty;
-		public HideFlags hideFlags;
 
 		public virtual string name { get { return m_name; } set { m_name = value; } }
 		public int GetInstanceID() { return m_id; }
@@ -59,8 +53,6 @@ namespace UnityEngine
 			Engine.ScheduleDestroy(obj, t);
 		}
 		public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
-		public static void DestroyObject(Object obj) { Destroy(obj); }
-		public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject;
@@ -136,12 +128,6 @@ namespace UnityEngine
 		{
 			get { for (Transform t = transform; t != null; t = t.parent) if (!t.gameObject.m_active) return false; return true; }
 		}
-		public void SetActive(bool value) { active = value; }
-		public void SetActiveRecursively(bool state)
-		{
-			foreach (Transform t in transform.GetComponentsInChildren<Transform>(true)) t.gameObject.active = state;
-		}
-		public bool CompareTag(string t) { return tag == t; }
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -175,18 +161,6 @@ namespace UnityEngine
 		{
 			foreach (Component c in m_components) if (!c.m_destroyed && c.GetType().Name == type) return c;
 			return null;
-		}
-		public T[] GetComponents<T>() where T : Component
-		{
-			List<T> list = new List<T>();
-			foreach (Component c in m_components) if (!c.m_destroyed && c is T) list.Add((T)c);
-			return list.ToArray();
-		}
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> list = new List<Component>();
-			foreach (Component c in m_components) if (!c.m_destroyed && type.IsInstanceOfType(c)) list.Add(c);
-			return list.ToArray();
 		}
 		public T GetComponentInChildren<T>() where T : Component { return (T)GetComponentInChildren(typeof(T)); }
 		public Component GetComponentInChildren(Type type)
@@ -241,15 +215,6 @@ namespace UnityEngine
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			bool received = false;
-			foreach (Transform t in transform.GetComponentsInChildren<Transform>()) received |= Engine.SendToObject(t.gameObject, methodName, value);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
 
 		public static GameObject Find(string name)
 		{
@@ -275,7 +240,6 @@ namespace UnityEngine
 			foreach (GameObject go in Engine.SceneObjects()) if (go.activeInHierarchy && go.tag == tag) return go;
 			return null;
 		}
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			List<GameObject> list = new List<GameObject>();
@@ -293,7 +257,6 @@ namespace UnityEngine
 		public Transform transform { get { return m_gameObject.transform; } }
 		public override string name { get { return m_gameObject.name; } set { m_gameObject.name = value; } }
 		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
-		public bool CompareTag(string t) { return m_gameObject.tag == t; }
 
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -307,8 +270,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component { return m_gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
 		public Component GetComponent(string type) { return m_gameObject.GetComponent(type); }
-		public T[] GetComponents<T>() where T : Component { return m_gameObject.GetComponents<T>(); }
-		public Component[] GetComponents(Type type) { return m_gameObject.GetComponents(type); }
 		public T GetComponentInChildren<T>() where T : Component { return m_gameObject.GetComponentInChildren<T>(); }
 		public Component GetComponentInChildren(Type type) { return m_gameObject.GetComponentInChildren(type); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return m_gameObject.GetComponentsInChildren<T>(); }
@@ -324,9 +285,6 @@ namespace UnityEngine
 		public void SendMessageUpwards(string methodName, object value) { m_gameObject.SendMessageUpwards(methodName, value); }
 		public void SendMessageUpwards(string methodName, SendMessageOptions options) { m_gameObject.SendMessageUpwards(methodName, options); }
 		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessageUpwards(methodName, value, options); }
-		public void BroadcastMessage(string methodName) { m_gameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object value) { m_gameObject.BroadcastMessage(methodName, value); }
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, value, options); }
 
 		// Called on a copy made by Instantiate, after its fields were copied; engine components
 		// reset their own per-object state here.
@@ -355,7 +313,6 @@ namespace UnityEngine
 		internal Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
 		internal object m_waitFor;
 		internal bool m_done;
-		internal string m_name;
 	}
 
 	public class WaitForSeconds
@@ -364,42 +321,14 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { m_seconds = seconds; }
 	}
 	public sealed class WaitForEndOfFrame { }
-	public sealed class WaitForFixedUpdate { }
 
 	public class MonoBehaviour : Behaviour
 	{
 		internal List<Coroutine> m_coroutines = new List<Coroutine>();
-		internal List<KeyValuePair<string, float>> m_invokes = new List<KeyValuePair<string, float>>();
-		internal Dictionary<string, float> m_repeatRates = new Dictionary<string, float>();
 		public bool useGUILayout = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			MethodInfo m = Engine.FindMethod(GetType(), methodName);
-			object r = m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { value } : new object[0]);
-			return Engine.StartCoroutine(this, (IEnumerator)r, methodName);
-		}
-		public void StopCoroutine(string methodName) { foreach (Coroutine c in m_coroutines) if (c.m_name == methodName) c.m_done = true; }
-		public void StopAllCoroutines() { foreach (Coroutine c in m_coroutines) c.m_done = true; }
-
-		public void Invoke(string methodName, float time) { m_invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time)); }
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			m_repeatRates[methodName] = repeatRate;
-			Invoke(methodName, time);
-		}
-		public void CancelInvoke() { m_invokes.Clear(); m_repeatRates.Clear(); }
-		public void CancelInvoke(string methodName)
-		{
-			m_invokes.RemoveAll(delegate(KeyValuePair<string, float> p) { return p.Key == methodName; });
-			m_repeatRates.Remove(methodName);
-		}
-		public bool IsInvoking(string methodName) { return m_invokes.Exists(delegate(KeyValuePair<string, float> p) { return p.Key == methodName; }); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class ScriptableObject : Object

@@ -12,33 +12,23 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
-	[Flags] public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126 }
-	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
 
 	public class Rigidbody : Component
 	{
 		internal Vector3 m_velocity, m_force, m_angularVelocity;
 		internal bool m_sleeping;
 		internal float m_restTime;
-		public float mass = 1f, drag, angularDrag = 0.05f, sleepVelocity = 0.14f, maxAngularVelocity = 7f;
-		public bool useGravity = true, isKinematic, freezeRotation, detectCollisions = true;
-		public RigidbodyConstraints constraints;
-		public RigidbodyInterpolation interpolation;
-		public CollisionDetectionMode collisionDetectionMode;
-		public Vector3 centerOfMass, inertiaTensor = Vector3.one;
+		public float mass = 1f, drag, angularDrag = 0.05f, sleepVelocity = 0.14f;
+		public bool useGravity = true, isKinematic, freezeRotation;
 
 		public Vector3 velocity { get { return m_velocity; } set { m_velocity = value; if (value.sqrMagnitude > 0) WakeUp(); } }
 		public Vector3 angularVelocity { get { return m_angularVelocity; } set { m_angularVelocity = value; if (value.sqrMagnitude > 0) WakeUp(); } }
 		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-		public Vector3 worldCenterOfMass { get { return transform.TransformPoint(centerOfMass); } }
 
 		public void Sleep() { m_sleeping = true; m_velocity = Vector3.zero; m_angularVelocity = Vector3.zero; }
 		public void WakeUp() { m_sleeping = false; m_restTime = 0; }
 		public bool IsSleeping() { return m_sleeping; }
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			if (force.sqrMagnitude == 0) return;
@@ -51,26 +41,6 @@ namespace UnityEngine
 				default: m_velocity += force; break;
 			}
 		}
-		public void AddRelativeForce(Vector3 force) { AddForce(transform.TransformDirection(force)); }
-		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.TransformDirection(force), mode); }
-		public void AddTorque(Vector3 torque) { AddTorque(torque, ForceMode.Force); }
-		public void AddTorque(Vector3 torque, ForceMode mode)
-		{
-			WakeUp();
-			m_angularVelocity += mode == ForceMode.Force || mode == ForceMode.Impulse ? torque / mass * (mode == ForceMode.Force ? Time.fixedDeltaTime : 1f) : torque;
-		}
-		public void AddRelativeTorque(Vector3 torque) { AddTorque(transform.TransformDirection(torque)); }
-		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius)
-		{
-			Vector3 d = position - explosionPosition;
-			float dist = d.magnitude;
-			if (explosionRadius > 0 && dist > explosionRadius) return;
-			float falloff = explosionRadius > 0 ? 1f - dist / explosionRadius : 1f;
-			AddForce(d.normalized * explosionForce * falloff, ForceMode.Impulse);
-		}
-		public void MovePosition(Vector3 p) { transform.position = p; }
-		public void MoveRotation(Quaternion r) { transform.rotation = r; }
-		public Vector3 GetPointVelocity(Vector3 worldPoint) { return m_velocity + Vector3.Cross(m_angularVelocity, worldPoint - position); }
 	}
 
 	public class Collider : Component
@@ -111,26 +81,11 @@ namespace UnityEngine
 				return wb;
 			}
 		}
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
-		{
-			hitInfo = new RaycastHit();
-			float t; Vector3 n;
-			if (!Physics.RayBox(ray.origin, ray.direction, bounds, out t, out n) || t > distance) return false;
-			hitInfo = Physics.MakeHit(this, ray.origin + ray.direction * t, n, t);
-			return true;
-		}
-		public Vector3 ClosestPointOnBounds(Vector3 p) { Bounds b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, p)); }
 	}
 	public class BoxCollider : Collider
 	{
 		public Vector3 center, size = Vector3.one;
 		internal override Bounds LocalBounds { get { return new Bounds(center, size); } }
-	}
-	public class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		internal override Bounds LocalBounds { get { return new Bounds(center, Vector3.one * radius * 2f); } }
 	}
 	public class CapsuleCollider : Collider
 	{
@@ -142,44 +97,23 @@ namespace UnityEngine
 			get { Vector3 s = Vector3.one * radius * 2f; s[direction] = Mathf.Max(height, radius * 2f); return new Bounds(center, s); }
 		}
 	}
-	public class MeshCollider : Collider
-	{
-		public Mesh sharedMesh;
-		public bool convex, smoothSphereCollisions;
-		internal override Bounds LocalBounds { get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.zero); } }
-	}
-	public class TerrainCollider : Collider
-	{
-		public TerrainData terrainData;
-		internal override Bounds LocalBounds
-		{
-			get { return terrainData != null ? new Bounds(new Vector3(terrainData.size.x / 2, 0, terrainData.size.z / 2), new Vector3(terrainData.size.x, 0.01f, terrainData.size.z)) : new Bounds(); }
-		}
-	}
-	public class WheelCollider : Collider { public float radius = 0.5f; }
 
 	public struct ContactPoint
 	{
 		internal Vector3 m_point, m_normal;
-		internal Collider m_this, m_other;
 		public Vector3 point { get { return m_point; } }
 		public Vector3 normal { get { return m_normal; } }
-		public Collider thisCollider { get { return m_this; } }
-		public Collider otherCollider { get { return m_other; } }
 	}
 
 	public class Collision
 	{
 		internal Collider m_collider;
-		internal Vector3 m_relativeVelocity;
 		internal ContactPoint[] m_contacts;
 		public Collider collider { get { return m_collider; } }
 		public GameObject gameObject { get { return m_collider.gameObject; } }
 		public Transform transform { get { return m_collider.transform; } }
 		public Rigidbody rigidbody { get { return m_collider.attachedRigidbody; } }
-		public Vector3 relativeVelocity { get { return m_relativeVelocity; } }
 		public ContactPoint[] contacts { get { return m_contacts; } }
-		public Vector3 impactForceSum { get { return m_relativeVelocity; } }
 	}
 
 	public struct RaycastHit
@@ -199,17 +133,9 @@ namespace UnityEngine
 	{
 		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		public const int DefaultRaycastLayers = ~4;
-		public const int AllLayers = ~0;
 		static HashSet<string> s_touching = new HashSet<string>();
-		static HashSet<KeyValuePair<Collider, Collider>> s_ignored = new HashSet<KeyValuePair<Collider, Collider>>();
 
 
-		public static void IgnoreCollision(Collider a, Collider b) { IgnoreCollision(a, b, true); }
-		public static void IgnoreCollision(Collider a, Collider b, bool ignore)
-		{
-			KeyValuePair<Collider, Collider> k = new KeyValuePair<Collider, Collider>(a, b);
-			if (ignore) s_ignored.Add(k); else s_ignored.Remove(k);
-		}
 
 		static List<Collider> LiveColliders()
 		{
@@ -269,8 +195,6 @@ namespace UnityEngine
 			hits.Sort(delegate(RaycastHit a, RaycastHit b) { return a.distance.CompareTo(b.distance); });
 			return hits.ToArray();
 		}
-		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction) { return RaycastAll(origin, direction, Mathf.Infinity, DefaultRaycastLayers); }
-		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance) { return RaycastAll(origin, direction, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask)
 		{
 			RaycastHit[] hits = RaycastAll(origin, direction, distance, layerMask);
@@ -278,20 +202,9 @@ namespace UnityEngine
 			return hits.Length > 0;
 		}
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance) { return Raycast(origin, direction, out hitInfo, distance, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask) { return RaycastAll(origin, direction, distance, layerMask).Length > 0; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(origin, direction, Mathf.Infinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray.origin, ray.direction, out hitInfo, distance); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray.origin, ray.direction, out hitInfo); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { return Raycast(ray.origin, ray.direction, out hitInfo, distance, layerMask); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask) { return RaycastAll(origin, direction, distance, layerMask).Length > 0; }
 
-		public static Collider[] OverlapSphere(Vector3 position, float radius)
-		{
-			List<Collider> list = new List<Collider>();
-			foreach (Collider c in LiveColliders()) if ((c.ClosestPointOnBounds(position) - position).sqrMagnitude <= radius * radius) list.Add(c);
-			return list.ToArray();
-		}
 
 		// ---- the step
 
@@ -337,7 +250,6 @@ namespace UnityEngine
 					Rigidbody ra = a.attachedRigidbody, rbb = b.attachedRigidbody;
 					if (ra == null && rbb == null) continue;
 					if (ra != null && rbb != null && JointRoot(ra) == JointRoot(rbb)) continue;
-					if (s_ignored.Contains(new KeyValuePair<Collider, Collider>(a, b)) || s_ignored.Contains(new KeyValuePair<Collider, Collider>(b, a))) continue;
 					if ((ra == null || ra.m_sleeping) && (rbb == null || rbb.m_sleeping)) { KeepTouch(a, b, touching); continue; }
 					Bounds ba = BoundsOf(a, boxes), bb = BoundsOf(b, boxes);
 					if (!ba.Intersects(bb)) continue;
@@ -475,9 +387,8 @@ namespace UnityEngine
 		{
 			Collision c = new Collision();
 			c.m_collider = other;
-			c.m_relativeVelocity = relative;
 			ContactPoint p = new ContactPoint();
-			p.m_point = point; p.m_normal = normal; p.m_this = self; p.m_other = other;
+			p.m_point = point; p.m_normal = normal;
 			c.m_contacts = new ContactPoint[] { p };
 			return c;
 		}

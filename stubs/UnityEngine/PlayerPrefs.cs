@@ -83,7 +83,5 @@ namespace UnityEngine
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { Values.Remove(key); Save(); }
 		public static void DeleteAll() { Values.Clear(); Save(); }
-		/// <summary>Forgets what is in memory, so the next call reads the file again (a new start).</summary>
-		public static void Reload() { s_values = null; }
 	}
 }

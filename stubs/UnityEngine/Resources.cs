@@ -55,7 +55,6 @@ namespace UnityEngine
 			Object o = Load(path);
 			return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : null;
 		}
-		public static void UnloadUnusedAssets() { }
 
 		static Object LoadFile(string path)
 		{
