@@ -3,14 +3,12 @@ using UnityEngine;
 /// <summary>
 /// Spinning the board on the ground: every half turn of a slide scores, e.g. "360 Slide" for two.
 /// </summary>
-public class PlayerScoreTrickSlide : PlayerScoreTrickBase
+public class PlayerScoreTrickSlide : PlayerScoreTrickSpin
 {
 	private const float SCORE_PER_HALF_TURN = 600;
 
-	private float m_startAngle;
-
 	public PlayerScoreTrickSlide(PlayerController pPlayer)
-		: base(pPlayer)
+		: base(pPlayer, SCORE_PER_HALF_TURN, "Slide")
 	{
 	}
 
@@ -22,25 +20,5 @@ public class PlayerScoreTrickSlide : PlayerScoreTrickBase
 	protected override bool isRunning
 	{
 		get { return m_player.IsSliding; }
-	}
-
-	protected override void onStart()
-	{
-		m_startAngle = m_player.SpinAngle;
-	}
-
-	protected override float getScore()
-	{
-		return getHalfTurns() * SCORE_PER_HALF_TURN;
-	}
-
-	protected override string getName()
-	{
-		return getHalfTurns() * 180 + " Slide";
-	}
-
-	private int getHalfTurns()
-	{
-		return (int)(Mathf.Abs(m_player.SpinAngle - m_startAngle) / 180f);
 	}
 }
