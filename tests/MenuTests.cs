@@ -313,6 +313,11 @@ public class MenuTests : IDisposable
 		Do("click buy\\n29$");
 		Assert.True(Has("Not enough money!\n\n\n:("));
 		Do("click Ok");
+		// the list's last item lies below its view until the wheel turns it up
+		GUIControl last = GUI.Controls.FindLast(c => c.Text.StartsWith("buy"));
+		Assert.True(last.Clipped);
+		Do("scroll 10");
+		Assert.NotNull(TextScreen.Find(last.Text, true));
 		Do("click Shoes");
 		Assert.True(Has("Cheap shoes"));
 	}

@@ -17,6 +17,7 @@ namespace UnityEngine
 		internal static Event s_current = new Event();
 		public EventType type = EventType.Repaint;
 		public Vector2 mousePosition;
+		public Vector2 delta;
 		public static Event current { get { return s_current; } }
 		public void Use() { type = EventType.Used; }
 	}
@@ -149,6 +150,7 @@ namespace UnityEngine
 		static List<GUIControl> s_recording = new List<GUIControl>();
 		static Rect? s_hot;
 		static Vector2? s_click;
+		static float s_wheel;
 		static Dictionary<Rect, string> s_typed = new Dictionary<Rect, string>();
 
 		public static Color color = Color.white;
@@ -185,6 +187,12 @@ namespace UnityEngine
 		{
 			Vector2 screen = CanvasToScreen(canvasPoint);
 			Input.MoveMouse(new Vector3(screen.x, Screen.height - screen.y, 0));
+		}
+		/// <summary>Turns the mouse wheel over a point of the canvas in the next frame, lines down (negative: up).</summary>
+		public static void Scroll(Vector2 canvasPoint, float lines)
+		{
+			Hover(canvasPoint);
+			s_wheel = lines;
 		}
 		/// <summary>Replaces the text of the text field (or the value of the slider) at that canvas rect in the next frame.</summary>
 		public static void Type(Rect canvasRect, string text) { s_typed[canvasRect] = text; }
@@ -227,6 +235,11 @@ namespace UnityEngine
 				Pass(front, EventType.MouseUp, click, false);
 				s_hot = null;
 			}
+			if (s_wheel != 0)
+			{
+				Pass(front, EventType.ScrollWheel, mouse, false);
+				s_wheel = 0;
+			}
 			if (s_typed.Count > 0)
 			{
 				Pass(front, EventType.KeyDown, mouse, false);
@@ -248,6 +261,7 @@ namespace UnityEngine
 				Event e = new Event();
 				e.type = type;
 				e.mousePosition = mouse;
+				e.delta = new Vector2(0, s_wheel);
 				Event.s_current = e;
 				s_skin = null; color = Color.white;
 				enabled = true; changed = false; matrix = Matrix4x4.identity; s_tooltip = string.Empty;
@@ -416,6 +430,8 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
 			Record("ScrollView", position, null, null, null);
+			Event e = Event.current;
+			if (e.type == EventType.ScrollWheel && MouseIn(position)) { scrollPosition.y += e.delta.y * 20f; e.Use(); }
 			scrollPosition.x = Mathf.Clamp(scrollPosition.x, 0, Mathf.Max(0, viewRect.width - position.width));
 			scrollPosition.y = Mathf.Clamp(scrollPosition.y, 0, Mathf.Max(0, viewRect.height - position.height));
 			Rect clip = ScreenRect(position);

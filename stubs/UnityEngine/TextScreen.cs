@@ -7,6 +7,7 @@
 //                     "click TEXT #N" (or "click #N" for controls without text) the Nth showing TEXT
 //   type LABEL TEXT   the text field (or slider) drawn after the label or box LABEL
 //   hover TEXT        moves the mouse over the control showing TEXT (for tooltips)
+//   scroll LINES      turns the mouse wheel over the topmost list (negative: up)
 //   key NAME          press and release a KeyCode;  hold NAME / release NAME
 //   wait SECONDS      run frames;  screen;  quit
 //   send OBJECT METHOD [ARG]   SendMessage to a scene object, standing in for engine events
@@ -123,6 +124,15 @@ namespace UnityEngine
 					GUIControl c = Find(rest, false);
 					if (c == null) { error = "nothing shows \"" + rest + "\""; return true; }
 					GUI.Hover(c.Rect.center);
+					break;
+				}
+				case "scroll":
+				{
+					float lines;
+					GUIControl view = GUI.Controls.FindLast(delegate(GUIControl c) { return c.Kind == "ScrollView" && c.Enabled; });
+					if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out lines)) { error = "scroll LINES"; return true; }
+					if (view == null) { error = "no list to scroll"; return true; }
+					GUI.Scroll(view.Rect.center, lines);
 					break;
 				}
 				case "type":
