@@ -12,7 +12,6 @@ public static class MenuScene
 		camera.AddComponent<Camera>();
 		camera.AddComponent<AudioSource>().playOnAwake = false;
 		camera.AddComponent<GUIMainMenu>();
-		camera.AddComponent<MainMenuCamera>();
 
 		new GameObject("GUIDebug").AddComponent<GUIDebug>();
 		// in the menu it clears the level type and start pose a level was last started with

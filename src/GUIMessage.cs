@@ -25,7 +25,9 @@ public class GUIMessage : GUIBase
 			// mTime becomes an absolute end time: the previous end plus this message's duration.
 			mTime += Time.realtimeSinceStartup + waitTime;
 			mTimeLastMessage = mTime;
-			yield return new WaitForSeconds(waitTime);
+			// Waits in real time: a popup sets timeScale near 0, while Update ends messages in real time.
+			float showTime = Time.realtimeSinceStartup + waitTime;
+			while (Time.realtimeSinceStartup < showTime) yield return null;
 		}
 		else
 		{

@@ -49,16 +49,13 @@ public class MainMenuCamera : MonoBehaviour {
     public static MainMenuCamera Instance {
         get {
             if (s_instance == null) {
-                // Created on demand on the main camera if none has registered itself in Awake.
+                // Created on demand on the main camera if none has registered itself. s_instance
+                // is only ever set here.
                 s_instance = Camera.main.gameObject.AddComponent<MainMenuCamera>();
             }
 
             return s_instance;
         }
-    }
-
-    void Awake() {
-        s_instance = this;
     }
 
     public void SetState(State state) {

@@ -476,6 +476,8 @@ public class PlayerController : MonoBehaviour
 		headBone.gameObject.AddComponent<PlayerDeadGutsFX>();
 
 		new PlayerAnimationPoseDeadFace().Apply(headBone);
+		// The death plays in slow motion under the red screen mask.
+		m_character.AddComponent<SlowMotion>();
 	}
 
 	/// <summary>

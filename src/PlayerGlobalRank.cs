@@ -31,7 +31,7 @@ public static class PlayerGlobalRank
 						}
 					}
 					
-					callback(UtilityGUI.FormatRank(rank), respect);
+					callback(rank == "-" ? rank : UtilityGUI.FormatRank(rank), respect);
 				});
 		}
 #endif

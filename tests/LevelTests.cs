@@ -145,7 +145,7 @@ public class LevelTests
 		Assert.True(Vector3.Distance(new Vector3(-0.09961449f, 0.08319351f, -0.1239214f), PlayerAnimationHelper.GetHeadBone(body).GetChild(0).localPosition) < 1e-4f);
 		Assert.Equal(hips.rigidbody, hips.GetChild(0).GetComponent<CharacterJoint>().connectedBody);
 		float z = hips.position.z;
-		Do("wait 1");
+		Do("wait 2");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(hips.position.z > z + 1f);
 

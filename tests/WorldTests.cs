@@ -341,12 +341,12 @@ public class WorldTests
 	// ---------------------------------------------------------------- props
 
 	[Fact]
-	public void SlowMotionSlowsTimeUnderAFadingMaskThenRestoresIt()
+	public void ADeathSlowsTimeUnderAFadingMaskThenRestoresIt()
 	{
-		TestSetup.Fresh();
-		GameObject go = new GameObject("SlowMotion");
-		go.AddComponent<SlowMotion>();
-		Engine.Run(1f);
+		TestSetup.Load("Lausanne");
+		TestSetup.Do("send Abyss OnTriggerEnter Player");
+		GameObject go = GameObject.FindWithTag("DeadPlayer");
+		Engine.Run(0.75f);
 		Assert.Equal(0.45f, Time.timeScale, 3);
 		Assert.Equal(new Rect(0, 0, 800, 450), Mask().Rect);
 		Engine.Run(0.76f);
@@ -355,7 +355,7 @@ public class WorldTests
 		Engine.Run(0.5f);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Null(go.GetComponent<SlowMotion>());
-		Assert.Null(GUI.Controls.Find(delegate(GUIControl c) { return c.Kind == "Texture"; }));
+		Assert.Null(Mask());
 	}
 
 	static GUIControl Mask() { return GUI.Controls.Find(delegate(GUIControl c) { return c.Kind == "Texture" && c.Text == "ScreenMaskSlomotion"; }); }
