@@ -341,8 +341,16 @@ public class OnlineTests : IDisposable
 	public void LevelEndWithoutTheServerTellsTheErrorsAndStillShowsTheSummary()
 	{
 		RaceLausanneOnline(true);
-		Assert.True(Told("Could not submit highscores!\nPlease check your internet connection!"));
-		Assert.True(Told("Could not update global ranking!"));
 		Assert.Null(Shown("NEW RECORD"));
+		// the level end's popup pauses the game; the queued messages still show in turn, 3 s each
+		foreach (string error in new string[] { "submit highscores!", "save game progress!", "update global ranking!" })
+		{
+			AssertShown("Could not " + error + "\nPlease check your internet connection!");
+			Do("wait 3");
+		}
+		Do("click Continue");
+		Do("click Back to Main Menu");
+		Do("wait 1");
+		AssertShown("Global Ranking:\n- with - respect points");
 	}
 }
