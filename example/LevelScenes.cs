@@ -1,6 +1,7 @@
 // The level scenes: the riding levels (one builder: the level GUI, the rider, the camera, straight
 // roads with their off-road sides and finish, the abyss below), "Bowling", "Darts" and "story_1".
-// Lausanne has a lake below its road, San Francisco a pedestrian, crates and houses beside it.
+// Flacht has a terrain under its first road, Lausanne a lake below its road, San Francisco a
+// pedestrian, crates and houses beside it.
 // Roads are flat boxes, as the physics stand-in has boxes only; each runs from a start the code
 // names (the scene's own first, then the missions' and the preview's) the way the rider faces.
 using System.Reflection;
@@ -30,6 +31,13 @@ public static class LevelScenes
 	{
 		// the scene's start is also the first mission's and the race preview's; the second road is "Slide Work"'s
 		Riding(60f, new Road(10.4f, 49.32f, 87.5f, 91f, 100f), new Road(40.1f, 39.4f, 147.6f, 0f, 100f));
+		// the editor's tools shape the terrain to a slope and to its first road, on the layer "Road" (with UNITY_IS_EDITOR=1)
+		GameObject.Find("Road").layer = LayerMask.NameToLayer("Road");
+		GameObject terrain = new GameObject("Terrain");
+		terrain.transform.position = new Vector3(10f, 25f, 40f);
+		terrain.AddComponent<Terrain>().terrainData = new TerrainData();
+		terrain.AddComponent<TerrainLeveler>().level = new AnimationCurve(new Keyframe(0f, 0.8f), new Keyframe(1f, 0.2f));
+		terrain.AddComponent<TerrainRoadLeveler>();
 	}
 
 	public static void Lausanne()
@@ -124,6 +132,8 @@ public static class LevelScenes
 		Box("Road", new Vector3(0f, -0.5f, 30f), new Vector3(4f, 1f, 64f), false);
 		// the pit behind the pins stops what flies there
 		Box("Pit", new Vector3(0f, 1f, 62.5f), new Vector3(4f, 2f, 1f), false);
+		// whatever falls off the lane dies down here
+		Box("Abyss", new Vector3(0f, -30f, 30f), new Vector3(2000f, 10f, 2000f), true).AddComponent<DeadlySurface>();
 
 		GameObject line = Box("ThrowLine", new Vector3(0f, 1f, 20f), new Vector3(4f, 2f, 0.2f), true);
 		line.AddComponent<DeadlySurface>().IS_DEATH_MESSAGE_SUPPRESSED = true;
@@ -152,9 +162,9 @@ public static class LevelScenes
 		Box("Road", new Vector3(0f, -0.5f, 15f), new Vector3(10f, 1f, 34f), false);
 
 		// upright, facing the rider, 20 at the top: its up is the face's normal, its forward points to 20;
-		// ridden into straight, the rider's middle meets it a little above the centre
+		// ridden into straight, the rider's middle meets its centre
 		GameObject board = new GameObject("Dartboard");
-		board.transform.position = new Vector3(0f, 0.6f, 30f);
+		board.transform.position = new Vector3(0f, 0.9f, 30f);
 		board.transform.rotation = Quaternion.LookRotation(Vector3.up, Vector3.back);
 		board.AddComponent<BoxCollider>().size = new Vector3(2.6f, 0.2f, 2.6f);
 		// the rider sticks in the board like a dart
@@ -246,6 +256,12 @@ public static class LevelScenes
 		camera.AddComponent<Camera>();
 		camera.AddComponent<AudioSource>().playOnAwake = false;
 		camera.AddComponent<CameraWind>().SoundWind = (AudioClip)Resources.Load("Sound/Misc/Wind");
+		// the image effects that the quality settings switch and remove
+		camera.AddComponent<GlowEffect>();
+		camera.AddComponent<SSAOEffect>();
+		camera.AddComponent<BloomAndLensFlares>();
+		camera.AddComponent<Vignetting>();
+		camera.AddComponent<AntialiasingAsPostEffect>();
 		return camera;
 	}
 
@@ -263,6 +279,7 @@ public static class LevelScenes
 	{
 		GameObject houses = new GameObject("Houses");
 		houses.AddComponent<CombineChildMeshes>();
+		houses.AddComponent<StaticBatchCombine>();
 		houses.AddComponent<QualityController>().DESTROY_ON_MOBILE_LOW_QUALITY = true;
 		Mesh front = new Mesh();
 		front.vertices = new Vector3[] { Vector3.zero, Vector3.up * 8f, new Vector3(0f, 8f, 10f), Vector3.forward * 10f };

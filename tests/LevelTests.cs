@@ -118,8 +118,8 @@ public class LevelTests
 		Do("wait 4");
 		Assert.False(Has("You made it!"));
 		Do("wait 1");
-		// ridden into straight, the rider meets the single 20 just above the bull
-		Shows("You made it!", "Score: 20", "+66XP");
+		// ridden into straight, the rider meets the bull's eye
+		Shows("You made it!", "Score: 50 - GREAT! -> Bull's Eye <-", "+166XP");
 	}
 
 	[Fact]

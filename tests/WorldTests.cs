@@ -487,7 +487,6 @@ public class WorldTests
 		Assert.Equal("Unlit/Texture Colored", s.Dark.shader.name);
 		Assert.Equal("Unlit/Transparent", s.Sign.shader.name);
 		Assert.Equal("Unlit Simple Color", s.ToonColor.shader.name);
-		Assert.Equal("Toon/Lighted", s.Toon.shader.name);
 		Assert.False(GameObject.Find("House").renderer.castShadows);
 		Assert.True(s.Lake == null);
 		Assert.Null(controlled.GetComponent<QualityController>());

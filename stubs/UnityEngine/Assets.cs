@@ -111,8 +111,8 @@ namespace UnityEngine
 			mainTextureOffset = source.mainTextureOffset;
 		}
 		internal Material() { }
-		// A placeholder material has a _MainTex slot only when it holds a texture.
-		public bool HasProperty(string propertyName) { return propertyName == "_Color" || (propertyName == "_MainTex" && mainTexture != null); }
+		// As in Unity, a material has the _MainTex slot of its shader, texture or not; only the colour-only shaders lack it.
+		public bool HasProperty(string propertyName) { return propertyName == "_Color" || (propertyName == "_MainTex" && !shader.name.EndsWith("Color")); }
 	}
 
 	public enum PhysicMaterialCombine { Average = 0, Multiply = 1, Minimum = 2, Maximum = 3 }
