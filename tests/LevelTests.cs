@@ -30,10 +30,10 @@ public class LevelTests
 		string[] parts = Array.ConvertAll(Rider().GetComponentInChildren<SkinnedMeshRenderer>().sharedMaterials, m => m.name.Replace(" (Instance)", ""));
 		Assert.Contains("hair|female_hair-1_brown", parts);
 		Assert.Contains("top|" + new PlayerInventory().TopEquipedItem, parts);
-		Assert.Equal("Timer", Styled("Timer").Style);
+		Assert.StartsWith("00:00:", Styled("Timer").Text);
 		Do("key UpArrow");
 		Do("wait 5");
-		Assert.NotEqual("00:00:00", Styled("Timer").Text);
+		Assert.StartsWith("00:05:", Styled("Timer").Text);
 		Do("wait 6");
 		// about 10.7 s of 60: 100 XP + 5 per second left, and the money for them
 		string time = Styled("TimerFinished").Text;
@@ -85,7 +85,7 @@ public class LevelTests
 	{
 		Play("Flacht");
 		Do("wait 30");
-		Assert.Equal("TimerYellow", Styled("TimerYellow").Style);
+		Assert.StartsWith("00:29:", Styled("TimerYellow").Text);
 		Do("wait 15");
 		Assert.StartsWith("00:14:", Styled("TimerRed").Text);
 		Do("wait 15");
@@ -120,6 +120,12 @@ public class LevelTests
 		Do("wait 1");
 		// ridden into straight, the rider meets the single 20 just above the bull
 		Shows("You made it!", "Score: 20", "+66XP");
+		// the rider sticks in the board like a dart, and the board lets go of whatever comes later
+		Rigidbody rider = Rider().rigidbody;
+		Vector3 stuck = rider.position;
+		Do("key UpArrow");
+		Assert.True(rider.isKinematic && rider.position == stuck);
+		Assert.Null(GameObject.Find("Dartboard").GetComponent<StickySurface>());
 	}
 
 	[Fact]

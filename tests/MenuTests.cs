@@ -5,75 +5,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class MenuTests : IDisposable
+public class MenuTests
 {
 	// ---------------------------------------------------------------- helpers
-
-	/// <summary>Leaves the process as a first start would find it: the menu state, and what a level
-	/// start queued for a level the test did not build.</summary>
-	public void Dispose()
-	{
-		ForgetMenuState();
-		GUILevelCreator.s_overrideGUIType = GUILevelCreator.GUIType.UNDEFINED;
-		SetStatic(typeof(GUILevelCreator), "s_isStartPosSet", false);
-		SetStatic(typeof(GUILevelCreator), "s_isStartRotSet", false);
-		SetStatic(typeof(GUILevelBase), "s_levelMission", null);
-		((System.Collections.IList)Static(typeof(GUILevelBase), "s_prefabs")).Clear();
-	}
-
-	static System.Reflection.FieldInfo Field(Type type, string name) { return type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static); }
-	static object Static(Type type, string name) { return Field(type, name).GetValue(null); }
-	static void SetStatic(Type type, string name, object value) { Field(type, name).SetValue(null, value); }
-
-	/// <summary>A first start: empty PlayerPrefs, the Login window.</summary>
-	static void Start()
-	{
-		ForgetMenuState();
-		Engine.Log.Clear();
-		TestSetup.Load("Menu");
-	}
-
-	/// <summary>The next start of the game, on the PlayerPrefs as stored.</summary>
-	static void StartAgain()
-	{
-		ForgetMenuState();
-		Scenes.Register();
-		Engine.Reset();
-		Input.ResetAll();
-		TestSetup.Restart();
-		Engine.LoadLevelNow("Menu");
-		Engine.Run(TextScreen.SettleTime);
-	}
-
-	// The menu's statics outlive a start in one process: the window it comes back to, the last
-	// mission, the settings and the screen.
-	static void ForgetMenuState()
-	{
-		if ((object)GUIMainMenu.Instance != null)
-		{
-			GUIMainMenu.Instance.SetComeBackWindowType(GUIWindowType.LOGIN);
-			GUIMainMenu.Instance.LastMission = null;
-		}
-		if (GUISettings.Quality != 2) GUISettings.Quality = 2;
-		if (GUISettings.Volume != 0.75f) GUISettings.Volume = 0.75f;
-		if (GUISettings.VolumeMusic != 0.4f) GUISettings.VolumeMusic = 0.4f;
-		if (Screen.width != 800 || Screen.fullScreen) Screen.SetResolution(800, 450, false);
-	}
-
-	/// <summary>Play offline from the Login window, then let the character walk in.</summary>
-	static void Offline()
-	{
-		Do("click Play offline");
-		Do("click Yes play offline");
-		Do("wait 3");
-	}
-
-	/// <summary>The character is set and the first story missions are done.</summary>
-	static void Done(int missions)
-	{
-		Database.Instance.SetBool(Database.Variable.IS_CHARACTER_SET, true);
-		for (int i = 0; i < missions; i++) Database.Instance.SetBool(Database.Variable.IS_MISSION_DONE_0 + i, true);
-	}
 
 	/// <summary>The level scenes are not the menu's: a level load only sets the loaded level name.</summary>
 	static void CatchLevelLoads()
@@ -89,7 +23,7 @@ public class MenuTests : IDisposable
 	static string DebugText() { GUIControl c = GUI.Controls.Find(x => x.Style == "Debug"); return c == null ? null : c.Text; }
 	static GameObject Player() { return GameObject.FindWithTag("Player"); }
 	static string[] Parts() { return Player().GetComponent<SkinnedMeshRenderer>().sharedMaterials.Select(m => m.name.Replace(" (Instance)", "")).ToArray(); }
-	static string LevelMission() { return ((GUIMissionBase)Static(typeof(GUILevelBase), "s_levelMission")).Name; }
+	static string LevelMission() { return ((GUIMissionBase)typeof(GUILevelBase).GetField("s_levelMission", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Name; }
 	static bool Near(Vector3 a, Vector3 b) { return Vector3.Distance(a, b) < 0.05f; }
 
 	/// <summary>The icon drawn with the control showing text (lock, star or check), or null.</summary>
@@ -104,7 +38,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void FirstStartShowsLoginAndPlayOfflineOpensTheMainMenu()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		Assert.Equal("Login", Title());
 		Do("click Login");
 		Assert.True(Has("Please enter\nname and password!"));
@@ -123,18 +57,18 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void RememberedNameAndPasswordComeBackOnTheNextStartAndForgottenOnesDoNot()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		Do("type Name: rider1");
 		Do("type Password: secret");
 		Do("click remember name");
 		Do("click remember password");
 		Do("click Login");
-		StartAgain();
+		TestSetup.Load("Menu", true);
 		Assert.True(Has("rider1") && Has("******"));
 		Assert.True(Shown("remember name").Checked && Shown("remember password").Checked);
 		Do("click remember name");
 		Do("click remember password");
-		StartAgain();
+		TestSetup.Load("Menu", true);
 		Assert.False(Has("rider1") || Has("******"));
 		Assert.False(Shown("remember name").Checked || Shown("remember password").Checked);
 	}
@@ -142,7 +76,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void CharacterCreationChangesTheCharacterAndItsSavedConfig()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		Do("click Play offline");
 		Do("click Yes play offline");
 		Assert.Contains(GUI.Controls, c => c.Text != null && c.Text.Contains("Loading"));
@@ -164,8 +98,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void MainMenuOpensItsWindowsAndResetWipesTheProgress()
 	{
-		Start();
-		Offline();
+		TestSetup.Offline(0);
 		foreach (string window in new string[] { "Settings", "Controls", "Credits" })
 		{
 			Do("click " + window);
@@ -187,10 +120,8 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void PlayWindowMarksItsMenusByProgressAndBadgesUnspentSkillPoints()
 	{
-		Start();
-		Done(3);
+		TestSetup.Offline(3);
 		Database.Instance.SetFloat(Database.Variable.SKILL_POINTS, 0.3f);
-		Offline();
 		Do("click Play");
 		Assert.Null(IconOf("Story"));
 		Assert.Equal("IconStar", IconOf("Items"));
@@ -205,9 +136,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void StoryEnablesOnlyTheNextMissionAndStartsItsLevel()
 	{
-		Start();
-		Done(2);
-		Offline();
+		TestSetup.Offline(2);
 		CatchLevelLoads();
 		Do("click Play");
 		Do("click Story");
@@ -226,9 +155,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void FreePlayPreviewChoosesTheModeAndLoadsTheLevel()
 	{
-		Start();
-		Done(1);
-		Offline();
+		TestSetup.Offline(1);
 		CatchLevelLoads();
 		Do("click Play");
 		Do("click Free Play");
@@ -253,9 +180,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void ItemsEquipAnotherOwnedItemOnTheCharacterAndInSkills()
 	{
-		Start();
-		Done(3);
-		Offline();
+		TestSetup.Offline(3);
 		new PlayerInventory().AddTopItem("female_top-1_pink");
 		Do("click Play");
 		Do("click Items");
@@ -279,10 +204,10 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void SkillBarsSpendPointsWhileAnyAreLeftAndResetGivesThemBack()
 	{
-		Start();
-		Done(2);
+		TestSetup.Load("Menu");
+		TestSetup.Done(2);
 		Database.Instance.SetFloat(Database.Variable.SKILL_POINTS, 0.2f);
-		Offline();
+		TestSetup.PlayOffline();
 		Do("click Play");
 		Do("click Skills");
 		Assert.True(Has("Level: 1\nXP: 0/550"));
@@ -300,10 +225,10 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void ShopSellsForThePriceAndRefusesWithoutEnoughMoney()
 	{
-		Start();
-		Done(3);
+		TestSetup.Load("Menu");
+		TestSetup.Done(3);
 		PlayerInventory.AddMoney(20);
-		Offline();
+		TestSetup.PlayOffline();
 		Do("click Play");
 		Do("click Shop");
 		Assert.True(Has("Credit: 20$"));
@@ -325,8 +250,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void SettingsStoreAndApplyQualityVolumesAndFullscreen()
 	{
-		Start();
-		Offline();
+		TestSetup.Offline(0);
 		GUIMainMenu menu = GUIMainMenu.Instance;
 		Do("click Settings");
 		Do("click Low");
@@ -348,8 +272,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void ControlsPageThroughAnimatedTutorialsAndCreditsLinkOut()
 	{
-		Start();
-		Offline();
+		TestSetup.Offline(0);
 		Do("click Controls");
 		Assert.True(Has("Movement") && Has("MoveLeft"));
 		Assert.False(Shown("<<").Enabled);
@@ -374,18 +297,24 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void DebugOverlayOpensOnTheKeyCodeAndRunsTheListedCodes()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		foreach (string key in new string[] { "A", "W", "D", "S" }) Do("key " + key);
 		Assert.StartsWith("DEBUG: ", DebugText());
 		foreach (string key in "A W D S S S S S S S S S".Split(' ')) Do("key " + key);
 		Assert.Contains("Log: exec: code_showCommands", Engine.Log);
 		Assert.Contains("1*1*1*9*->code_showCommands", DebugText());
+		// once open it outlives its window and a level load, and the new scene's overlay gives way to it
+		Do("wait 20");
+		Engine.LoadLevelNow("Menu");
+		Do("wait 0.5");
+		Assert.StartsWith("DEBUG: ", DebugText());
+		Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(GUIDebug)));
 	}
 
 	[Fact]
 	public void ErrorMessagesQueueOneAfterAnotherAndDisappear()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		UtilityGUI.ShowErrorMessage("first");
 		UtilityGUI.ShowErrorMessage("second");
 		Do("wait 1");
@@ -399,15 +328,15 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void TvCyclesItsClipsAndShowsThePreviewWhileTheCameraMovesBetweenItsPoses()
 	{
-		Start();
-		Done(1);
+		TestSetup.Load("Menu");
+		TestSetup.Done(1);
 		Renderer tv = GameObject.Find("TV").renderer;
 		Transform camera = Camera.main.transform;
 		Vector3 loading = camera.position, standard = new Vector3(1.300221f, 1.207615f, 2.027778f);
 		Assert.Equal("Noise", tv.sharedMaterial.name);
 		Do("wait 2.5");
 		Assert.Equal("AlrotiaGermanyVidMat", tv.sharedMaterial.name);
-		Offline();
+		TestSetup.PlayOffline();
 		Assert.False(Near(loading, standard));
 		Do("wait 5");
 		Assert.Equal("Noise", tv.sharedMaterial.name);
@@ -432,17 +361,16 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void TheFirstPlayStartsTheTutorialAndUntilThenThePlayMenusAreLocked()
 	{
-		Start();
-		Offline();
+		TestSetup.Offline(0);
 		CatchLevelLoads();
 		Do("click Play");
 		Do("wait 0.5");
 		Assert.Equal("Flacht", Application.loadedLevelName);
 		Assert.Equal("First Try", LevelMission());
 		Assert.Equal(GUIWindowType.STORY, GUIMainMenu.CurrentWindowType);
-		StartAgain();
-		Done(0);
-		Offline();
+		TestSetup.Load("Menu", true); // the next start, on the PlayerPrefs as stored
+		TestSetup.Done(0);
+		TestSetup.PlayOffline();
 		Do("click Play");
 		Assert.Equal("IconStar", IconOf("Story"));
 		foreach (string menu in new string[] { "Free Play", "Items", "Skills", "Shop" }) Assert.True(!Shown(menu).Enabled && IconOf(menu) == "IconLock");
@@ -451,9 +379,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void StoryScrollsDownToANextMissionBeyondTheVisibleRows()
 	{
-		Start();
-		Done(7);
-		Offline();
+		TestSetup.Offline(7);
 		Do("click Play");
 		Do("click Story");
 		Assert.True(Shown("Grab it").Enabled && !Shown("Grab it").Clipped);
@@ -463,10 +389,10 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void AFinishedStoryShowsResetAndUnlocksTheOtherLevelsByPlayerLevel()
 	{
-		Start();
-		Done(8);
+		TestSetup.Load("Menu");
+		TestSetup.Done(8);
 		Database.Instance.SetFloat(Database.Variable.LEVEL, 8f);
-		Offline();
+		TestSetup.PlayOffline();
 		Assert.True(Has("Reset Game"));
 		Do("click Play");
 		Assert.Equal("IconCheck", IconOf("Story"));
@@ -479,9 +405,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void PreviewModeDefaultsByLevelAndARadioButtonCannotBeUnchecked()
 	{
-		Start();
-		Done(2);
-		Offline();
+		TestSetup.Offline(2);
 		Do("click Play");
 		Do("click Free Play");
 		Do("click Levels");
@@ -494,8 +418,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void LowerQualityDropsShadowsAndShortensTheViewAndMediumPicksAMiddleLevel()
 	{
-		Start();
-		Offline();
+		TestSetup.Offline(0);
 		Assert.True(Player().renderer.castShadows);
 		Do("click Settings");
 		Do("click Medium");
@@ -508,7 +431,7 @@ public class MenuTests : IDisposable
 	[Fact]
 	public void TheDebugCodeIsRefusedAfterAWrongKeyAndAfterTwentySeconds()
 	{
-		Start();
+		TestSetup.Load("Menu");
 		foreach (string key in "A D W D S".Split(' ')) Do("key " + key);
 		Assert.Null(DebugText());
 		Do("wait 20");

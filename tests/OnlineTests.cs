@@ -309,8 +309,7 @@ public class OnlineTests : IDisposable
 	{
 		Menu();
 		SignUp("ann", "secret");
-		Database.Instance.SetBool(Database.Variable.IS_CHARACTER_SET, true);
-		for (int i = 0; i < 5; i++) Database.Instance.SetBool(Database.Variable.IS_MISSION_DONE_0 + i, true);
+		TestSetup.Done(5);
 		Engine.Run(0.5f);
 		Login("ann", "secret");
 		foreach (string button in new string[] { "Play", "Free Play", "Levels", "Lausanne", "Race", "Continue" }) Do("click " + button);

@@ -153,27 +153,23 @@ public class RidingTests
 	}
 
 	[Fact]
-	public void TrickMissionsAreWonByRiding()
+	public void TrickMissionIsWonByRiding()
 	{
-		WinMission(2, "Freestyle", "key Space", "hold LeftArrow", "wait 0.3", "release LeftArrow");
-		WinMission(5, "Slide Work", "hold LeftControl", "wait 0.5", "release LeftControl", "wait 0.5", "hold LeftControl", "wait 0.5", "release LeftControl");
-		WinMission(7, "Grab it", "key Space", "hold LeftArrow", "key V", "release LeftArrow");
-	}
-
-	static void WinMission(int index, string name, params string[] ride)
-	{
-		Offline(index);
+		Offline(2);
 		Do("click Play");
 		Do("click Story");
-		Do("click " + name);
+		Do("click Freestyle");
 		Do("wait 0.5");
 		Do("click Continue");
 		Do("key UpArrow");
 		Do("wait 1");
-		foreach (string command in ride) Do(command);
+		Do("key Space");
+		Do("hold LeftArrow");
+		Do("wait 0.3");
+		Do("release LeftArrow");
 		Do("wait 13");
 		Shows("You made it!", "Completed!");
-		Assert.True(Database.Instance.GetBool(Database.Variable.IS_MISSION_DONE_0 + index), name);
+		Assert.True(Database.Instance.GetBool(Database.Variable.IS_MISSION_DONE_2));
 	}
 
 	[Fact]

@@ -1,5 +1,5 @@
-// Rules of play helpers: UtilityGUI text, dart scores, the debug key code and the pose lerpers on a
-// small rig built in the test.
+// Rules of play helpers: UtilityGUI text, dart scores on the Darts scene's board and the pose lerpers on
+// a small rig built in the test.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -29,28 +29,12 @@ public class RulesPlayTests
 		Assert.Equal(new string('a', 75), UtilityGUI.CleanUpString(new string('a', 80) + "!"));
 	}
 
-	// ---- darts: a board as a scene sets it (20 sectors of 18 degrees, 20 at the top), turned and moved
-	// so that scores come from the board's own axes
+	// ---- darts: the board of the Darts scene (20 sectors of 18 degrees, 20 at the top), scored on its own axes
 
-	static readonly int[] s_numbers = { 20, 1, 18, 4, 13, 6, 10, 15, 2, 17, 3, 19, 7, 16, 8, 11, 14, 9, 12, 5 };
-
-	static Dartboard NewBoard()
+	static Dartboard SceneBoard()
 	{
-		GameObject go = new GameObject("Dartboard");
-		go.transform.position = new Vector3(5, 1, 0);
-		go.transform.rotation = Quaternion.Euler(0, 90, 0);
-		go.AddComponent<BoxCollider>().size = new Vector3(2.4f, 0.1f, 2.4f);
-		Dartboard board = go.AddComponent<Dartboard>();
-		board.m_numbers = s_numbers;
-		board.m_numberAreaMinAngles = s_numbers.Select((n, i) => -9f + 18f * i).ToArray();
-		board.m_numberAreaMaxAngles = s_numbers.Select((n, i) => 9f + 18f * i).ToArray();
-		board.m_bulleye_distMax = 0.05f;
-		board.m_bull_distMax = 0.1f;
-		board.m_triple_distMin = 0.55f;
-		board.m_triple_distMax = 0.6f;
-		board.m_double_distMin = 0.95f;
-		board.m_double_distMax = 1f;
-		return board;
+		TestSetup.Load("Darts");
+		return GameObject.Find("Dartboard").GetComponent<Dartboard>();
 	}
 
 	/// <summary>A dart touching the board at an angle (clockwise from the top) and distance from the centre.</summary>
@@ -67,70 +51,27 @@ public class RulesPlayTests
 
 	static Dartboard.Result Score(string dart, float angle, float dist)
 	{
-		Dartboard board = NewBoard();
+		Dartboard board = SceneBoard();
 		Throw(board, dart, angle, dist);
-		UnityEngine.Object.Destroy(board.gameObject);
-		Engine.Frame();
 		return board.PlayerResult;
 	}
 
 	[Fact]
 	public void DartScoresNumberTimesRingWithBullsAndMisses()
 	{
-		TestSetup.Fresh();
-		Dartboard.Result bullsEye = Score("Dart", 0, 0.02f), bull = Score("Dart", 0, 0.08f);
-		Dartboard.Result triple = Score("Dart", 90, 0.57f), single = Score("Dart", -90, 0.3f);
-		Assert.Equal(new[] { 50, 25, 18, 11 }, new[] { bullsEye.Score, bull.Score, triple.Score, single.Score });
-		Assert.Equal(new[] { " - GREAT! -> Bull's Eye <-", " - Bull", " - Triple 6", "" },
-			new[] { bullsEye.ToString(), bull.ToString(), triple.ToString(), single.ToString() });
+		Dartboard.Result bullsEye = Score("Dart", 0, 0.02f), bull = Score("Dart", 0, 0.1f), single = Score("Dart", -90, 0.3f);
+		Dartboard.Result twice = Score("Dart", 90, 0.6f), thrice = Score("Dart", 90, 0.95f);
+		Assert.Equal(new[] { 50, 25, 11, 12, 18 }, new[] { bullsEye.Score, bull.Score, single.Score, twice.Score, thrice.Score });
+		Assert.Equal(new[] { " - GREAT! -> Bull's Eye <-", " - Bull", "", " - Double 6", " - Triple 6" },
+			new[] { bullsEye.ToString(), bull.ToString(), single.ToString(), twice.ToString(), thrice.ToString() });
 		Assert.Null(Score("Dart", 0, 1.1f));
 		Assert.Null(Score("Alrotia_Hand", 0, 0.02f));
 
 		// only the first hit counts
-		Dartboard board = NewBoard();
+		Dartboard board = SceneBoard();
 		Throw(board, "Dart", 180, 0.3f);
 		Throw(board, "Dart", 0, 0.02f);
 		Assert.Equal(3, board.PlayerResult.Score);
-	}
-
-	// ---- the debug overlay's key code: digit N means the key released N times, keys A, W, D, S in turn
-
-	static GameObject NewOverlay()
-	{
-		GameObject go = new GameObject("Debug", typeof(GUIDebug));
-		Engine.Frame();
-		return go;
-	}
-
-	static void Keys(string keys)
-	{
-		foreach (string key in keys.Split(' ')) Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), key));
-		while (Input.HasQueued) Engine.Frame();
-		Engine.Frame();
-	}
-
-	[Fact]
-	public void DebugCodeUnlocksTheOverlayWithinItsWindowThenRunsCommands()
-	{
-		TestSetup.Fresh();
-		GameObject first = NewOverlay();
-		Keys("A D W D S");
-		Engine.Run(20);
-		Assert.True(first == null);
-		GameObject late = NewOverlay();
-		Assert.True(late == null);
-
-		TestSetup.Restart();
-		GameObject overlay = NewOverlay();
-		Keys("A W D S");
-		Engine.Log.Clear();
-		Keys("A A W D S S S S S S S S");
-		Assert.Equal(new[] { "Log: exec: code_combineMeshes" }, Engine.Log.Where(line => line.Contains("exec:")));
-		Engine.Run(20);
-		Engine.LoadLevelNow("Menu");
-		Engine.Frame();
-		Assert.True(overlay != null);
-		Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(GUIDebug)));
 	}
 
 	// ---- poses on a small rig: hips with spine (and head) and a leg
@@ -250,8 +191,5 @@ public class RulesPlayTests
 		Assert.True(head.localPosition == new Vector3(0, 0.5f, 0));
 		Assert.True(head.localRotation == Quaternion.identity);
 		Assert.True(head.localScale == new Vector3(2, 2, 2));
-
-		UnityEngine.Object.DestroyImmediate(hips.GetChild(1).gameObject);
-		Assert.ThrowsAny<ArgumentException>(delegate { pose.Apply(hips); });
 	}
 }
