@@ -137,7 +137,9 @@ public class GameServer : IDisposable
 		switch (page)
 		{
 			case 1: return Sha1(a.SavedGame + m_salt) + ";" + a.SavedGame;
-			case 3: a.SavedGame = f["saved_game"]; return "OK";
+			case 3:
+				a.SavedGame = f["saved_game"];
+				return "OK";
 			case 6: return Submit(name, f["table_name"], int.Parse(f["score"]));
 			case 7: return Scores(name, a, f["table_name"]);
 			case 8: return string.Join("#", a.Friends);
@@ -221,9 +223,18 @@ public class GameServer : IDisposable
 		int n = (int)(8000 * seconds);
 		MemoryStream m = new MemoryStream();
 		BinaryWriter w = new BinaryWriter(m);
-		w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-		w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-		w.Write(Encoding.ASCII.GetBytes("data")); w.Write(n);
+		w.Write(Encoding.ASCII.GetBytes("RIFF"));
+		w.Write(36 + n);
+		w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+		w.Write(16);
+		w.Write((short)1);
+		w.Write((short)1);
+		w.Write(8000);
+		w.Write(8000);
+		w.Write((short)1);
+		w.Write((short)8);
+		w.Write(Encoding.ASCII.GetBytes("data"));
+		w.Write(n);
 		for (int i = 0; i < n; i++) w.Write((byte)128);
 		return m.ToArray();
 	}

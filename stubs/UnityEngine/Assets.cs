@@ -56,8 +56,6 @@ namespace UnityEngine
 		public bool isPlaying { get { return m_startedAt >= 0 && (loop || Time.time - m_startedAt < duration); } }
 		public void Play() { m_startedAt = Time.time; }
 		public void Stop() { m_startedAt = -1f; }
-		public void Pause() { m_startedAt = -1f; }
-		public AudioClip audioClip { get { return null; } }
 	}
 
 	public class AudioClip : Object
@@ -147,7 +145,6 @@ namespace UnityEngine
 			m_triangles = (int[])m_triangles.Clone();
 			m_subMeshes = new List<int[]>(m_subMeshes);
 		}
-		public void Clear() { m_vertices = new Vector3[0]; m_triangles = new int[0]; m_subMeshes.Clear(); normals = new Vector3[0]; uv = new Vector2[0]; }
 		public void RecalculateBounds()
 		{
 			if (m_vertices.Length == 0) { bounds = new Bounds(); return; }

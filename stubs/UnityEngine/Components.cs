@@ -2,7 +2,6 @@
 // Animation (plays named clips for their length), Camera, Light, renderers, particle emitters,
 // Terrain with a real height map, joints, layers and gizmos. There is no renderer and no sound.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,7 +12,6 @@ namespace UnityEngine
 		public float volume = 1f, pitch = 1f;
 		public bool loop, playOnAwake = true;
 		float m_startedAt = -1f;
-		float m_pausedAt = -1f;
 		/// <summary>Every clip started on this source, newest last (PlayOneShot ones too).</summary>
 		public List<string> Played = new List<string>();
 
@@ -23,24 +21,16 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (m_startedAt < 0 || clip == null || m_pausedAt >= 0) return false;
+				if (m_startedAt < 0 || clip == null) return false;
 				return loop || (Time.realtimeSinceStartup - m_startedAt) * Mathf.Abs(pitch) < clip.length;
 			}
 		}
-		public float time
-		{
-			get { return m_startedAt < 0 || clip == null ? 0f : Mathf.Repeat((Time.realtimeSinceStartup - m_startedAt) * Mathf.Abs(pitch), Mathf.Max(clip.length, 0.0001f)); }
-			set { m_startedAt = Time.realtimeSinceStartup - value; }
-		}
 		public void Play()
 		{
-			m_pausedAt = -1f;
 			m_startedAt = Time.realtimeSinceStartup;
 			if (clip != null) Played.Add(clip.name);
 		}
-		public void Play(ulong delay) { Play(); }
-		public void Stop() { m_startedAt = -1f; m_pausedAt = -1f; }
-		public void Pause() { if (m_startedAt >= 0) m_pausedAt = Time.realtimeSinceStartup; }
+		public void Stop() { m_startedAt = -1f; }
 		public void PlayOneShot(AudioClip oneShot) { PlayOneShot(oneShot, 1f); }
 		public void PlayOneShot(AudioClip oneShot, float volumeScale) { if (oneShot != null) Played.Add(oneShot.name); }
 
@@ -70,7 +60,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Clips play for their length on the game clock; no bone is moved.</summary>
-	public class Animation : Behaviour, IEnumerable
+	public class Animation : Behaviour
 	{
 		static List<Animation> s_all = new List<Animation>();
 		internal List<AnimationState> m_states = new List<AnimationState>();
@@ -110,7 +100,6 @@ namespace UnityEngine
 			get { List<AnimationClip> clips = new List<AnimationClip>(); foreach (AnimationState s in m_states) clips.Add(s.clip); return clips.ToArray(); }
 			set { foreach (AnimationClip c in value) if (this[c.name] == null) AddClip(c, c.name); }
 		}
-		public IEnumerator GetEnumerator() { return m_states.GetEnumerator(); }
 		public void AddClip(AnimationClip clip, string newName)
 		{
 			AnimationState s = this[newName];
@@ -124,7 +113,6 @@ namespace UnityEngine
 
 		public bool Play() { return clip != null ? Play(clip.name) : (m_states.Count > 0 && Play(m_states[0].name)); }
 		public bool Play(string name) { return Play(name, PlayMode.StopSameLayer); }
-		public bool Play(PlayMode mode) { return Play(); }
 		public bool Play(string name, PlayMode mode)
 		{
 			AnimationState s = this[name];
@@ -136,18 +124,15 @@ namespace UnityEngine
 			s.weight = 1f;
 			return true;
 		}
-		public void CrossFade(string name) { CrossFade(name, 0.3f, PlayMode.StopSameLayer); }
 		public void CrossFade(string name, float fadeLength) { CrossFade(name, fadeLength, PlayMode.StopSameLayer); }
 		public void CrossFade(string name, float fadeLength, PlayMode mode) { Play(name, mode); }
-		public void Stop() { foreach (AnimationState s in m_states) { s.m_enabled = false; s.time = 0; } }
-		public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.m_enabled = false; s.time = 0; } }
 	}
 
 	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, far = 1000f, depth;
+		public float fieldOfView = 60f, far = 1000f;
 		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
 		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 
@@ -191,7 +176,6 @@ namespace UnityEngine
 		public bool castShadows = true, receiveShadows = true;
 		internal Material[] m_materials = new Material[0];
 		bool m_instanced;
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.one); } }
 		internal override void OnCopied(Component original) { m_materials = (Material[])m_materials.Clone(); m_instanced = false; }
 
 		public Material sharedMaterial
@@ -229,7 +213,6 @@ namespace UnityEngine
 		public Bounds localBounds
 		{
 			get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.one); }
-			set { }
 		}
 		public bool updateWhenOffscreen;
 	}
@@ -288,11 +271,6 @@ namespace UnityEngine
 		public Vector3 size = new Vector3(100, 30, 100);
 		public int heightmapWidth { get { return m_heights.GetLength(1); } }
 		public int heightmapHeight { get { return m_heights.GetLength(0); } }
-		public int heightmapResolution
-		{
-			get { return heightmapWidth; }
-			set { m_heights = new float[value, value]; }
-		}
 		/// <summary>Heights are indexed [z, x] and lie in 0..1 of size.y.</summary>
 		public float[,] GetHeights(int xBase, int yBase, int width, int height)
 		{
@@ -345,6 +323,5 @@ namespace UnityEngine
 		public static List<string> Drawn = new List<string>();
 		public static void DrawSphere(Vector3 center, float radius) { Drawn.Add("Sphere " + center + " r=" + radius); }
 		public static void DrawRay(Vector3 from, Vector3 direction) { Drawn.Add("Ray " + from + " " + direction); }
-		public static void DrawLine(Vector3 from, Vector3 to) { Drawn.Add("Line " + from + " " + to); }
 	}
 }

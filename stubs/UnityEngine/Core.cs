@@ -105,7 +105,7 @@ namespace UnityEngine
 		static bool s_fullScreen;
 		public static int width { get { return s_width; } }
 		public static int height { get { return s_height; } }
-		public static bool fullScreen { get { return s_fullScreen; } set { s_fullScreen = value; } }
+		public static bool fullScreen { get { return s_fullScreen; } }
 		public static Resolution[] resolutions
 		{
 			get
@@ -146,6 +146,5 @@ namespace UnityEngine
 	public static class AudioListener
 	{
 		public static float volume = 1f;
-		public static bool pause;
 	}
 }

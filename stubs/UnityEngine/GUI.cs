@@ -27,10 +27,8 @@ namespace UnityEngine
 		public string text = string.Empty;
 		public string tooltip = string.Empty;
 		public Texture image;
-		public GUIContent() { }
 		public GUIContent(string text) { this.text = text; }
 		public GUIContent(string text, string tooltip) { this.text = text; this.tooltip = tooltip; }
-		public GUIContent(Texture image) { this.image = image; }
 	}
 
 	public class RectOffset
@@ -346,19 +344,15 @@ namespace UnityEngine
 
 		// ---- controls
 
-		public static void Label(Rect r, string text) { Label(r, new GUIContent(text), skin.label); }
 		public static void Label(Rect r, string text, GUIStyle style) { Label(r, new GUIContent(text), style); }
-		public static void Label(Rect r, GUIContent content) { Label(r, content, skin.label); }
 		public static void Label(Rect r, GUIContent content, GUIStyle style) { Record("Label", r, Text(content), content.tooltip, style); }
 
 		public static void Box(Rect r, string text) { Box(r, new GUIContent(text), skin.box); }
 		public static void Box(Rect r, string text, GUIStyle style) { Box(r, new GUIContent(text), style); }
-		public static void Box(Rect r, GUIContent content) { Box(r, content, skin.box); }
 		public static void Box(Rect r, GUIContent content, GUIStyle style) { Record("Box", r, Text(content), content.tooltip, style); }
 
 		public static bool Button(Rect r, string text) { return Button(r, new GUIContent(text), skin.button); }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Button(r, new GUIContent(text), style); }
-		public static bool Button(Rect r, GUIContent content) { return Button(r, content, skin.button); }
 		public static bool Button(Rect r, GUIContent content, GUIStyle style)
 		{
 			Record("Button", r, Text(content), content.tooltip, style);
@@ -366,8 +360,6 @@ namespace UnityEngine
 		}
 
 		public static bool Toggle(Rect r, bool value, string text) { return Toggle(r, value, new GUIContent(text), skin.toggle); }
-		public static bool Toggle(Rect r, bool value, string text, GUIStyle style) { return Toggle(r, value, new GUIContent(text), style); }
-		public static bool Toggle(Rect r, bool value, GUIContent content) { return Toggle(r, value, content, skin.toggle); }
 		public static bool Toggle(Rect r, bool value, GUIContent content, GUIStyle style)
 		{
 			Record("Toggle", r, Text(content), content.tooltip, style);
@@ -377,8 +369,6 @@ namespace UnityEngine
 		}
 
 		public static string TextField(Rect r, string text) { return TextField(r, text, -1, skin.textField); }
-		public static string TextField(Rect r, string text, int maxLength) { return TextField(r, text, maxLength, skin.textField); }
-		public static string TextField(Rect r, string text, GUIStyle style) { return TextField(r, text, -1, style); }
 		public static string TextField(Rect r, string text, int maxLength, GUIStyle style)
 		{
 			Record("TextField", r, text, null, style);

@@ -1,5 +1,5 @@
 // Stand-in for Unity's Input: keys and the mouse are driven by the host, one queued change a frame,
-// so a key pressed and released shows GetKeyDown in one frame and GetKeyUp in the next.
+// so a key pressed and released is held in one frame and shows GetKeyUp in the next.
 using System;
 using System.Collections.Generic;
 

@@ -267,9 +267,8 @@ namespace UnityEngine
 					Penetration(ba, bb, out normal, out depth);
 					StepUp(ra, rbb, ba, bb, ref normal, ref depth);
 					Vector3 point = Vector3.Max(ba.min, bb.min) * 0.5f + Vector3.Min(ba.max, bb.max) * 0.5f;
-					Vector3 va = ra != null ? ra.m_velocity : Vector3.zero, vb = rbb != null ? rbb.m_velocity : Vector3.zero;
-					Collision ca2 = MakeCollision(a, b, point, -normal, va - vb);
-					Collision cb2 = MakeCollision(b, a, point, normal, vb - va);
+					Collision ca2 = MakeCollision(b, point, -normal);
+					Collision cb2 = MakeCollision(a, point, normal);
 					Resolve(ra != null ? JointRoot(ra) : null, rbb != null ? JointRoot(rbb) : null, normal, depth);
 					boxes.Clear();
 					string msg = enter ? "OnCollisionEnter" : "OnCollisionStay";
@@ -285,8 +284,8 @@ namespace UnityEngine
 				if (a.isTrigger || b.isTrigger) { Send(a, "OnTriggerExit", b); Send(b, "OnTriggerExit", a); }
 				else
 				{
-					Send(a, "OnCollisionExit", MakeCollision(a, b, a.bounds.center, Vector3.up, Vector3.zero));
-					Send(b, "OnCollisionExit", MakeCollision(b, a, b.bounds.center, Vector3.up, Vector3.zero));
+					Send(a, "OnCollisionExit", MakeCollision(b, a.bounds.center, Vector3.up));
+					Send(b, "OnCollisionExit", MakeCollision(a, b.bounds.center, Vector3.up));
 				}
 			}
 			s_touching = touching;
@@ -383,7 +382,7 @@ namespace UnityEngine
 			if (into > 0) body.m_velocity -= n * into;
 		}
 
-		static Collision MakeCollision(Collider self, Collider other, Vector3 point, Vector3 normal, Vector3 relative)
+		static Collision MakeCollision(Collider other, Vector3 point, Vector3 normal)
 		{
 			Collision c = new Collision();
 			c.m_collider = other;

@@ -39,7 +39,6 @@ namespace UnityEngine
 					}
 				return s_root = Path.Combine(Directory.GetCurrentDirectory(), "src", "Resources");
 			}
-			set { s_root = value; s_cache.Clear(); }
 		}
 
 		public static Object Load(string path)
@@ -49,11 +48,6 @@ namespace UnityEngine
 			o = LoadFile(path);
 			if (o != null) s_cache[path] = o;
 			return o;
-		}
-		public static Object Load(string path, Type systemTypeInstance)
-		{
-			Object o = Load(path);
-			return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : null;
 		}
 
 		static Object LoadFile(string path)

@@ -14,10 +14,9 @@ namespace UnityEngine
 		internal List<KeyValuePair<string, string>> m_fields = new List<KeyValuePair<string, string>>();
 		public void AddField(string fieldName, string value) { m_fields.Add(new KeyValuePair<string, string>(fieldName, value)); }
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-		public byte[] data { get { return new FormUrlEncodedContent(m_fields).ReadAsByteArrayAsync().Result; } }
 	}
 
-	public class WWW : IDisposable
+	public class WWW
 	{
 		static readonly HttpClient s_client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		static List<WWW> s_pending = new List<WWW>();
@@ -73,7 +72,6 @@ namespace UnityEngine
 		public bool isDone { get { return m_task.IsCompleted && Time.frameCount > m_frame; } }
 		public float progress { get { return isDone ? 1f : 0f; } }
 		public string error { get { return isDone ? m_error : null; } }
-		public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
 		public string text { get { return isDone ? Encoding.UTF8.GetString(m_bytes) : string.Empty; } }
 		public Texture2D texture
 		{
@@ -83,13 +81,10 @@ namespace UnityEngine
 				return m_texture ?? new Texture2D(8, 8);
 			}
 		}
-		public AudioClip audioClip { get { return GetAudioClip(true, false); } }
-		public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(threeD, false); }
 		public AudioClip GetAudioClip(bool threeD, bool stream)
 		{
 			if (m_clip == null && isDone) m_clip = AudioClip.FromBytes(url, m_bytes);
 			return m_clip;
 		}
-		public void Dispose() { }
 	}
 }
