@@ -46,7 +46,7 @@ namespace UnityEngine
 		public static string loadedLevelName { get { return s_loadedLevelName; } }
 		public static void LoadLevel(string name) { Engine.RequestLevel(name); }
 		public static void LoadLevel(int index) { Engine.RequestLevel(Engine.LevelNames[index]); }
-		public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
+		public static bool CanStreamedLevelBeLoaded(string levelName) { return Engine.LevelNames.Contains(levelName); }
 		public static float GetStreamProgressForLevel(string levelName) { return 1f; }
 		public static void RegisterLogCallback(LogCallback handler) { s_logCallback = handler; }
 		/// <summary>There is no browser: the URL is logged.</summary>
@@ -136,11 +136,14 @@ namespace UnityEngine
 	public static class RenderSettings
 	{
 		public static bool fog;
-		public static FogMode fogMode = FogMode.ExponentialSquared;
-		public static Color fogColor = Color.gray;
-		public static float fogDensity = 0.01f;
+		public static FogMode fogMode;
+		public static Color fogColor;
+		public static float fogDensity;
 		public static float fogStartDistance;
-		public static float fogEndDistance = 300f;
+		public static float fogEndDistance;
+		static RenderSettings() { Reset(); }
+		/// <summary>They belong to a scene: a level load puts back these defaults before the host builds it.</summary>
+		internal static void Reset() { fog = false; fogMode = FogMode.ExponentialSquared; fogColor = Color.gray; fogDensity = 0.01f; fogStartDistance = 0f; fogEndDistance = 300f; }
 	}
 
 	public static class AudioListener

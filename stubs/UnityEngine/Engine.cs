@@ -62,11 +62,11 @@ namespace UnityEngine
 			MethodInfo m = FindMethod(c.GetType(), name);
 			if (m == null) return false;
 			ParameterInfo[] ps = m.GetParameters();
-			// a name given for a component (send's ARG, e.g. a Collider) stands for that object's component
-			if (ps.Length == 1 && arg is string && typeof(Component).IsAssignableFrom(ps[0].ParameterType))
+			// a name given for a game object or a component (send's ARG, e.g. a Collider) stands for that object or its own
+			if (ps.Length == 1 && arg is string && (typeof(Component).IsAssignableFrom(ps[0].ParameterType) || ps[0].ParameterType == typeof(GameObject)))
 			{
 				GameObject named = GameObject.Find((string)arg);
-				arg = named != null ? named.GetComponent(ps[0].ParameterType) : null;
+				arg = named != null && ps[0].ParameterType != typeof(GameObject) ? named.GetComponent(ps[0].ParameterType) : named;
 			}
 			if (ps.Length == 1 && arg != null && !ps[0].ParameterType.IsInstanceOfType(arg))
 				arg = Convert.ChangeType(arg, ps[0].ParameterType);
@@ -416,6 +416,7 @@ namespace UnityEngine
 			Application.s_loadedLevelName = name;
 			Application.s_loadedLevel = LevelNames.IndexOf(name);
 			Time.s_levelLoadTime = Time.time;
+			RenderSettings.Reset();
 			Build(delegate { if (SceneBuilder != null) SceneBuilder(name); });
 			foreach (MonoBehaviour mb in Behaviours<MonoBehaviour>(false)) Call(mb, "OnLevelWasLoaded", Application.s_loadedLevel);
 		}

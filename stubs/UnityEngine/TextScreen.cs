@@ -11,7 +11,7 @@
 //   key NAME          press and release a KeyCode;  hold NAME / release NAME
 //   wait SECONDS      run frames;  screen;  quit
 //   send OBJECT METHOD [ARG]   SendMessage to a scene object, standing in for engine events
-//                     (an ARG naming a scene object passes its component, e.g. its Collider)
+//                     (an ARG naming a scene object passes it, or its component, e.g. its Collider)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -107,7 +107,7 @@ namespace UnityEngine
 					return true;
 				case "wait":
 					float seconds;
-					if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) { error = "wait SECONDS"; return true; }
+					if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) { error = "wait SECONDS"; break; }
 					Engine.Run(seconds);
 					return true;
 				case "click":
@@ -115,14 +115,14 @@ namespace UnityEngine
 					GUIControl c = FindNth(rest);
 					if (c == null) c = FindButton(rest);
 					if (c == null) { c = Find(rest, false); if (c != null && (c.Kind == "Button" || c.Kind == "Toggle")) c = null; }
-					if (c == null) { error = "no enabled button or toggle \"" + rest + "\""; return true; }
+					if (c == null) { error = "no enabled button or toggle \"" + rest + "\""; break; }
 					GUI.Click(c.Rect.center);
 					break;
 				}
 				case "hover":
 				{
 					GUIControl c = Find(rest, false);
-					if (c == null) { error = "nothing shows \"" + rest + "\""; return true; }
+					if (c == null) { error = "nothing shows \"" + rest + "\""; break; }
 					GUI.Hover(c.Rect.center);
 					break;
 				}
@@ -130,8 +130,8 @@ namespace UnityEngine
 				{
 					float lines;
 					GUIControl view = GUI.Controls.FindLast(delegate(GUIControl c) { return c.Kind == "ScrollView" && c.Enabled; });
-					if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out lines)) { error = "scroll LINES"; return true; }
-					if (view == null) { error = "no list to scroll"; return true; }
+					if (!float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out lines)) { error = "scroll LINES"; break; }
+					if (view == null) { error = "no list to scroll"; break; }
 					GUI.Scroll(view.Rect.center, lines);
 					break;
 				}
@@ -152,8 +152,8 @@ namespace UnityEngine
 								break;
 							}
 					}
-					if (field == null) { error = "no text field after \"" + rest + "\""; return true; }
-					if (!field.Enabled) { error = "the field is disabled"; return true; }
+					if (field == null) { error = "no text field after \"" + rest + "\""; break; }
+					if (!field.Enabled) { error = "the field is disabled"; break; }
 					GUI.Type(field.Rect, text);
 					break;
 				}
@@ -162,14 +162,14 @@ namespace UnityEngine
 				case "release":
 				{
 					KeyCode key;
-					if (!TryKey(rest, out key)) { error = "unknown key \"" + rest + "\""; return true; }
+					if (!TryKey(rest, out key)) { error = "unknown key \"" + rest + "\""; break; }
 					if (cmd == "key") Input.Press(key); else if (cmd == "hold") Input.Hold(key); else Input.Release(key);
 					break;
 				}
 				case "send":
 				{
 					string[] parts = rest.Split(new char[] { ' ' }, 3);
-					if (parts.Length < 2) { error = "send OBJECT METHOD [ARG]"; return true; }
+					if (parts.Length < 2) { error = "send OBJECT METHOD [ARG]"; break; }
 					// object names may hold spaces: the method is the word after the longest name that exists
 					string[] words = rest.Split(' ');
 					bool sent = false;
@@ -187,7 +187,7 @@ namespace UnityEngine
 				}
 				default:
 					error = "unknown command \"" + cmd + "\"";
-					return true;
+					break;
 			}
 			Engine.Run(SettleTime);
 			return true;
