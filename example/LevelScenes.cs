@@ -180,10 +180,11 @@ public static class LevelScenes
 		}
 		dartboard.m_bulleye_distMax = 0.05f;
 		dartboard.m_bull_distMax = 0.12f;
-		dartboard.m_double_distMin = 0.55f;
-		dartboard.m_double_distMax = 0.65f;
-		dartboard.m_triple_distMin = 0.9f;
-		dartboard.m_triple_distMax = 1f;
+		// the triple ring halfway out, the double ring at the edge
+		dartboard.m_triple_distMin = 0.55f;
+		dartboard.m_triple_distMax = 0.65f;
+		dartboard.m_double_distMin = 0.9f;
+		dartboard.m_double_distMax = 1f;
 
 		GUIDartsLevel darts = level.AddComponent<GUIDartsLevel>();
 		typeof(GUIDartsLevel).GetField("LevelDartboard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(darts, dartboard);

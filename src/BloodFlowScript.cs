@@ -36,9 +36,9 @@ public class BloodFlowScript : MonoBehaviour {
 
         if (m_BloodPlanes != null) {
             foreach (GameObject go in m_BloodPlanes) {
-                // Assumes every slot is filled. Slots whose raycast missed are null and would
-                // throw here.
-                go.renderer.material.color = color;
+                // Slots whose raycast missed are null and are skipped.
+                if (go != null)
+                    go.renderer.material.color = color;
             }
         }
     }

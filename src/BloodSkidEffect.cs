@@ -39,10 +39,10 @@ public class BloodSkidEffect : MonoBehaviour {
         m_root = UtilityGameObject.FindRootParent(gameObject);
 	}
 	
-	void Update () 
+	void FixedUpdate () 
 	{
-        // Sampled each frame, so in the collision callbacks this holds the velocity from before
-        // the physics step, and the difference measures the impact.
+        // Sampled each physics step, so in the collision callbacks this holds the velocity from
+        // before the step, and the difference measures the impact.
         m_lastV = rigidbody.velocity;
 	}
 	

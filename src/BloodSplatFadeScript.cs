@@ -21,7 +21,7 @@ public class BloodSplatFadeScript : MonoBehaviour {
 		{			
 			// With the defaults (lifeTime 3, fadeStart 0.5), alpha falls linearly from startAlpha
 			// to zero between 1.5 and 3 seconds.
-			float diff = (Time.time - (startTime + lifeTime*fadeStart)) / (lifeTime*fadeStart);
+			float diff = (Time.time - (startTime + lifeTime*fadeStart)) / (lifeTime*(1.0f-fadeStart));
 			Color tCol = renderer.material.color;
 			tCol.a = startAlpha * (1.0f - diff);
 			renderer.material.color = tCol;

@@ -95,7 +95,7 @@ public class Dartboard : MonoBehaviour
 		}
 		
 		// Get multiplier		
-		if (dist < m_triple_distMax)
+		if (dist < m_double_distMax)
 		{
 			bool isBullsEye = dist < m_bulleye_distMax;		
 			bool isBull = !isBullsEye && dist < m_bull_distMax;		

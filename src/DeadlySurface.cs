@@ -92,8 +92,11 @@ public class DeadlySurface : MonoBehaviour
     /// </summary>
     private void kill()
     {
-        // No guard against repeat kills: every contact frame after the limit sends the death
-        // messages again.
+        // Only the first kill sends the death messages and plays the sound.
+        if (m_isPlayerKilled)
+        {
+            return;
+        }
         m_isPlayerKilled = true;
 		if (this.IS_DEATH_MESSAGE_SUPPRESSED)
 		{

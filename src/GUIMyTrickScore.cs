@@ -103,9 +103,10 @@ public class GUIMyTrickScore : GUIMyElement
 		{
 			if (Time.realtimeSinceStartup - m_lastCommentTime < COMMENT_TIME)
 			{
-		        // Pulls the start time back each frame, so lower praise ages faster: index 0 loses
-		        // 0.7 s per second of play, index 7 none.
-		        m_lastCommentTime -= Time.deltaTime * (7 - m_commentIndex) * 0.1f;
+		        // Pulls the start time back once a frame (on repaint), so lower praise ages faster:
+		        // index 0 loses 0.7 s per second of play, index 7 none.
+		        if (Event.current.type == EventType.Repaint)
+		            m_lastCommentTime -= Time.deltaTime * (7 - m_commentIndex) * 0.1f;
 		        // Higher praise is drawn larger: index 0 at 10/17 of the curve, index 7 at full
 		        // size.
 		        float commentScale = m_commentScaleCurve.Evaluate(Time.realtimeSinceStartup - m_lastCommentTime) * (m_commentIndex + 10) / (7.0f + 10); 

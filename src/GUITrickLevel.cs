@@ -132,7 +132,7 @@ public class GUITrickLevel : GUILevelBase
 			m_timer.TimerState = GUIMyTimer.State.FINISHED;
 			time = m_finishTime;
 		}
-		if (time > LevelTime)
+		else if (time > LevelTime)
 		{
 			m_timer.TimerState = GUIMyTimer.State.TIME_OUT;
 			// A hair past LevelTime so the timer shows a negative value instead of zero.

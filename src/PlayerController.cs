@@ -435,8 +435,7 @@ public class PlayerController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// DeadlySurface sends this on every contact step after its limit; only the first one kills,
-	/// and none after the level end.
+	/// Only the first one kills, and none after the level end.
 	/// </summary>
 	private void OnPlayerCollisionDeadlySurface()
 	{

@@ -49,7 +49,7 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 					splash.transform.position -= Vector3.up * 2;	// Adjust a bit to ensure the surface is reached.
 					// The factor is held between 1 and 10, so the prefab's emission is never
 					// reduced.
-					float emissionFactor = Mathf.Clamp(body.velocity.y * 0.05f, 1, 10);
+					float emissionFactor = Mathf.Clamp(Mathf.Abs(body.velocity.y * 0.05f), 1, 10);
 					splash.particleEmitter.minEmission *= emissionFactor;
 					splash.particleEmitter.maxEmission *= emissionFactor;
 					splash.particleEmitter.localVelocity *= emissionFactor;

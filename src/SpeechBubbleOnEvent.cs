@@ -46,7 +46,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 
 	public void LateUpdate()
 	{
-		if (!m_isPlayerSpeaking)
+		if (m_isShowed && !m_isPlayerSpeaking)
 		{
 			if (Input.GetKeyUp(KeyCode.Return) || Input.GetKeyUp(KeyCode.Space) || Input.GetMouseButtonUp(0))
 				SpeechBubbleRemove();

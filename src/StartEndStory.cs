@@ -27,8 +27,8 @@ public class StartEndStory : MonoBehaviour
 				m_speechBubbles.RemoveAt(i);
 		}
 		
-		// With no bubbles left, scene 0 is loaded.
-		if (m_speechBubbles.Count == 0)
+		// With no bubbles left, scene 0 is loaded, if the option is set.
+		if (EndWhenAllSpeechBubblesAreGone && m_speechBubbles.Count == 0)
 			Application.LoadLevel(0);
 	}
 }

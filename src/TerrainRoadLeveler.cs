@@ -20,8 +20,8 @@ public class TerrainRoadLeveler : MonoBehaviour {
 
 						// Heightmap arrays are indexed [z, x], so y walks world x and x walks
 						// world z, which the ray origins below follow.
-						float cellWidth = d.size.x / (float)d.heightmapWidth;
-						float cellHeight = d.size.z / (float)d.heightmapHeight;
+						float cellWidth = d.size.x / (float)(d.heightmapWidth - 1);
+						float cellHeight = d.size.z / (float)(d.heightmapHeight - 1);
 						
 						float[,] heights = d.GetHeights(0,0,d.heightmapWidth,d.heightmapHeight);
 						

@@ -90,7 +90,7 @@ public static class UtilityQuality
 		// optimize cameras far clippin plane
 	    Camera.mainCamera.far = Mathf.Min(250f, Camera.mainCamera.far);
 		// optimize camera clear flags
-		Camera.mainCamera.clearFlags = CameraClearFlags.Skybox;
+		Camera.mainCamera.clearFlags = CameraClearFlags.SolidColor;
 		// make sure to set up the right fog settings
 		if (!RenderSettings.fog)
 		
@@ -99,7 +99,7 @@ public static class UtilityQuality
 			// kept.
 			RenderSettings.fog = true;
 			RenderSettings.fogDensity = 0.0075f;
-			RenderSettings.fogMode = FogMode.Exponential;
+			RenderSettings.fogMode = FogMode.Linear;
 		}
 		RenderSettings.fogColor = Camera.mainCamera.backgroundColor;
 		// Linear fog ends at the far plane: with far 250, fog starts at 165; below 85 it starts at
@@ -193,7 +193,7 @@ public static class UtilityQuality
 					
 					{
 						// this object is a water --> destroy it, because we can't use any water effects
-						Object.Destroy(pObject);
+						Object.Destroy(renderer.gameObject);
 						break;
 					}
 					else if (current.HasProperty("_MainTex") &&

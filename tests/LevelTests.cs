@@ -165,8 +165,11 @@ public class LevelTests
 	public void DeadlySurfaceEndsTheRideAtOnce()
 	{
 		Play("Lausanne");
+		// two contact steps in one frame: one death, one death sound
+		Engine.Send("Abyss", "OnTriggerEnter", "Player");
 		Do("send Abyss OnTriggerEnter Player");
 		Shows("GAME OVER", "You are dead!");
+		Assert.Single(Camera.mainCamera.audio.Played.FindAll(c => c.Contains("Ba_da_dum")));
 		Do("click Back to Main Menu");
 		Do("wait 0.5");
 		Assert.Equal("Menu", Application.loadedLevelName);

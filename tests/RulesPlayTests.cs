@@ -60,8 +60,8 @@ public class RulesPlayTests
 	public void DartScoresNumberTimesRingWithBullsAndMisses()
 	{
 		Dartboard.Result bullsEye = Score("Dart", 0, 0.02f), bull = Score("Dart", 0, 0.1f), single = Score("Dart", -90, 0.3f);
-		Dartboard.Result twice = Score("Dart", 90, 0.6f), thrice = Score("Dart", 90, 0.95f);
-		Assert.Equal(new[] { 50, 25, 11, 12, 18 }, new[] { bullsEye.Score, bull.Score, single.Score, twice.Score, thrice.Score });
+		Dartboard.Result twice = Score("Dart", 90, 0.95f), thrice = Score("Dart", 90, 0.6f), outer = Score("Dart", -90, 0.8f);
+		Assert.Equal(new[] { 50, 25, 11, 12, 18, 11 }, new[] { bullsEye.Score, bull.Score, single.Score, twice.Score, thrice.Score, outer.Score });
 		Assert.Equal(new[] { " - GREAT! -> Bull's Eye <-", " - Bull", "", " - Double 6", " - Triple 6" },
 			new[] { bullsEye.ToString(), bull.ToString(), single.ToString(), twice.ToString(), thrice.ToString() });
 		Assert.Null(Score("Dart", 0, 1.1f));

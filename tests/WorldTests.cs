@@ -431,6 +431,7 @@ public class WorldTests
 			ToonColor = Renders("Rock", "Toon/Lighted Outline Color", Color.gray, false);
 			Renders("Lake", "FX/Water", Color.blue, false);
 			Lake = GameObject.Find("Lake");
+			Lake.transform.parent = Terrain.transform;
 			RenderSettings.fog = false;
 		}
 
@@ -460,7 +461,7 @@ public class WorldTests
 		Assert.False(s.Camera.GetComponent<GlowEffect>().enabled || s.Camera.GetComponent<AntialiasingAsPostEffect>().enabled);
 		Assert.Null(s.Camera.GetComponent<SSAOEffect>());
 		Assert.Equal(250f, s.Camera.far);
-		Assert.True(RenderSettings.fog && RenderSettings.fogMode == FogMode.Exponential);
+		Assert.True(RenderSettings.fog && RenderSettings.fogMode == FogMode.Linear);
 		Assert.Equal(0.0075f, RenderSettings.fogDensity);
 		Assert.Equal(165f, RenderSettings.fogStartDistance);
 		Assert.Null(s.Sun.light);
@@ -471,7 +472,7 @@ public class WorldTests
 		Assert.Equal("Unlit/Transparent", s.Sign.shader.name);
 		Assert.Equal("Unlit Simple Color", s.ToonColor.shader.name);
 		Assert.False(GameObject.Find("House").renderer.castShadows);
-		Assert.True(s.Lake == null);
+		Assert.True(s.Lake == null && s.Terrain != null);
 		Assert.Null(controlled.GetComponent<QualityController>());
 	}
 
@@ -628,7 +629,7 @@ public class WorldTests
 	{
 		TestSetup.Fresh();
 		Terrain land = Land("Valley", 10);
-		GameObject road = Box("Road", new Vector3(15, 2.5f, 16), new Vector3(10, 5, 32), false);
+		GameObject road = Box("Road", new Vector3(15.5f, 2.5f, 16), new Vector3(10, 5, 32), false);
 		road.layer = LayerMask.NameToLayer("Road");
 		Box("Bridge", new Vector3(25, 7, 16), new Vector3(4, 1, 40), false); // not on the road layer
 		Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", "1");
@@ -638,7 +639,7 @@ public class WorldTests
 			Engine.Frame();
 		}
 		finally { Environment.SetEnvironmentVariable("UNITY_IS_EDITOR", null); }
-		// columns 11..20 lie under the road (x = column * 32/33); heights are 0..1 of the 10 high terrain
+		// columns 11..20 lie under the road (x = column: 33 samples span 32); heights are 0..1 of the 10 high terrain
 		float[,] h = land.terrainData.GetHeights(0, 0, 33, 33);
 		Assert.Equal(0.45f, h[16, 15], 4);                           // road top 5 less 0.5
 		Assert.Equal((4.5f + 3 / 14f + 3 / 28f) / 10f, h[16, 20], 4); // three neighbours off the road in each ring
