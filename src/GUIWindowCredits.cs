@@ -16,7 +16,7 @@ public class GUIWindowCredits : GUIWindowBase
 		
 		// Height runs from just below the title down to y 380, so the box ends 20 above the Back
 		// button at y 400.
-		Rect creditsRect = new Rect(30, GUIConst.MF_WINDOW_TITLE_RECT.yMax + 10, 740, 380 - GUIConst.MF_WINDOW_TITLE_RECT.yMax);
+		Rect creditsRect = new Rect(30, GUIConst.MF_WINDOW_TITLE_RECT.yMax + 10, 740, 380 - (GUIConst.MF_WINDOW_TITLE_RECT.yMax + 10));
 
 		GUIMyBox credits = new GUIMyBox(creditsRect, "GAME BY\nAlex Example\n\nTHANKS TO:\nSam Sample (Webhosting, Music)\nChris Demo (SFX selection)\nJordan Placeholder (2d Arts)\nTaylor Test/Example Band (Music)\n\nTHANKS FOR THE FREE TOOLS:\nEasy Roads 3D");
 

@@ -91,6 +91,11 @@ public class GUIWindowFriendsPopup : GUIWindowPopupBtnActionBase {
 										UtilityGUI.ShowErrorMessage(
 											"Could not remove friend please try later!");
 									}
+									else
+									{
+										// Gone from the list, so the name may be added again.
+										friends[localI] = null;
+									}
 								});
 					});
 					friendsContainer.Add(unfriendBtn);

@@ -187,7 +187,7 @@ public class GUIWindowLogin : GUIWindowBase
                 }
                 else
                 {
-                    new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, "Sorry,\n'" + name + "'\nis already registered,\nplease try another name...", null, new string[] { "Ok" });
+                    new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, serverAnswer == null ? "Please check\nyour internet connection!" : "Sorry,\n'" + name + "'\nis already registered,\nplease try another name...", null, new string[] { "Ok" });
                 }
             });
         }

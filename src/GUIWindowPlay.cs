@@ -14,6 +14,7 @@ public class GUIWindowPlay : GUIWindowBase
     {
         base.Rebuild();
         ClearElements();
+        m_skillPointsLeftText = null;
 
         AddWindowTitle("Play");
 

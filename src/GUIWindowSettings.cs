@@ -20,7 +20,7 @@ public class GUIWindowSettings : GUIWindowBase
 
         boxRect.yMax += 45;
 
-        AddElement(new GUIMyButton(fullScrBtnRect, "Switch Fullscreen", delegate() { Screen.SetResolution(3000, 2000, true); }));
+        AddElement(new GUIMyButton(fullScrBtnRect, "Switch Fullscreen", delegate() { Screen.fullScreen = !Screen.fullScreen; }));
 
         graphicsBox.rect = boxRect;
 

@@ -93,8 +93,8 @@ public class MainMenuCamera : MonoBehaviour {
             }
 
             Ray mouseRay = camera.ScreenPointToRay(Input.mousePosition);
-            // A drag starts only when the press lands on the renderer's local-space bounds.
-            if (m_playerCharRenderer.localBounds.IntersectRay(mouseRay)) {
+            // A drag starts only when the press lands on the renderer's world-space bounds.
+            if (m_playerCharRenderer.bounds.IntersectRay(mouseRay)) {
                 m_isDragStarted = true;
             }
         } else if (m_isDragStarted && Input.GetMouseButton(0)) {

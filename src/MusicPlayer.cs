@@ -102,13 +102,12 @@ public class MusicPlayer : MonoBehaviour
             {
                 int index = UnityEngine.Random.Range(0, m_shuffleList.Count);
                 // When every track has played, the list is refilled; the last played track is
-                // removed once so it does not repeat right away.
+                // removed once so it does not repeat right away, unless it is the only one.
                 if (m_shuffleList.Count == 0)
                 {
                     m_shuffleList.AddRange(m_playList);
-                    index = UnityEngine.Random.Range(0, m_shuffleList.Count);
-                    string[] shuffTokens = m_shuffleList[index].Split('|');
-                    if (m_nextClipDescr == shuffTokens[1].Replace("\\n", "\n"))
+                    index = m_shuffleList.FindIndex(delegate(string track) { return m_nextClipDescr == track.Split('|')[1].Replace("\\n", "\n"); });
+                    if (index != -1 && m_shuffleList.Count > 1)
                     {
                         m_shuffleList.RemoveAt(index);
                     }

@@ -177,6 +177,8 @@ public class PictureVideoPlayer : MonoBehaviour
 
 							// Force to keep in Mem
 							Object.DontDestroyOnLoad(m_textures[i]);
+							// The download is no longer needed
+							m_streams[i] = null;
 							
 							// Remember the frame we last scheduled load
 							m_lastTexLoadFrame = Time.frameCount;
@@ -199,7 +201,7 @@ public class PictureVideoPlayer : MonoBehaviour
 				{
 					for(int i = 0; i < loadTo && (firstNullStream + i) < m_streams.Length; ++i)
 					{
-						m_streams[i + firstNullStream] = new WWW(m_folderURL + "/" + (i + firstNullStream) + ".jpg");
+						m_streams[i + firstNullStream] = new WWW(m_folderURL + (i + firstNullStream) + ".jpg");
 					}
 				}
 			}
@@ -232,7 +234,7 @@ public class PictureVideoPlayer : MonoBehaviour
 		{
 			for(int i = 0; i < m_clipList.Length; ++i)
 			{
-				if (!m_clipList[i].m_isReady)
+				if (!m_clipList[i].m_isReady && !m_clipList[i].m_isFailed)
 				{
 					m_clipList[i].UpdateLoadingState();
 						

@@ -157,6 +157,8 @@ public class PlayerInventory
 	
 	private void readDatabase()
 	{
+		// What is worn may have changed, so the boosts are summed again.
+		mBoosts.Clear();
 		// Any empty list is seeded with its starting items.
 		if(string.IsNullOrEmpty(Database.Instance.GetString(Database.Variable.TOP_ITEMS, string.Empty)))
 		{

@@ -247,11 +247,13 @@ public class TV : MonoBehaviour
 	public void ShowLevelPreview(string levelName)
 	{
 		// The idle clip keeps playing underneath while the preview shows.
+		if (mLevelClip != null) Destroy(mLevelClip.GetCurrent());
 		mLevelClip = new LevelClip(levelName);
 	}
 	
 	public void HideLevelPreview()
 	{
+		if (mLevelClip != null) Destroy(mLevelClip.GetCurrent());
 		mLevelClip = null;
 		
 		mNoise.Start();

@@ -131,6 +131,7 @@ public class MenuTests
 		Do("click Back");
 		Assert.Equal("IconStar", IconOf("Story"));
 		Assert.Null(IconOf("Items"));
+		Assert.True(Has("+3sp"));
 	}
 
 	[Fact]
@@ -266,7 +267,9 @@ public class MenuTests
 		Assert.Equal(0.1f, MusicPlayer.Instance.Volume, 3);
 		Assert.Equal(0.1f, Database.Instance.GetFloat(Database.Variable.GENERAL_VOLUME_MUSIC, -1f), 3);
 		Do("click Switch Fullscreen");
-		Assert.True(Screen.fullScreen);
+		Assert.True(Screen.fullScreen && Screen.width == 800);
+		Do("click Switch Fullscreen");
+		Assert.False(Screen.fullScreen);
 	}
 
 	[Fact]

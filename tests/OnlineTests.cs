@@ -219,12 +219,19 @@ public class OnlineTests : IDisposable
 		Engine.Run(1.6f);
 		Assert.Equal("hbfacelogo", player.GetCurrentPicture().name);
 		Engine.Run(2f);
-		const string clip = "http://media.example/GameVideos/RiderA1//";
+		const string clip = "http://media.example/GameVideos/RiderA1/";
 		string picture = player.GetCurrentPicture().name;
 		Assert.StartsWith(clip, picture);
 		Engine.Run(0.04f);
 		int n = int.Parse(picture.Substring(clip.Length).Replace(".jpg", ""));
 		Assert.Equal(clip + (n + 1) + ".jpg", player.GetCurrentPicture().name);
+
+		// without the server each clip fails in turn, and the player stops loading
+		m_server.Dispose();
+		Menu();
+		player = PictureVideoPlayer.Instance;
+		Engine.Run(1f);
+		Assert.True((bool)typeof(PictureVideoPlayer).GetField("m_allClipsLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(player));
 	}
 
 	static string Submit(string name, string password, int score, string table)

@@ -178,6 +178,7 @@ public class RulesTests
 		inv.EquipShoesItem("male_shoes-2_red");
 		Assert.Contains("Error: EquipItem item not found!", Engine.Log);
 		Assert.Equal("1|1|0", Database.Instance.GetString(Database.Variable.EQUIPED_ITEMS, ""));
+		Assert.Equal(0.3f, inv.GetBoost(BoostType.SPEED), 4);
 		Assert.True(inv.HasItem("male_pants-2_globalgrinds"));
 		Assert.False(inv.HasItem("male_shoes-2_red"));
 

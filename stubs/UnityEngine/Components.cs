@@ -214,6 +214,17 @@ namespace UnityEngine
 		{
 			get { return sharedMesh != null ? sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.one); }
 		}
+		/// <summary>The world-space box around the corners of localBounds.</summary>
+		public Bounds bounds
+		{
+			get
+			{
+				Bounds local = localBounds, world = new Bounds(transform.TransformPoint(local.center), Vector3.zero);
+				for (int i = 0; i < 8; i++)
+					world.Encapsulate(transform.TransformPoint(local.center + Vector3.Scale(local.extents, new Vector3((i & 1) * 2 - 1, (i & 2) - 1, (i & 4) / 2 - 1))));
+				return world;
+			}
+		}
 		public bool updateWhenOffscreen;
 	}
 	public class ParticleRenderer : Renderer { }

@@ -105,7 +105,7 @@ namespace UnityEngine
 		static bool s_fullScreen;
 		public static int width { get { return s_width; } }
 		public static int height { get { return s_height; } }
-		public static bool fullScreen { get { return s_fullScreen; } }
+		public static bool fullScreen { get { return s_fullScreen; } set { SetResolution(s_width, s_height, value); } }
 		public static Resolution[] resolutions
 		{
 			get
