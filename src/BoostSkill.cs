@@ -27,7 +27,7 @@ public class BoostSkill : BoostBase
 	{
 		if (Type == pType)
 		{
-			return m_sp * 0.1f;
+			return m_sp * PlayerSkills.SKILL_POINT_VALUE;
 		}
 		return 0f;
 	}
