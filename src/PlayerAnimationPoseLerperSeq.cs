@@ -78,17 +78,17 @@ public class PlayerAnimationPoseLerperSeq : PlayerAnimationPoseLerperBase  {
 
     private int getAnimIndex(float time)
     {
-        int reti = 0;
+        int boundary = 0;
         // Finds the first boundary not below time; the segment is the one before it, so at time
         // 0.7 with 0, 0.5, 1.5 the index is 1.
-        while(reti< m_startTimes.Count && time > m_startTimes[reti])
+        while(boundary< m_startTimes.Count && time > m_startTimes[boundary])
         {
-            ++reti;
+            ++boundary;
         }
-        if (reti == 0)
+        if (boundary == 0)
         {
             return 0;
         }
-        return reti - 1;
+        return boundary - 1;
     }
 }
