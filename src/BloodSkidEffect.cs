@@ -175,8 +175,8 @@ public class BloodSkidEffect : MonoBehaviour {
         GameObject tBloodSplat = (GameObject)Instantiate(m_bloodSplatPrefab, pContactMiddle + pNormalMiddle * 0.05f, Quaternion.FromToRotation(Vector3.up, pNormalMiddle));
         
         // random rotation
-        float migaRandomRotation = UnityEngine.Random.Range(0, 20);
-        tBloodSplat.transform.RotateAround(pContactMiddle, pNormalMiddle, migaRandomRotation);
+        float randomRotation = UnityEngine.Random.Range(0, 20);
+        tBloodSplat.transform.RotateAround(pContactMiddle, pNormalMiddle, randomRotation);
 
         // random x/z scale
         float maxScale = MAX_SKID_SCALE;
@@ -186,7 +186,7 @@ public class BloodSkidEffect : MonoBehaviour {
         {
             maxScale *= rigidbody.velocity.magnitude / MAX_SKID_SCALE_V;
         }
-        float migaRandomScale = UnityEngine.Random.value * maxScale + pExtraScaler;
+        float randomScale = UnityEngine.Random.value * maxScale + pExtraScaler;
 
         // x/z scale depending in ship velocity
         Vector3 velocityDir = Quaternion.Inverse(tBloodSplat.transform.rotation) * rigidbody.velocity;
@@ -195,18 +195,18 @@ public class BloodSkidEffect : MonoBehaviour {
         velocityDir.z = Mathf.Max(Mathf.Abs(velocityDir.z), MIN_SKID_SCALE_V);
 
         // apply scales
-        Vector3 migaScale = new Vector3(tBloodSplat.transform.localScale.x * migaRandomScale, tBloodSplat.transform.localScale.y, tBloodSplat.transform.localScale.z * migaRandomScale);
-        migaScale.x *= velocityDir.x;
-        migaScale.z *= velocityDir.z;
-        tBloodSplat.transform.localScale = migaScale;
+        Vector3 splatScale = new Vector3(tBloodSplat.transform.localScale.x * randomScale, tBloodSplat.transform.localScale.y, tBloodSplat.transform.localScale.z * randomScale);
+        splatScale.x *= velocityDir.x;
+        splatScale.z *= velocityDir.z;
+        tBloodSplat.transform.localScale = splatScale;
 
 		// only parent to transforms that are not scaled too unevenly
-		var rpScale = Mathf.Abs(pOtherTransform.lossyScale.x / pOtherTransform.lossyScale.y);
-		var pzScale = Mathf.Abs(pOtherTransform.lossyScale.x / pOtherTransform.lossyScale.z);
-		var zyScale = Mathf.Abs(pOtherTransform.lossyScale.y / pOtherTransform.lossyScale.z);
-		if (rpScale < MAX_PARENT_SCALE_DIFF && rpScale > MAX_PARENT_SCALE_DIFF_INV
-			&& pzScale < MAX_PARENT_SCALE_DIFF && pzScale > MAX_PARENT_SCALE_DIFF_INV
-			&& zyScale < MAX_PARENT_SCALE_DIFF && zyScale > MAX_PARENT_SCALE_DIFF_INV)
+		var xyScale = Mathf.Abs(pOtherTransform.lossyScale.x / pOtherTransform.lossyScale.y);
+		var xzScale = Mathf.Abs(pOtherTransform.lossyScale.x / pOtherTransform.lossyScale.z);
+		var yzScale = Mathf.Abs(pOtherTransform.lossyScale.y / pOtherTransform.lossyScale.z);
+		if (xyScale < MAX_PARENT_SCALE_DIFF && xyScale > MAX_PARENT_SCALE_DIFF_INV
+			&& xzScale < MAX_PARENT_SCALE_DIFF && xzScale > MAX_PARENT_SCALE_DIFF_INV
+			&& yzScale < MAX_PARENT_SCALE_DIFF && yzScale > MAX_PARENT_SCALE_DIFF_INV)
 		{
 	        // set parent
 	        tBloodSplat.transform.parent = pOtherTransform;
