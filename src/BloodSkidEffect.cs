@@ -93,8 +93,8 @@ public class BloodSkidEffect : MonoBehaviour {
         {
             // Scaled change: about 16.7 gives 0.5 (hard hit), about 26.7 gives 0.8 (break), and
             // about 8.3 gives 0.25 (hit message).
-            float velocity = (m_lastV - rigidbody.velocity).magnitude * 0.03f;
-            if (velocity >= 0.5)
+            float impact = (m_lastV - rigidbody.velocity).magnitude * 0.03f;
+            if (impact >= 0.5)
             {
                 Vector3 midPos = Vector3.zero;
                 Vector3 midNormal = Vector3.zero;
@@ -107,10 +107,10 @@ public class BloodSkidEffect : MonoBehaviour {
                 midPos /= collisionInfo.contacts.Length;
                 midNormal /= collisionInfo.contacts.Length;
 
-                drawSkid(collisionInfo.transform, midNormal, midPos, velocity * 0.25f);
+                drawSkid(collisionInfo.transform, midNormal, midPos, impact * 0.25f);
                 gameObject.SendMessageUpwards("OnPlayerHitHard");
 
-                if (velocity >= 0.8f)
+                if (impact >= 0.8f)
                 {
                     PlayerDeadGutsFX fx = GetComponent<PlayerDeadGutsFX>();
                     if (fx != null)
@@ -119,16 +119,16 @@ public class BloodSkidEffect : MonoBehaviour {
                     }
                 }
             }
-            else if (velocity >= 0.25f)
+            else if (impact >= 0.25f)
             {
                 // The reported strength is never below 0.25.
-                gameObject.SendMessageUpwards("OnPlayerHitMessage", Mathf.Max(velocity * 2.1f, Mathf.Max(0.25f, rigidbody.velocity.magnitude / 10f)));
+                gameObject.SendMessageUpwards("OnPlayerHitMessage", Mathf.Max(impact * 2.1f, Mathf.Max(0.25f, rigidbody.velocity.magnitude / 10f)));
             }
 
             // The burst spawns for every change above 5, even when no message is sent.
             GameObject tDeathStarExplosion = (GameObject)Instantiate(m_deathStarExplosionPrefab, transform.position, Quaternion.identity);
 			tDeathStarExplosion.particleEmitter.worldVelocity = rigidbody.velocity;
-			Vector3 tRndV = tDeathStarExplosion.particleEmitter.rndVelocity * velocity;
+			Vector3 tRndV = tDeathStarExplosion.particleEmitter.rndVelocity * impact;
 			// If x falls below 1, the whole random velocity is replaced by (1, 0, 1), not just x.
 			if(tRndV.x < 1.0f)
 			{
@@ -136,7 +136,7 @@ public class BloodSkidEffect : MonoBehaviour {
 			}
             tDeathStarExplosion.particleEmitter.rndVelocity = tRndV;
 			
-            float newMaxSize = tDeathStarExplosion.particleEmitter.maxSize * velocity * 2f;
+            float newMaxSize = tDeathStarExplosion.particleEmitter.maxSize * impact * 2f;
             // The size is kept at or above the prefab's minimum, so a weak hit still shows
             // particles.
             if (newMaxSize < tDeathStarExplosion.particleEmitter.minSize)
@@ -145,7 +145,7 @@ public class BloodSkidEffect : MonoBehaviour {
             }
             tDeathStarExplosion.particleEmitter.maxSize = newMaxSize;
 			
-            float amount = tDeathStarExplosion.particleEmitter.maxEmission * velocity;
+            float amount = tDeathStarExplosion.particleEmitter.maxEmission * impact;
 			// Every burst emits at least 15 particles.
 			if(amount < 15f)
 			{
@@ -162,7 +162,7 @@ public class BloodSkidEffect : MonoBehaviour {
     }
 
     /// <summary>
-    /// pExtraScaler is added on top of the random scale. Hard hits pass velocity * 0.25 so their
+    /// pExtraScaler is added on top of the random scale. Hard hits pass impact * 0.25 so their
     /// splats come out larger.
     /// </summary>
     private void drawSkid(Transform pOtherTransform, Vector3 pNormalMiddle, Vector3 pContactMiddle, float pExtraScaler)
