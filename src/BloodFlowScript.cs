@@ -50,11 +50,11 @@ public class BloodFlowScript : MonoBehaviour {
 		for (int i = 0; i < m_BloodPlanes.Length; i ++) {
 			// A random horizontal offset tilts each ray. With a spread of 0.5, rays lean by up to
 			// 0.625 per unit down.
-			Vector3 startPos = new Vector3(Random.Range(-1.25f, 1.25f) * m_BloodSpread.x, 0, Random.Range(-1.25f, 1.25f) * m_BloodSpread.y);
+			Vector3 rayOffset = new Vector3(Random.Range(-1.25f, 1.25f) * m_BloodSpread.x, 0, Random.Range(-1.25f, 1.25f) * m_BloodSpread.y);
 			
 			RaycastHit hit;
 			// Only layer mask 1, the Default layer, is hit. Misses leave null slots.
-			if (Physics.Raycast(transform.position, Vector3.down + startPos, out hit, 100.0f, 1)) {
+			if (Physics.Raycast(transform.position, Vector3.down + rayOffset, out hit, 100.0f, 1)) {
 				Quaternion rot = Quaternion.FromToRotation(Vector3.up, hit.normal);
 				// Lifted 0.05 along the normal to avoid z-fighting with the ground.
 				GameObject bloodPlane = ((GameObject)Instantiate(Resources.Load("Effects/BloodSysPrefabs/BloodPlane"), hit.point + hit.normal * 0.05f, rot)); 
@@ -86,13 +86,13 @@ public class BloodFlowScript : MonoBehaviour {
                 DrawBlood();
             }
         } else {
-		    bool allPlanesErased = true;
+		    bool allPlanesGrown = true;
 		
 		    for (int i = 0; i < m_BloodPlanes.Length; i ++) {
 			    // Null slots from missed raycasts would throw here. Every slot has a growth value
 			    // above 1.001 at first.
 			    if (m_PlaneGrowth[i] > 1.001f) {
-				    allPlanesErased = false;
+				    allPlanesGrown = false;
 				    GameObject bloodPlane = m_BloodPlanes[i];
 				
                     bloodPlane.transform.localScale *= Mathf.Pow(m_PlaneGrowth[i], 5.0f * Time.deltaTime);
@@ -102,7 +102,7 @@ public class BloodFlowScript : MonoBehaviour {
 			    }
 		    }
 		
-		    if (allPlanesErased) {
+		    if (allPlanesGrown) {
 			    Destroy(this);
 		    }
         }
