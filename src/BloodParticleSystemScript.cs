@@ -18,12 +18,12 @@ public class BloodParticleSystemScript : MonoBehaviour {
 	public Color bloodColor;
 	
 	/** Particle count for emmiting splat*/
-	private static int currParticleCount = 0;
+	private static int s_particleCount = 0;
 	/// <summary>
 	/// The counter is static, so one count of eight collisions per splat is shared by every blood
 	/// system in the scene rather than kept per emitter.
 	/// </summary>
-	private static int particlePerSplat = 8;
+	private static int s_particlesPerSplat = 8;
 		
 	/// <summary>
 	/// Configures and fires the given instance, not this one. The multipliers build on the
@@ -61,40 +61,40 @@ public class BloodParticleSystemScript : MonoBehaviour {
 	/** When particle hit something... */
 	public void OnParticleCollision(GameObject other)
 	{
-		currParticleCount++;
-		/** We want to emit only 1 blood splat every 'particlePerSplat' */
-		if(currParticleCount >= particlePerSplat)
+		s_particleCount++;
+		/** We want to emit only 1 blood splat every 's_particlesPerSplat' */
+		if(s_particleCount >= s_particlesPerSplat)
 		{
-			currParticleCount = 0;
+			s_particleCount = 0;
 			
 			/** Create a random ray and shot it to collide to add more splats. create a random & normalized random ray */
-			Vector3 randVector3 = new Vector3(Random.value*amount - 0.5f, -1 - Random.value, Random.value*amount - 0.5f);
-			randVector3.Normalize();
+			Vector3 rayDirection = new Vector3(Random.value*amount - 0.5f, -1 - Random.value, Random.value*amount - 0.5f);
+			rayDirection.Normalize();
 			RaycastHit hitInfo;
 			/** Create a blood splat */
-			if(Physics.Raycast(transform.position, randVector3, out hitInfo, 100))
+			if(Physics.Raycast(transform.position, rayDirection, out hitInfo, 100))
 			{
 				if(BloodSplatPrefab == null) { Debug.LogError("BloodSplatPrefab is not defined!"); return; }
 				
 				/** Create a splat and lstretch it under the hit point */
-				GameObject gb = (GameObject)GameObject.Instantiate(BloodSplatPrefab,
+				GameObject splat = (GameObject)GameObject.Instantiate(BloodSplatPrefab,
 				hitInfo.point +(hitInfo.normal*0.1f),
 				Quaternion.FromToRotation(Vector3.up, hitInfo.normal));
 				
 				/** set the color */
-				gb.GetComponent<MeshRenderer>().material.color = bloodColor;
+				splat.GetComponent<MeshRenderer>().material.color = bloodColor;
 				
 				/** Random scale size & random rotation */
 				float randomScaleVolume = Random.value * amount;
-				gb.transform.localScale = new Vector3(gb.transform.localScale.x * randomScaleVolume,
-				gb.transform.localScale.y, gb.transform.localScale.z * randomScaleVolume);
+				splat.transform.localScale = new Vector3(splat.transform.localScale.x * randomScaleVolume,
+				splat.transform.localScale.y, splat.transform.localScale.z * randomScaleVolume);
 				
 				// Integer overload, so whole degrees from 0 to 358.
 				float randomRotation = Random.Range(0, 359);
-				gb.transform.RotateAround(hitInfo.point, hitInfo.normal, randomRotation);
+				splat.transform.RotateAround(hitInfo.point, hitInfo.normal, randomRotation);
 				
 				/** Set life time */
-				gb.GetComponent<BloodSplatFadeScript>().lifeTime = spLifeTime + spRandomLifeTime * Random.value;
+				splat.GetComponent<BloodSplatFadeScript>().lifeTime = spLifeTime + spRandomLifeTime * Random.value;
 			}
 		}
 	}		
