@@ -44,12 +44,12 @@ public class CameraWind : MonoBehaviour {
             float speed = m_playerBody.velocity.magnitude * Time.timeScale;
 
             // The speed of the avatar all multiplied by 0.025 CAN NOT BE HIGHER THAN 1!!
-            float ammount = Mathf.Min(1, Mathf.Pow(speed * 0.025f, 2));
+            float amount = Mathf.Min(1, Mathf.Pow(speed * 0.025f, 2));
 
             // The pitch of the sound will be increased the faster the avatar is moving.
             // The volume of the sound will increase as well the faster the avatar is travelling.
-            audio.pitch = UtilityAlgebra.SmoothFloat(audio.pitch, 0.75f + ammount * 0.75f, 5, realDeltaTime);
-            audio.volume = UtilityAlgebra.SmoothFloat(audio.volume, ammount * 0.4f, 5, realDeltaTime);
+            audio.pitch = UtilityAlgebra.SmoothFloat(audio.pitch, 0.75f + amount * 0.75f, 5, realDeltaTime);
+            audio.volume = UtilityAlgebra.SmoothFloat(audio.volume, amount * 0.4f, 5, realDeltaTime);
         } else {
             // Once the live rider is gone, the wind follows the ragdoll's hips instead.
             GameObject deadPlayerObject = GameObject.FindWithTag("DeadPlayer");
