@@ -4,9 +4,9 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 {
 	public AudioClip WaterSplashSounds;
 	
-	private float m_waterHight;
+	private float m_waterHeight;
 	private Rigidbody[] m_bodies;
-	private float LIFT = 20;
+	private const float LIFT = 20;
 	
 	private bool m_isSoundPlayed;
 	private bool m_splashDone;
@@ -17,7 +17,7 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 		// The water object's y position is taken as the surface height.
 		if(water)
 		{
-			m_waterHight = water.transform.position.y;
+			m_waterHeight = water.transform.position.y;
 			
 			m_bodies = GetComponentsInChildren<Rigidbody>();
 		}
@@ -39,7 +39,7 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 			}
 			
 			
-			if(body.position.y < m_waterHight)
+			if(body.position.y < m_waterHeight)
 			{
 				// The splash and the sound each happen once, for the first body to go below the
 				// surface.
@@ -70,7 +70,7 @@ public class PlayerDeadWaterDriftManager : MonoBehaviour
 				// Lift grows with depth, with a minimum of 0.75. Scaling by mass gives every body
 				// the same push. For example, a body 2 deep with mass 3 gets 2*20*3 = 120 upward,
 				// plus jitter.
-				body.AddForce(Mathf.Max(0.75f, Mathf.Abs(body.position.y - m_waterHight)) * Vector3.up * LIFT * body.mass + Random.insideUnitSphere * body.mass);
+				body.AddForce(Mathf.Max(0.75f, Mathf.Abs(body.position.y - m_waterHeight)) * Vector3.up * LIFT * body.mass + Random.insideUnitSphere * body.mass);
 				
 				// High drag damps motion under water and is cleared again above it.
 				body.drag = 10F;
