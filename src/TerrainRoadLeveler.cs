@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class TerrainRoadLeveler : MonoBehaviour {
 
-		private const float OFFSET__UPPER_POINT = 0.5f;
+		private const float OFFSET_UPPER_POINT = 0.5f;
 		public bool DO_LOWER_AROUNT_ROAD = false;
 		public float INTERPOLATION_SCALE = 1f;
 		public bool useExtendedWidth = true;
@@ -31,16 +31,16 @@ public class TerrainRoadLeveler : MonoBehaviour {
 
 										// Rays start one unit above the terrain's top so any road
 										// surface inside the terrain volume is hit.
-										Vector3 to = t.transform.TransformPoint(new Vector3((float)y * cellWidth, d.size.y + 1f, (float)x * cellHeight));
+										Vector3 rayOrigin = t.transform.TransformPoint(new Vector3((float)y * cellWidth, d.size.y + 1f, (float)x * cellHeight));
 
 										RaycastHit hit;
 
 										// Cells with no road below keep their original height.
-										if (Physics.Raycast(to, Vector3.down, out hit, d.size.y + 1f, 1 << LayerMask.NameToLayer("Road")))
+										if (Physics.Raycast(rayOrigin, Vector3.down, out hit, d.size.y + 1f, 1 << LayerMask.NameToLayer("Road")))
 										{
 												// Dropping half a unit below the road surface keeps
 												// terrain from poking through the road mesh.
-												float actualHeight = (float)t.transform.InverseTransformPoint(hit.point).y - OFFSET__UPPER_POINT;
+												float actualHeight = (float)t.transform.InverseTransformPoint(hit.point).y - OFFSET_UPPER_POINT;
 												// Local metres are divided by terrain height to get
 												// the 0..1 range SetHeights expects.
 												heights[x,y] = getHeight(d, actualHeight, cellWidth, cellHeight, x, y) / d.size.y;
