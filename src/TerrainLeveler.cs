@@ -25,7 +25,7 @@ public class TerrainLeveler : MonoBehaviour {
 										// Curve input runs 0..1 across the first index, normalised
 										// by height count; the result must be 0..1 as SetHeights
 										// expects.
-										heights[x,y] = level.Evaluate((float)x / (float)d.heightmapHeight);          	
+										heights[x,y] = level.Evaluate((float)x / d.heightmapHeight);          	
 
 								}
 						}

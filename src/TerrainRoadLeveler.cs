@@ -20,8 +20,8 @@ public class TerrainRoadLeveler : MonoBehaviour {
 
 						// Heightmap arrays are indexed [z, x], so y walks world x and x walks
 						// world z, which the ray origins below follow.
-						float cellWidth = d.size.x / (float)(d.heightmapWidth - 1);
-						float cellHeight = d.size.z / (float)(d.heightmapHeight - 1);
+						float cellWidth = d.size.x / (d.heightmapWidth - 1);
+						float cellHeight = d.size.z / (d.heightmapHeight - 1);
 						
 						float[,] heights = d.GetHeights(0,0,d.heightmapWidth,d.heightmapHeight);
 						
@@ -31,7 +31,7 @@ public class TerrainRoadLeveler : MonoBehaviour {
 
 										// Rays start one unit above the terrain's top so any road
 										// surface inside the terrain volume is hit.
-										Vector3 rayOrigin = t.transform.TransformPoint(new Vector3((float)y * cellWidth, d.size.y + 1f, (float)x * cellHeight));
+										Vector3 rayOrigin = t.transform.TransformPoint(new Vector3(y * cellWidth, d.size.y + 1f, x * cellHeight));
 
 										RaycastHit hit;
 
@@ -40,7 +40,7 @@ public class TerrainRoadLeveler : MonoBehaviour {
 										{
 												// Dropping half a unit below the road surface keeps
 												// terrain from poking through the road mesh.
-												float actualHeight = (float)t.transform.InverseTransformPoint(hit.point).y - OFFSET_UPPER_POINT;
+												float actualHeight = t.transform.InverseTransformPoint(hit.point).y - OFFSET_UPPER_POINT;
 												// Local metres are divided by terrain height to get
 												// the 0..1 range SetHeights expects.
 												heights[x,y] = getHeight(d, actualHeight, cellWidth, cellHeight, x, y) / d.size.y;
@@ -75,7 +75,7 @@ public class TerrainRoadLeveler : MonoBehaviour {
 				// INTERPOLATION_SCALE scales the inner-ring lift linearly; zero disables it.
 				step *= INTERPOLATION_SCALE;
 
-				Vector3 leftUpVectorPoint = transform.TransformPoint(new Vector3(((float)(y+1) * cellSizeX), data.size.y+1f, ((float)x * cellSizeZ)));
+				Vector3 leftUpVectorPoint = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
 				// Neighbours past the terrain edge usually find no road and so count as off-road,
 				// lifting edge cells.
 				if(!Physics.Raycast(leftUpVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
@@ -83,43 +83,43 @@ public class TerrainRoadLeveler : MonoBehaviour {
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 leftDownVectorPoint = transform.TransformPoint(new Vector3(((float)(y-1) * cellSizeX), data.size.y+1f, ((float)x * cellSizeZ)));
+				Vector3 leftDownVectorPoint = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
 				if(!Physics.Raycast(leftDownVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 upVectorPoint = transform.TransformPoint(new Vector3(((float)y * cellSizeX), data.size.y+1f, ((float)(x+1) * cellSizeZ)));
+				Vector3 upVectorPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
 				if(!Physics.Raycast(upVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 downVectorPoint = transform.TransformPoint(new Vector3(((float)y * cellSizeX), data.size.y+1f, ((float)(x-1) * cellSizeZ)));
+				Vector3 downVectorPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
 				if(!Physics.Raycast(downVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 diagonalLU = transform.TransformPoint(new Vector3(((float)(y+1) * cellSizeX), data.size.y+1f, ((float)(x-1) * cellSizeZ)));
+				Vector3 diagonalLU = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
 				if(!Physics.Raycast(diagonalLU, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 diagonalRU = transform.TransformPoint(new Vector3(((float)(y+1) * cellSizeX), data.size.y+1f, ((float)(x+1) * cellSizeZ)));
+				Vector3 diagonalRU = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
 				if(!Physics.Raycast(diagonalRU, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 diagonalLB = transform.TransformPoint(new Vector3(((float)(y-1) * cellSizeX), data.size.y+1f, ((float)(x-1) * cellSizeZ)));
+				Vector3 diagonalLB = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
 				if(!Physics.Raycast(diagonalLB, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 diagonalRB = transform.TransformPoint(new Vector3(((float)(y-1) * cellSizeX), data.size.y+1f, ((float)(x+1) * cellSizeZ)));
+				Vector3 diagonalRB = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
 				if(!Physics.Raycast(diagonalRB, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
@@ -132,49 +132,49 @@ public class TerrainRoadLeveler : MonoBehaviour {
 						float biggerwidthStep = (1f/14f);
 						biggerwidthStep *= INTERPOLATION_SCALE;
 
-						Vector3 leftX = transform.TransformPoint(new Vector3(((float)(y+2) * cellSizeX), data.size.y+1f, ((float)x * cellSizeZ)));
+						Vector3 leftX = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
 						if(!Physics.Raycast(leftX, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 rightX = transform.TransformPoint(new Vector3(((float)(y-2) * cellSizeX), data.size.y+1f, ((float)x * cellSizeZ)));
+						Vector3 rightX = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
 						if(!Physics.Raycast(rightX, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 upY = transform.TransformPoint(new Vector3(((float)y * cellSizeX), data.size.y+1f, ((float)(x+2) * cellSizeZ)));
+						Vector3 upY = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
 						if(!Physics.Raycast(upY, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 downY = transform.TransformPoint(new Vector3(((float)y * cellSizeX), data.size.y+1f, ((float)(x-2) * cellSizeZ)));
+						Vector3 downY = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
 						if(!Physics.Raycast(downY, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalUL = transform.TransformPoint(new Vector3(((float)(y+2) * cellSizeX), data.size.y+1f, ((float)(x-2) * cellSizeZ)));
+						Vector3 diagonalUL = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
 						if(!Physics.Raycast(diagonalUL, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalUR = transform.TransformPoint(new Vector3(((float)(y+2) * cellSizeX), data.size.y+1f, ((float)(x+2) * cellSizeZ)));
+						Vector3 diagonalUR = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
 						if(!Physics.Raycast(diagonalUR, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalDL = transform.TransformPoint(new Vector3(((float)(y-2) * cellSizeX), data.size.y+1f, ((float)(x-2) * cellSizeZ)));
+						Vector3 diagonalDL = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
 						if(!Physics.Raycast(diagonalDL, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalDR = transform.TransformPoint(new Vector3(((float)(y-2) * cellSizeX), data.size.y+1f, ((float)(x+2) * cellSizeZ)));
+						Vector3 diagonalDR = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
 						if(!Physics.Raycast(diagonalDR, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
