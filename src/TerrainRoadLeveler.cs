@@ -75,52 +75,52 @@ public class TerrainRoadLeveler : MonoBehaviour {
 				// INTERPOLATION_SCALE scales the inner-ring lift linearly; zero disables it.
 				step *= INTERPOLATION_SCALE;
 
-				Vector3 leftUpVectorPoint = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
+				Vector3 rightPoint = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
 				// Neighbours past the terrain edge usually find no road and so count as off-road,
 				// lifting edge cells.
-				if(!Physics.Raycast(leftUpVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				if(!Physics.Raycast(rightPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 leftDownVectorPoint = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
-				if(!Physics.Raycast(leftDownVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 leftPoint = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, x * cellSizeZ));
+				if(!Physics.Raycast(leftPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 upVectorPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
-				if(!Physics.Raycast(upVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 frontPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
+				if(!Physics.Raycast(frontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 downVectorPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
-				if(!Physics.Raycast(downVectorPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 backPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
+				if(!Physics.Raycast(backPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 diagonalLU = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
-				if(!Physics.Raycast(diagonalLU, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 rightBackPoint = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
+				if(!Physics.Raycast(rightBackPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 
-				Vector3 diagonalRU = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
-				if(!Physics.Raycast(diagonalRU, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 rightFrontPoint = transform.TransformPoint(new Vector3((y+1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
+				if(!Physics.Raycast(rightFrontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 diagonalLB = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
-				if(!Physics.Raycast(diagonalLB, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 leftBackPoint = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x-1) * cellSizeZ));
+				if(!Physics.Raycast(leftBackPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
 				
-				Vector3 diagonalRB = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
-				if(!Physics.Raycast(diagonalRB, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+				Vector3 leftFrontPoint = transform.TransformPoint(new Vector3((y-1) * cellSizeX, data.size.y+1f, (x+1) * cellSizeZ));
+				if(!Physics.Raycast(leftFrontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 				{
 						localRoadHeight += step * 0.5f;
 				}
@@ -132,50 +132,50 @@ public class TerrainRoadLeveler : MonoBehaviour {
 						float biggerwidthStep = (1f/14f);
 						biggerwidthStep *= INTERPOLATION_SCALE;
 
-						Vector3 leftX = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
-						if(!Physics.Raycast(leftX, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farRightPoint = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
+						if(!Physics.Raycast(farRightPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 rightX = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
-						if(!Physics.Raycast(rightX, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farLeftPoint = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, x * cellSizeZ));
+						if(!Physics.Raycast(farLeftPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 upY = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
-						if(!Physics.Raycast(upY, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farFrontPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
+						if(!Physics.Raycast(farFrontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 downY = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
-						if(!Physics.Raycast(downY, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farBackPoint = transform.TransformPoint(new Vector3(y * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
+						if(!Physics.Raycast(farBackPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalUL = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
-						if(!Physics.Raycast(diagonalUL, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farRightBackPoint = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
+						if(!Physics.Raycast(farRightBackPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalUR = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
-						if(!Physics.Raycast(diagonalUR, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farRightFrontPoint = transform.TransformPoint(new Vector3((y+2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
+						if(!Physics.Raycast(farRightFrontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalDL = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
-						if(!Physics.Raycast(diagonalDL, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farLeftBackPoint = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x-2) * cellSizeZ));
+						if(!Physics.Raycast(farLeftBackPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
 						
-						Vector3 diagonalDR = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
-						if(!Physics.Raycast(diagonalDR, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
+						Vector3 farLeftFrontPoint = transform.TransformPoint(new Vector3((y-2) * cellSizeX, data.size.y+1f, (x+2) * cellSizeZ));
+						if(!Physics.Raycast(farLeftFrontPoint, Vector3.down, data.size.y+1f, 1 << LayerMask.NameToLayer("Road")))
 						{
 								localRoadHeight += biggerwidthStep * 0.5f;
 						}
