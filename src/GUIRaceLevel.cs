@@ -32,7 +32,7 @@ public class GUIRaceLevel : GUILevelBase
 			// Remaining time clamps at zero, so a late finish still gives 100 XP; e.g. LevelTime
 			// 60, finish at 40 gives 100 + 20*5 = 200 XP.
 			float time = Mathf.Max(0, LevelTime - m_finishTime);
-			m_levelXP = (int)100 + (int)(time * 5);
+			m_levelXP = 100 + (int)(time * 5);
 			PlayerSkills.RewardXP(m_levelXP);
 
 			PlayerInventory.AddMoney(UtilityRPG.XPtoMoney(m_levelXP));
