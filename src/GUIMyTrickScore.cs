@@ -167,7 +167,7 @@ public class GUIMyTrickScore : GUIMyElement
 				{
 					// Fades the loop with the time since the last tick sound: 0.4 at once, 0.25
 					// after 1 s, below zero after about 2.7 s.
-					m_soundSourceScoreHard.volume=BLINK_TIME+((m_lastScoreCountSoundTime - Time.realtimeSinceStartup)*0.15f);
+					m_soundSourceScoreHard.volume=0.4f+((m_lastScoreCountSoundTime - Time.realtimeSinceStartup)*0.15f);
 				}
 				
 			}
