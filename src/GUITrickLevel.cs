@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GUITrickLevel : GUILevelBase
 {
-	private const float MAX_TIME_MULTIPLYER = 5;
+	private const float MAX_TIME_MULTIPLIER = 5;
 	public float LevelTime = 60;
 
 	static float s_lastScoreReportTime = -100;
@@ -205,7 +205,7 @@ public class GUITrickLevel : GUILevelBase
 		// Zero when the finish is at LevelTime; e.g. finish at 30 of 60 with 1000 points gives
 		// 0.5*5*1000 = 2500.
 		int pureScore = int.Parse(m_score);
-		return (int)((1 - m_finishTime / LevelTime) * MAX_TIME_MULTIPLYER * pureScore);
+		return (int)((1 - m_finishTime / LevelTime) * MAX_TIME_MULTIPLIER * pureScore);
 	}
 
 	private int getScoreWithTimeBonus()
@@ -215,7 +215,7 @@ public class GUITrickLevel : GUILevelBase
 		// that.
 		if (s_isLevelFinished)
 		{
-			return (int)((1 - m_finishTime / LevelTime) * MAX_TIME_MULTIPLYER * pureScore + pureScore);
+			return (int)((1 - m_finishTime / LevelTime) * MAX_TIME_MULTIPLIER * pureScore + pureScore);
 		}
 		return pureScore;
 	}
