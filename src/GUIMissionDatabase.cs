@@ -13,7 +13,7 @@ public class GUIMissionDatabase
     private const string NEW_MINI_LVL = "New Level In Mini Games!";
 
     private GUIMissionDatabase() { }
-    private static GUIMissionDatabase m_instance = null;
+    private static GUIMissionDatabase s_instance = null;
 
     /// <summary>
     /// A fresh array of new mission objects is built on every call, so any state set on one copy,
@@ -168,12 +168,12 @@ public class GUIMissionDatabase
     {
         get
         {
-            if (m_instance == null)
+            if (s_instance == null)
             {
-                m_instance = new GUIMissionDatabase();
+                s_instance = new GUIMissionDatabase();
             }
 
-            return m_instance;
+            return s_instance;
         }
     }
 
