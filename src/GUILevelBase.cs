@@ -140,8 +140,8 @@ public abstract class GUILevelBase : GUIBase
 				{
 					// The mission popup moves left to make room for the controls panel, which is
 					// centered with a 10-pixel correction.
-					missionPopupRect.x = 800f - missionPopupRect.width - s_levelMission.ControlsToShow.rect.width - 20;
-					s_levelMission.ControlsToShow.mGUIMatrix.m03 = (800f - s_levelMission.ControlsToShow.rect.width) * 0.5f - 10; //  -10 - corrected center
+					missionPopupRect.x = GUIConst.SCREEN_WIDTH - missionPopupRect.width - s_levelMission.ControlsToShow.rect.width - 20;
+					s_levelMission.ControlsToShow.mGUIMatrix.m03 = (GUIConst.SCREEN_WIDTH - s_levelMission.ControlsToShow.rect.width) * 0.5f - 10; //  -10 - corrected center
 				}
 				// Buils mission container
 				GUIMyContainer missionContainer = new GUIMyContainer();
