@@ -8,30 +8,30 @@ using System.Collections.Generic;
 public class MeshEditorHandle : MonoBehaviour
 {
     // Server part
-    private Dictionary<Vector3, List<int>> mMergedVertices;
+    private Dictionary<Vector3, List<int>> m_mergedVertices;
 
     // Client part
-    private Matrix4x4 mMergedVerticesMatrix = Matrix4x4.identity;
+    private Matrix4x4 m_mergedVerticesMatrix = Matrix4x4.identity;
 
     // Server part
     // Get vertices with shared position ("merged")
     public Dictionary<Vector3, List<int>>.KeyCollection GetMergedVertices()
     {
         // If current storage was calculated from different mesh position, recalculate it first
-        if ((mMergedVertices == null) || (mMergedVerticesMatrix != transform.localToWorldMatrix))
+        if ((m_mergedVertices == null) || (m_mergedVerticesMatrix != transform.localToWorldMatrix))
         {
             // Keys are world-space positions, so any change of the transform makes the cache
             // stale.
             RecalculateMergedVertices();
         }
-        return mMergedVertices.Keys;
+        return m_mergedVertices.Keys;
     }
 
     // Server part
     public void RecalculateMergedVertices()
     {
         // One vertex position keeps array of indices of vertices in actual mesh
-        mMergedVertices = new Dictionary<Vector3, List<int>>();
+        m_mergedVertices = new Dictionary<Vector3, List<int>>();
 
         MeshFilter tMeshFilter = transform.GetComponent<MeshFilter>();
 
@@ -42,22 +42,22 @@ public class MeshEditorHandle : MonoBehaviour
             // Vertices merge only when their transformed positions are exactly equal as dictionary
             // keys.
             Vector3 tPos = transform.TransformPoint(tVertices[i]);
-            if (!mMergedVertices.ContainsKey(tPos))
+            if (!m_mergedVertices.ContainsKey(tPos))
             {
-                mMergedVertices[tPos] = new List<int>();
+                m_mergedVertices[tPos] = new List<int>();
             }
-            mMergedVertices[tPos].Add(i);
+            m_mergedVertices[tPos].Add(i);
         }
     }
 
     // Server part
     public void SetMergedVertex(Vector3 oldPos, Vector3 newPos)
     {
-        // 1) Correct position in mMergedVertices
-        List<int> tIndices = mMergedVertices[oldPos];
-        mMergedVertices.Remove(oldPos);
+        // 1) Correct position in m_mergedVertices
+        List<int> tIndices = m_mergedVertices[oldPos];
+        m_mergedVertices.Remove(oldPos);
         // If newPos is already a key, its index list is replaced by this one.
-        mMergedVertices[newPos] = tIndices;
+        m_mergedVertices[newPos] = tIndices;
 
         MeshFilter tMeshFilter = transform.GetComponent<MeshFilter>();
 
