@@ -42,12 +42,12 @@ public class UtilityAlgebra {
 	/// <summary>
 	/// vecteur entre la projection du point sur le segment et le point; zero hors du segment
 	/// </summary>
-	public static Vector3 GetVectorToLine(Vector3 p_PointPos, Vector3 p_LinePos, Vector3 p_LineNormal){
+	public static Vector3 GetVectorToLine(Vector3 pPointPos, Vector3 pLinePos, Vector3 pLineNormal){
 		
 		// k is the projection parameter: dot(P - L, N) / dot(N, N). N must be non-zero.
-		float k = (p_PointPos[0]* p_LineNormal[0] + p_PointPos[1]* p_LineNormal[1] + p_PointPos[2]* p_LineNormal[2]
-				  - p_LinePos[0]* p_LineNormal[0] - p_LinePos[1]* p_LineNormal[1] - p_LinePos[2]* p_LineNormal[2])/
-			     (p_LineNormal[0]*p_LineNormal[0]+p_LineNormal[1]*p_LineNormal[1]+p_LineNormal[2]*p_LineNormal[2]);
+		float k = (pPointPos[0]* pLineNormal[0] + pPointPos[1]* pLineNormal[1] + pPointPos[2]* pLineNormal[2]
+				  - pLinePos[0]* pLineNormal[0] - pLinePos[1]* pLineNormal[1] - pLinePos[2]* pLineNormal[2])/
+			     (pLineNormal[0]*pLineNormal[0]+pLineNormal[1]*pLineNormal[1]+pLineNormal[2]*pLineNormal[2]);
 		
 		
 		// N spans the segment from L to L + N; outside 0..1 the projection lies past an end.
@@ -55,6 +55,6 @@ public class UtilityAlgebra {
 			return Vector3.zero;
 		}
 		
-		return p_PointPos - (p_LinePos + p_LineNormal * k);
+		return pPointPos - (pLinePos + pLineNormal * k);
 	}
 }
