@@ -11,7 +11,7 @@ public static class UtilityQuality
 	{
 		// Post effects are toggled before the level change so they follow the setting even when
 		// the level is already current.
-		handlePostFX();
+		HandlePostFX();
 		
 		int level;
 		switch (GUISettings.Quality)
@@ -50,7 +50,7 @@ public static class UtilityQuality
 	/// <summary>
 	/// Handles Post Effects
 	/// </summary>
-	public static void handlePostFX()
+	public static void HandlePostFX()
 
 	{
 		setPostFXState(GUISettings.Quality != 0);
@@ -60,11 +60,11 @@ public static class UtilityQuality
 	private static void setPostFXState(bool enabled)
 	
 	{
-		setComponentState<GlowEffect>(enabled);
-		setComponentState<SSAOEffect>(enabled);
-		setComponentState<BloomAndLensFlares>(enabled);
-		setComponentState<Vignetting>(enabled);
-		setComponentState<AntialiasingAsPostEffect>(enabled);
+		SetComponentState<GlowEffect>(enabled);
+		SetComponentState<SSAOEffect>(enabled);
+		SetComponentState<BloomAndLensFlares>(enabled);
+		SetComponentState<Vignetting>(enabled);
+		SetComponentState<AntialiasingAsPostEffect>(enabled);
 	}
 
 	/// <summary>
@@ -73,7 +73,7 @@ public static class UtilityQuality
 	/// <param name='enabled'>
 	/// If set to <c>true</c> post fx is enabled.
 	/// </param>
-	public static void setComponentState<T>(bool enabled) where T : MonoBehaviour
+	public static void SetComponentState<T>(bool enabled) where T : MonoBehaviour
 	
 	{ 
 		// Components missing on the main camera are skipped, so any subset of post effects may be
