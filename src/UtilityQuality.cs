@@ -182,7 +182,7 @@ public static class UtilityQuality
 
 			foreach ( Material current in renderer.materials ) 
 			{
-				string ShaderName = null;
+				string shaderName = null;
 				
 				if (GUISettings.Quality == 0)
 				
@@ -203,7 +203,7 @@ public static class UtilityQuality
 						if (current.shader.name.Contains("Transparent"))
 						
 						{
-							ShaderName = "Unlit/Transparent";
+							shaderName = "Unlit/Transparent";
 						}
 						
 						else
@@ -220,13 +220,13 @@ public static class UtilityQuality
 									matColor.b < 0.4f)
 								
 								{
-									ShaderName = "Unlit/Texture Colored";
+									shaderName = "Unlit/Texture Colored";
 								}
 							}
-							if (ShaderName == null)
+							if (shaderName == null)
 							
 							{
-								ShaderName = "Unlit/Texture";
+								shaderName = "Unlit/Texture";
 							}
 						}
 					}
@@ -235,7 +235,7 @@ public static class UtilityQuality
 							 current.shader.name == "VertexLit Simple" )
 					{
                         // object without own texture and made of color, use unlit with color
-						ShaderName = "Unlit Simple Color";
+						shaderName = "Unlit Simple Color";
 					}
 				}
 				
@@ -251,13 +251,13 @@ public static class UtilityQuality
 						if (current.color == Color.white)
 						
 						{
-							ShaderName = "Mobile/Diffuse";
+							shaderName = "Mobile/Diffuse";
 						}
 						
 						else
 						
 						{
-							ShaderName = "Diffuse";
+							shaderName = "Diffuse";
 						}
 					}
 					
@@ -268,13 +268,13 @@ public static class UtilityQuality
 						if (current.color == Color.white)
 						
 						{
-							ShaderName = "Mobile/Bumped Diffuse";
+							shaderName = "Mobile/Bumped Diffuse";
 						}
 						
 						else
 						
 						{
-							ShaderName = "Bumped Diffuse";
+							shaderName = "Bumped Diffuse";
 						}
 						
 					}
@@ -283,19 +283,19 @@ public static class UtilityQuality
 							 current.shader.name == "Toon/Unlit Outline Color")
 					
 					{
-						ShaderName = "VertexLit Simple";
+						shaderName = "VertexLit Simple";
 					}
 				}
 				
 				// apply new shader
-				if (ShaderName != null) 
+				if (shaderName != null) 
 				{
 					// A shader name that is unknown or unsupported is only logged; the material
 					// keeps whatever Find returned.
-					current.shader = Shader.Find(ShaderName);
+					current.shader = Shader.Find(shaderName);
                     if (!current.shader.isSupported)
                     {
-                        Debug.LogError("Shader(" + ShaderName + "-" + current.shader.name + ") not found or not supported");
+                        Debug.LogError("Shader(" + shaderName + "-" + current.shader.name + ") not found or not supported");
                     }
 					
 				}
