@@ -80,9 +80,9 @@ public class PlayerDeadGutsFX : MonoBehaviour
 		Destroy(this);
 	}
 	
-	private static void Break(Transform transform, Vector3 RelaxedStartLocalPos)
+	private static void Break(Transform transform, Vector3 relaxedStartLocalPos)
 	{
-		transform.localPosition = RelaxedStartLocalPos;
+		transform.localPosition = relaxedStartLocalPos;
 		
 		transform.localScale = Vector3.zero;
 		
