@@ -46,8 +46,8 @@ public class StickySurface : MonoBehaviour
             if (cj != null)
             {
                 // Very large break limits keep the stuck joint attached.
-                pGo.GetComponent<CharacterJoint>().breakForce = 9999999999;
-                pGo.GetComponent<CharacterJoint>().breakTorque = 9999999999;
+                cj.breakForce = 9999999999;
+                cj.breakTorque = 9999999999;
                 Destroy( pGo.GetComponent<PlayerDeadGutsFX>() );
                 Destroy(pGo.GetComponent<BloodSkidEffect>());
             }
