@@ -10,7 +10,7 @@ public class WaypointRunner : MonoBehaviour
     public bool TeleportLast = true;
     
     private int m_currentIndex;
-    private Quaternion m_localRotation;
+    private Quaternion m_rotationOffset;
 
     void Start()
     {
@@ -19,7 +19,7 @@ public class WaypointRunner : MonoBehaviour
 			Debug.LogError("Waypoints are not defined for " + this.gameObject.name);
 		}   
         // The starting rotation becomes a fixed offset applied on top of waypoint rotations.
-        m_localRotation = transform.rotation;
+        m_rotationOffset = transform.rotation;
         // An empty list is logged but then indexes out of range; StartIndex must be within the
         // list.
         transform.position = Waypoints[StartIndex].position;
@@ -59,7 +59,7 @@ public class WaypointRunner : MonoBehaviour
         // Progress between waypoints: 0 at the current one, 1 at the next, clamped.
         float lerpValue = direction.magnitude / (target-Waypoints[m_currentIndex].position).magnitude;
         lerpValue = 1 - Mathf.Clamp(lerpValue, 0, 1);
-        transform.rotation = Quaternion.Lerp(Waypoints[m_currentIndex].rotation, Waypoints[nextIndex].rotation, lerpValue) * m_localRotation;
+        transform.rotation = Quaternion.Lerp(Waypoints[m_currentIndex].rotation, Waypoints[nextIndex].rotation, lerpValue) * m_rotationOffset;
 
 	  }
 
