@@ -6,7 +6,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 	public Vector2[] SpeechPosArray;
 	public string[] SpeechBubbleStylesArray;
 
-	private bool m_isShowed = false;
+	private bool m_isShown = false;
 	private int m_currentBubbleIndex = -1;
 	private bool m_isPlayerSpeaking;
 	private int m_lastPlayerAnswer = -1;
@@ -15,7 +15,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 	{
 		enabled = true;
 
-		m_isShowed = true;
+		m_isShown = true;
 
 		m_currentBubbleIndex++;
 		
@@ -26,7 +26,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 
 	public void SpeechBubbleRemove()
 	{
-		m_isShowed = false;
+		m_isShown = false;
 		
 		Time.timeScale = 1;
 
@@ -46,7 +46,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 
 	public void LateUpdate()
 	{
-		if (m_isShowed && !m_isPlayerSpeaking)
+		if (m_isShown && !m_isPlayerSpeaking)
 		{
 			if (Input.GetKeyUp(KeyCode.Return) || Input.GetKeyUp(KeyCode.Space) || Input.GetMouseButtonUp(0))
 				SpeechBubbleRemove();
@@ -55,7 +55,7 @@ public class SpeechBubbleOnEvent : MonoBehaviour
 
 	public void OnGUI()
     {
-        if (m_currentBubbleIndex != -1 && m_isShowed)
+        if (m_currentBubbleIndex != -1 && m_isShown)
         {
             GUI.skin = (GUISkin)Resources.Load("StoryGUISkin");
 			GUI.matrix = GUIConst.GUI_MATRIX;
