@@ -17,23 +17,23 @@ public class PedestrianController : MonoBehaviour
 	{
 		if(!m_isDead)
 		{
-			GameObject go = (GameObject)Instantiate( PedestrianDeadPrefab, this.transform.position, this.transform.rotation );
+			GameObject deadBody = (GameObject)Instantiate( PedestrianDeadPrefab, this.transform.position, this.transform.rotation );
 			
-			Transform[] oldT = this.GetComponentsInChildren<Transform>();
-			Transform[] newT = go.GetComponentsInChildren<Transform>();
+			Transform[] oldBones = this.GetComponentsInChildren<Transform>();
+			Transform[] newBones = deadBody.GetComponentsInChildren<Transform>();
 			
-			foreach (Transform newOne in newT)
+			foreach (Transform newBone in newBones)
 			{
-				for (int i=0; i<oldT.Length; i++)
+				for (int i=0; i<oldBones.Length; i++)
 				{
 					// Bones are matched by name and copied to the ragdoll; children of Male_Head
 					// are skipped.
-					if (newOne.parent != null && newOne.parent.name != "Male_Head" && newOne.name == oldT[i].name)
+					if (newBone.parent != null && newBone.parent.name != "Male_Head" && newBone.name == oldBones[i].name)
 					{
-						newOne.position = oldT[i].position;
-						newOne.rotation = oldT[i].rotation;
+						newBone.position = oldBones[i].position;
+						newBone.rotation = oldBones[i].rotation;
 						// Ends the inner loop after the first match.
-						i = oldT.Length;
+						i = oldBones.Length;
 					}
 				}
 			}
