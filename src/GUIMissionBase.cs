@@ -14,7 +14,7 @@ public abstract class GUIMissionBase
     protected int m_score;
     protected float m_time;
 	
-	protected int m_XPreward;
+	protected int m_xpReward;
 
     protected GUIMissionBase() { }
 
@@ -37,7 +37,7 @@ public abstract class GUIMissionBase
     public int Score { get { return m_score; } set { m_score = value; } }
     public float Time { get { return m_time; } set { m_time = value; } }
 	
-	public int XPReward { get { return m_XPreward; } set { m_XPreward = value; } }
+	public int XPReward { get { return m_xpReward; } set { m_xpReward = value; } }
 
 
     /// <summary>

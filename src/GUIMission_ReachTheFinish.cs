@@ -50,9 +50,9 @@ public class GUIMission_ReachTheFinish : GUIMissionStartFunctBase
 			
 			if(!m_isRewarded)
 			{
-				PlayerSkills.RewardXP(m_XPreward);
+				PlayerSkills.RewardXP(m_xpReward);
 				// Money earned is derived from the same XP amount.
-				PlayerInventory.AddMoney(UtilityRPG.XPtoMoney(m_XPreward));
+				PlayerInventory.AddMoney(UtilityRPG.XPtoMoney(m_xpReward));
 				m_isRewarded = true;
 			}
 			
