@@ -11,7 +11,7 @@ public static class UtilityQuality
 	{
 		// Post effects are toggled before the level change so they follow the setting even when
 		// the level is already current.
-		handlePostFX();
+		HandlePostFX();
 		
 		int level;
 		switch (GUISettings.Quality)
@@ -50,7 +50,7 @@ public static class UtilityQuality
 	/// <summary>
 	/// Handles Post Effects
 	/// </summary>
-	public static void handlePostFX()
+	public static void HandlePostFX()
 
 	{
 		setPostFXState(GUISettings.Quality != 0);
@@ -60,11 +60,11 @@ public static class UtilityQuality
 	private static void setPostFXState(bool enabled)
 	
 	{
-		setComponentState<GlowEffect>(enabled);
-		setComponentState<SSAOEffect>(enabled);
-		setComponentState<BloomAndLensFlares>(enabled);
-		setComponentState<Vignetting>(enabled);
-		setComponentState<AntialiasingAsPostEffect>(enabled);
+		SetComponentState<GlowEffect>(enabled);
+		SetComponentState<SSAOEffect>(enabled);
+		SetComponentState<BloomAndLensFlares>(enabled);
+		SetComponentState<Vignetting>(enabled);
+		SetComponentState<AntialiasingAsPostEffect>(enabled);
 	}
 
 	/// <summary>
@@ -73,7 +73,7 @@ public static class UtilityQuality
 	/// <param name='enabled'>
 	/// If set to <c>true</c> post fx is enabled.
 	/// </param>
-	public static void setComponentState<T>(bool enabled) where T : MonoBehaviour
+	public static void SetComponentState<T>(bool enabled) where T : MonoBehaviour
 	
 	{ 
 		// Components missing on the main camera are skipped, so any subset of post effects may be
@@ -182,7 +182,7 @@ public static class UtilityQuality
 
 			foreach ( Material current in renderer.materials ) 
 			{
-				string ShaderName = null;
+				string shaderName = null;
 				
 				if (GUISettings.Quality == 0)
 				
@@ -203,7 +203,7 @@ public static class UtilityQuality
 						if (current.shader.name.Contains("Transparent"))
 						
 						{
-							ShaderName = "Unlit/Transparent";
+							shaderName = "Unlit/Transparent";
 						}
 						
 						else
@@ -220,13 +220,13 @@ public static class UtilityQuality
 									matColor.b < 0.4f)
 								
 								{
-									ShaderName = "Unlit/Texture Colored";
+									shaderName = "Unlit/Texture Colored";
 								}
 							}
-							if (ShaderName == null)
+							if (shaderName == null)
 							
 							{
-								ShaderName = "Unlit/Texture";
+								shaderName = "Unlit/Texture";
 							}
 						}
 					}
@@ -235,7 +235,7 @@ public static class UtilityQuality
 							 current.shader.name == "VertexLit Simple" )
 					{
                         // object without own texture and made of color, use unlit with color
-						ShaderName = "Unlit Simple Color";
+						shaderName = "Unlit Simple Color";
 					}
 				}
 				
@@ -251,13 +251,13 @@ public static class UtilityQuality
 						if (current.color == Color.white)
 						
 						{
-							ShaderName = "Mobile/Diffuse";
+							shaderName = "Mobile/Diffuse";
 						}
 						
 						else
 						
 						{
-							ShaderName = "Diffuse";
+							shaderName = "Diffuse";
 						}
 					}
 					
@@ -268,13 +268,13 @@ public static class UtilityQuality
 						if (current.color == Color.white)
 						
 						{
-							ShaderName = "Mobile/Bumped Diffuse";
+							shaderName = "Mobile/Bumped Diffuse";
 						}
 						
 						else
 						
 						{
-							ShaderName = "Bumped Diffuse";
+							shaderName = "Bumped Diffuse";
 						}
 						
 					}
@@ -283,19 +283,19 @@ public static class UtilityQuality
 							 current.shader.name == "Toon/Unlit Outline Color")
 					
 					{
-						ShaderName = "VertexLit Simple";
+						shaderName = "VertexLit Simple";
 					}
 				}
 				
 				// apply new shader
-				if (ShaderName != null) 
+				if (shaderName != null) 
 				{
 					// A shader name that is unknown or unsupported is only logged; the material
 					// keeps whatever Find returned.
-					current.shader = Shader.Find(ShaderName);
+					current.shader = Shader.Find(shaderName);
                     if (!current.shader.isSupported)
                     {
-                        Debug.LogError("Shader(" + ShaderName + "-" + current.shader.name + ") not found or not supported");
+                        Debug.LogError("Shader(" + shaderName + "-" + current.shader.name + ") not found or not supported");
                     }
 					
 				}
