@@ -9,7 +9,7 @@ public static class DatabaseHelper {
     /// Global-only saves never reach the server. Several saves in one frame collapse into a single
     /// upload.
     /// </summary>
-    public static void SaveDatabseInWeb(bool isGlobalOnly) {
+    public static void SaveDatabaseInWeb(bool isGlobalOnly) {
         if (!isGlobalOnly && !s_isSaveWaitingForEndOfFrame) {
             s_isSaveWaitingForEndOfFrame = true;
             UtilityWorkerBehaviour w = UtilityWorkerBehaviour.GetWorker();
