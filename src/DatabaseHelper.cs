@@ -236,7 +236,7 @@ public static class DatabaseHelper {
         };
     }
 
-    public static BoostType VatiableToBoostType(Database.Variable variable) {
+    public static BoostType VariableToBoostType(Database.Variable variable) {
         switch (variable) {
             case Database.Variable.SPEED: return BoostType.SPEED;
             case Database.Variable.GROUND_ROT_SPEED: return BoostType.GROUND_SPIN__GRIP;

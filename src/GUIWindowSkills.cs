@@ -78,7 +78,7 @@ public class GUIWindowSkills : GUIWindowBase
                 onBarChange(skillBarVariable, nextValue);
             },
             Database.Instance.GetFloat(skillBarVariable, 0f),
-            (int) (pInventory.GetBoost(DatabaseHelper.VatiableToBoostType(skillBarVariable)) / 0.1f + 0.5f),
+            (int) (pInventory.GetBoost(DatabaseHelper.VariableToBoostType(skillBarVariable)) / 0.1f + 0.5f),
             (Texture2D) Resources.Load("Textures/SkillBarBG"),
             (Texture2D) Resources.Load("Textures/SkillBarSlider"),
             active));

@@ -153,10 +153,10 @@ public class RulesTests
 		Assert.Equal("ground spin&grip\n+1sp", DatabaseHelper.GetShopItems()[1][1].Boosts[0].ToString());
 		Assert.Equal(new[] { Color.white, Color.green, new Color(1f, 0f, 1f) }, new[] { tops[0].TintColor, tops[1].TintColor, nimike.TintColor });
 
-		Assert.Equal(BoostType.SPEED, DatabaseHelper.VatiableToBoostType(Database.Variable.SPEED));
-		Assert.Equal(BoostType.GROUND_SPIN__GRIP, DatabaseHelper.VatiableToBoostType(Database.Variable.GROUND_ROT_SPEED));
-		Assert.Equal(BoostType.JUMP_POWER, DatabaseHelper.VatiableToBoostType(Database.Variable.JUMP_POWER));
-		Assert.Equal(BoostType.AIR_SPIN, DatabaseHelper.VatiableToBoostType(Database.Variable.AIR_ROT_SPEED));
+		Assert.Equal(BoostType.SPEED, DatabaseHelper.VariableToBoostType(Database.Variable.SPEED));
+		Assert.Equal(BoostType.GROUND_SPIN__GRIP, DatabaseHelper.VariableToBoostType(Database.Variable.GROUND_ROT_SPEED));
+		Assert.Equal(BoostType.JUMP_POWER, DatabaseHelper.VariableToBoostType(Database.Variable.JUMP_POWER));
+		Assert.Equal(BoostType.AIR_SPIN, DatabaseHelper.VariableToBoostType(Database.Variable.AIR_ROT_SPEED));
 	}
 
 	[Fact]
