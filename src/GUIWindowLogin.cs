@@ -101,7 +101,7 @@ public class GUIWindowLogin : GUIWindowBase
                         if (checksum == WebDatabase.GetSHA1Hash(serverAnswer + ((StringHolder)Resources.Load("Missions/MissionInfo")).content[2]))
                         {
                             Database.Instance.LoadSavedGame(serverAnswer);
-                            Database.Instance.OnSave += delegate(bool success_) { DatabaseHelper.SaveDatabaseInWeb(success_); };
+                            Database.Instance.OnSave += delegate(bool isGlobalOnly) { DatabaseHelper.SaveDatabaseInWeb(isGlobalOnly); };
                             GUIMainMenu.Instance.SetNextWindow(GUIWindowType.MAIN);
                             success = true;
                         }
@@ -173,7 +173,7 @@ public class GUIWindowLogin : GUIWindowBase
 
                                 Database.IsLocalProfile = false;
                                 Database.Instance.LoadSavedGame(string.Empty);
-                                Database.Instance.OnSave += delegate(bool success_) { DatabaseHelper.SaveDatabaseInWeb(success_); };
+                                Database.Instance.OnSave += delegate(bool isGlobalOnly) { DatabaseHelper.SaveDatabaseInWeb(isGlobalOnly); };
                                 GUIMainMenu.Instance.SetNextWindow(GUIWindowType.MAIN);
                             }
                             else
