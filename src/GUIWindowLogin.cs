@@ -12,27 +12,27 @@ public class GUIWindowLogin : GUIWindowBase
     {
         AddWindowTitle("Login");
 
-        Rect headRect = new Rect(152.5f, GUIConst.MF_HEADING_TEX_RECT.yMax + 10, 330, 40);
+        Rect nameRect = new Rect(152.5f, GUIConst.MF_HEADING_TEX_RECT.yMax + 10, 330, 40);
 
-        mName = new GUIMyInputBox(headRect, "Name:");
+        mName = new GUIMyInputBox(nameRect, "Name:");
         mName.mInputText = Database.Instance.GetString(Database.Variable.ACCOUNT_NAME, string.Empty);
         AddElement(mName);
 
-        Rect passRect = new Rect(headRect);
+        Rect passRect = new Rect(nameRect);
         passRect.y += 50;
         mPass = new GUIMyInputPassBox(passRect, "Password:");
         mPass.mInputText = Database.Instance.GetString(Database.Variable.ACCOUNT_PASS, string.Empty);
         AddElement(mPass);
 
-        Rect btnRect = new Rect(headRect);
+        Rect btnRect = new Rect(nameRect);
         btnRect.yMax = passRect.yMax;
         btnRect.xMin = btnRect.xMax + 10;
         btnRect.width = 165;
 
         AddElement(new GUIMyButton(btnRect, "Login", onLoginBtn));
 
-        Rect headRect2 = new Rect(230, 400, 165, 40);
-        GUIMyButton signupBtn = new GUIMyButton(headRect2, "Sign up", onSignupBtn);
+        Rect signupRect = new Rect(230, 400, 165, 40);
+        GUIMyButton signupBtn = new GUIMyButton(signupRect, "Sign up", onSignupBtn);
         if(Database.Instance.GetBool(Database.Variable.IS_SIGN_UP_VISITED))
         {
             AddElement(signupBtn);
@@ -42,23 +42,23 @@ public class GUIWindowLogin : GUIWindowBase
             AddElementWithIcon(signupBtn, GUIConst.Textures.MF_ICON_STAR, true);
         }
 
-        Rect headRect3 = new Rect(headRect2);
-        headRect3.x += headRect2.width + 10;
-        AddElement(new GUIMyButton(headRect3, "Play offline", onPlayOfflineBtn));
+        Rect offlineRect = new Rect(signupRect);
+        offlineRect.x += signupRect.width + 10;
+        AddElement(new GUIMyButton(offlineRect, "Play offline", onPlayOfflineBtn));
 
-        Rect headRect4 = new Rect(GUIConst.MF_WINDOW_TITLE_RECT);
-        headRect4.y = passRect.yMax + 10 * 2;
-        Rect headRect5 = new Rect(headRect4);
-        headRect5.y = headRect5.yMax + 10;
+        Rect rememberNameRect = new Rect(GUIConst.MF_WINDOW_TITLE_RECT);
+        rememberNameRect.y = passRect.yMax + 10 * 2;
+        Rect rememberPassRect = new Rect(rememberNameRect);
+        rememberPassRect.y = rememberPassRect.yMax + 10;
 
-        Rect headRectBack = new Rect(headRect4);
-        headRectBack.xMin -= 10;
-        headRectBack.xMax += 10;
-        headRectBack.yMin -= 10;
-        headRectBack.yMax = headRect5.yMax + 10;
-        AddElement(new GUIMyBox(headRectBack, string.Empty));
+        Rect rememberBoxRect = new Rect(rememberNameRect);
+        rememberBoxRect.xMin -= 10;
+        rememberBoxRect.xMax += 10;
+        rememberBoxRect.yMin -= 10;
+        rememberBoxRect.yMax = rememberPassRect.yMax + 10;
+        AddElement(new GUIMyBox(rememberBoxRect, string.Empty));
 
-        mMemNameCheck = new GUIMyCheckButton(headRect4, "remember name", onRememberNameBtn);
+        mMemNameCheck = new GUIMyCheckButton(rememberNameRect, "remember name", onRememberNameBtn);
         if (!string.IsNullOrEmpty(mName.mInputText))
         {
             mMemNameCheck.IsChecked = true;
@@ -66,7 +66,7 @@ public class GUIWindowLogin : GUIWindowBase
 
         AddElement(mMemNameCheck);
 
-        mMemPassCheck = new GUIMyCheckButton(headRect5, "remember password", onRememberPassBtn);
+        mMemPassCheck = new GUIMyCheckButton(rememberPassRect, "remember password", onRememberPassBtn);
         if (!string.IsNullOrEmpty(mPass.mInputText))
         {
             mMemPassCheck.IsChecked = true;
