@@ -19,7 +19,7 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 		// A local profile gets all five tabs with a login message and no server call.
 		if (Database.IsLocalProfile)
 		{
-			GUIMyTabBox hbpTabbox = new GUIMyTabBox(GUIConst.MF_POPUP_FULLSCREEN_RECT,
+			GUIMyTabBox tabBox = new GUIMyTabBox(GUIConst.MF_POPUP_FULLSCREEN_RECT,
 				new string[] { "Friends", "24h", "Week", "Month", "All Time" },
 				new GUIMyElementBase[] {
 					new GUIMyBox(tabRect, "Please login to see the highscores!", "BoxWithRedBigText"),
@@ -27,7 +27,7 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 					new GUIMyBox(tabRect, "Please login to see the highscores!", "BoxWithRedBigText"),
 					new GUIMyBox(tabRect, "Please login to see the highscores!", "BoxWithRedBigText"),
 					new GUIMyBox(tabRect, "Please login to see the highscores!", "BoxWithRedBigText")});
-			AddElement(hbpTabbox);
+			AddElement(tabBox);
 		}
 		else
 		{
@@ -58,12 +58,12 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 						if (dataParts.Length != 5 + 1) Debug.LogError("GUIWindowHighscoresPopup: getTab: Format error in " + serverAnswer);
 						// The header holds four scores then four ranks (and a trailing field); the
 						// All Time tab reuses score 0 with rank 4.
-						string[] nJ_nS = dataParts[0].Split('#');
-						if (nJ_nS.Length != 4 + 4 + 1)
+						string[] scoresAndRanks = dataParts[0].Split('#');
+						if (scoresAndRanks.Length != 4 + 4 + 1)
 							Debug.LogError("GUIWindowHighscoresPopup: getTab: Format error in " + dataParts[0] + " (" + serverAnswer + ")");
 						for (int i = 0; i < 5; i++)
 						{
-							panels[i] = getTab(tabRect, i == 4 ? nJ_nS[0] : nJ_nS[i], nJ_nS[i + 4], dataParts[i + 1], isNewRecord);
+							panels[i] = getTab(tabRect, i == 4 ? scoresAndRanks[0] : scoresAndRanks[i], scoresAndRanks[i + 4], dataParts[i + 1], isNewRecord);
 							if (i == 0)
 							{
 								//Manage Friends button, more on the right
@@ -82,23 +82,23 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 								// and opens on the 24h tab.
 								if (dataParts[1].Length == 0)
 								{
-									Rect StarIconRect = new Rect(friendsBtnRect);
-									StarIconRect.height *= .5f;
-									StarIconRect.xMin = StarIconRect.xMax - StarIconRect.height;
-									StarIconRect.width = StarIconRect.height;
-									panels[i].Add(new GUIMyIcon(StarIconRect, GUIConst.Textures.MF_ICON_STAR, true));
+									Rect starIconRect = new Rect(friendsBtnRect);
+									starIconRect.height *= .5f;
+									starIconRect.xMin = starIconRect.xMax - starIconRect.height;
+									starIconRect.width = starIconRect.height;
+									panels[i].Add(new GUIMyIcon(starIconRect, GUIConst.Textures.MF_ICON_STAR, true));
 								}
 							}
 						}
-						GUIMyTabBox hbpTabbox = new GUIMyTabBox(GUIConst.MF_POPUP_FULLSCREEN_RECT,
+						GUIMyTabBox tabBox = new GUIMyTabBox(GUIConst.MF_POPUP_FULLSCREEN_RECT,
 							new string[] { "Friends", "24h", "Week", "Month", "All Time" },
 							panels);
 						if (dataParts[1].Length == 0)
 						{
-							hbpTabbox.mSelectedTab = 1;
+							tabBox.mSelectedTab = 1;
 						}
 						// The loading box is swapped for the tabs only after the answer arrives.
-						ReplaceElement(loadingBox, hbpTabbox);
+						ReplaceElement(loadingBox, tabBox);
 					}
 				});
 		}
