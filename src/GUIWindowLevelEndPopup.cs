@@ -6,7 +6,7 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 	private const float NEW_RECORD_ANIM_PERIOD = .25f;
 
 	private GUIMyBox mSummaryBox;
-	private float nNextNewRecordAnimTime;
+	private float mNextNewRecordAnimTime;
 
 	public GUIWindowLevelEndPopup(GUILevelBase parent, int levelXP, int levelMoney, GUIMissionBase mission, string levelSummary)
 		: base(parent, GUIConst.MF_POPUP_HUGE_RECT, new string[] { "Continue" })
@@ -31,13 +31,13 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 		float missionResultHeight = 30;
 		float descBoxHeight = 60;
 		// Reserves the bottom for the button, mission result and description, plus 5 px margin.
-		float endOfsetY = buttonHeight + missionResultHeight + descBoxHeight + 5;
+		float endOffsetY = buttonHeight + missionResultHeight + descBoxHeight + 5;
 
 		Rect summaryRect = new Rect(GUIConst.MF_POPUP_HUGE_RECT);
 		summaryRect.xMin += 10;
 		summaryRect.xMax -= 10;
 		summaryRect.yMin = rectMoney.yMax + 10;
-		summaryRect.yMax = GUIConst.MF_POPUP_HUGE_RECT.yMax - endOfsetY;
+		summaryRect.yMax = GUIConst.MF_POPUP_HUGE_RECT.yMax - endOffsetY;
 		mSummaryBox = new GUIMyBox(summaryRect, levelSummary, "MissionText");
 		AddElement(mSummaryBox);
 
@@ -45,7 +45,7 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 		Rect missionRect = new Rect(GUIConst.MF_POPUP_HUGE_RECT);
 		missionRect.xMin += 10;
 		missionRect.xMax -= 10;
-		missionRect.yMin = GUIConst.MF_POPUP_HUGE_RECT.yMax - endOfsetY;
+		missionRect.yMin = GUIConst.MF_POPUP_HUGE_RECT.yMax - endOffsetY;
 		missionRect.height = (GUIConst.MF_POPUP_HUGE_RECT.yMax - buttonHeight - 10) - missionRect.yMin;
 		AddElement(new GUIMyBox(missionRect, string.Empty));
 		// success info desc
@@ -53,8 +53,8 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 		{
 			AddElement(new GUIMyText(missionRect, "Challenge: " + mission.Name + "\n" + mission.Description, "MissionText"));
 			// The result line goes 60 px below the description top, right over the button area.
-			endOfsetY -= 60;
-			Rect missionCompletedRect = new Rect(missionRect.xMin, GUIConst.MF_POPUP_HUGE_RECT.yMax - endOfsetY, missionRect.width, 30);
+			endOffsetY -= 60;
+			Rect missionCompletedRect = new Rect(missionRect.xMin, GUIConst.MF_POPUP_HUGE_RECT.yMax - endOffsetY, missionRect.width, 30);
 			if (mission.IsComplete())
 			{
 				AddElement(new GUIMyText(missionCompletedRect, "Completed!", "MissionText"));
@@ -81,7 +81,7 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 
 		// Every quarter second the arrow marks in the summary step >>> to >> to > and back, as a
 		// new-record animation.
-		if (nNextNewRecordAnimTime < Time.realtimeSinceStartup)
+		if (mNextNewRecordAnimTime < Time.realtimeSinceStartup)
 		{
 			if (mSummaryBox.text.Contains(">   "))
 			{
@@ -99,7 +99,7 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 				mSummaryBox.text = mSummaryBox.text.Replace(" <<<", "  <<");
 			}
 
-			nNextNewRecordAnimTime = Time.realtimeSinceStartup + NEW_RECORD_ANIM_PERIOD;
+			mNextNewRecordAnimTime = Time.realtimeSinceStartup + NEW_RECORD_ANIM_PERIOD;
 		}
 	}
 }
