@@ -36,9 +36,9 @@ public class GUIWindowSkills : GUIWindowBase
         float gap = 10;
 
         // -- create skillbox skilpointsbox --
-        Rect skilBoxRect = UtilityGUI.GetButtonRect(index, gap, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skilBoxRect.xMax += 85.0f;
-        AddElement(new GUIMyBox(skilBoxRect, "Skill Points Left: " + skillPointsLeft));
+        Rect skillBoxRect = UtilityGUI.GetButtonRect(index, gap, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
+        skillBoxRect.xMax += 85.0f;
+        AddElement(new GUIMyBox(skillBoxRect, "Skill Points Left: " + skillPointsLeft));
 
         // -- create level info --
         Rect levelTextRect = UtilityGUI.GetButtonRect(0);
@@ -68,10 +68,10 @@ public class GUIWindowSkills : GUIWindowBase
     /// </summary>
     private void createSkillBar(int skillBarIndex, string skillBarName, Database.Variable skillBarVariable, bool active, PlayerInventory pInventory)
     {
-        Rect skilBarRect = UtilityGUI.GetButtonRect(skillBarIndex, 10, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skilBarRect.xMax += 85.0f;
+        Rect skillBarRect = UtilityGUI.GetButtonRect(skillBarIndex, 10, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
+        skillBarRect.xMax += 85.0f;
         AddElement(new GUIMySkillBar(
-            skilBarRect,
+            skillBarRect,
             skillBarName,
             delegate(float nextValue)
             {
