@@ -52,14 +52,14 @@ class GUIWindowDressingRoom : GUIWindowBase
 		float emptyWidth, width;
 		GUIConst.FBGUISkin.GetStyle("BoxWithHeading").CalcMinMaxWidth(new GUIContent("Apparel"), out emptyWidth, out width);
 		// The apparel box is at least 90 wide but widens to fit the heading text.
-		float margin = Mathf.Max(90, width);
+		float boxWidth = Mathf.Max(90, width);
 
-		Rect backgroundRect = new Rect(10, GUIConst.MF_HEADING_TEX_RECT.yMax + 40, margin, 270);
+		Rect backgroundRect = new Rect(10, GUIConst.MF_HEADING_TEX_RECT.yMax + 40, boxWidth, 270);
 		
 		AddElement(new GUIMyBox(backgroundRect, "Apparel", "BoxWithHeading"));
 
 		// Centres the 70 wide item icons in the box; each slot below adds 70 plus a 10 gap.
-		float clothesX = backgroundRect.xMin + (margin-70)*0.5f;
+		float clothesX = backgroundRect.xMin + (boxWidth-70)*0.5f;
 		Vector2 topPos = new Vector2(clothesX, backgroundRect.yMin + 30);
 		AddItemIcon(topPos, "top");
 		Vector2 pantsPos = new Vector2(clothesX, topPos.y + 70 + 10);
@@ -358,9 +358,9 @@ class GUIWindowDressingRoom : GUIWindowBase
 		newCharacterRequested = true;
 	}
 
-	private void ChangeElement(string catagory, bool next, string anim)
+	private void ChangeElement(string category, bool next, string anim)
 	{
-		generator.ChangeElement(catagory, next);
+		generator.ChangeElement(category, next);
 		usingLatestConfig = false;
 		// Called with a null anim for all current categories.
 		if (!character.GetComponent<Animation>().IsPlaying(anim))
