@@ -342,11 +342,11 @@ class GUIWindowDressingRoom : GUIWindowBase
 	{
 		if (DatabaseHelper.IsFemale)
 		{
-			Database.Instance.CharacterGeneratorConfigString = "male|eyes|male_eyes_brown|face|male_face-1|hair|male_hair-1_brown";
+			Database.Instance.CharacterGeneratorConfigString = Database.DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_MALE;
 		}
 		else
 		{
-			Database.Instance.CharacterGeneratorConfigString = "female|eyes|female_eyes_brown|face|female_face-1|hair|female_hair-1_brown";
+			Database.Instance.CharacterGeneratorConfigString = Database.DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_FEMALE;
 		}
 		
 		PlayerInventory inventory = new PlayerInventory();
