@@ -64,13 +64,13 @@ public class GUIMyItemList : GUIMyElement
 		float labelWidth = m_scrollRect.width - 20f - 20f;
 		for (int i = 0; i < m_icons.Length; ++i)
 		{
-			ItemDescription bd = m_items[i];
+			ItemDescription item = m_items[i];
 			GUIMyItemIcon icon = m_icons[i];
 
 			// Draw description
 			Rect labelRect = new Rect(icon.rect.xMin, icon.rect.yMin, labelWidth, icon.rect.height);
-			GUI.color = bd.TintColor;
-			GUI.Label(labelRect, bd.Description, "ItemDescription");
+			GUI.color = item.TintColor;
+			GUI.Label(labelRect, item.Description, "ItemDescription");
 			GUI.color = oldColor;
 			
 			// Draw item buy button
@@ -83,9 +83,9 @@ public class GUIMyItemList : GUIMyElement
 				boostRect.width = 140f;
 				boostRect.x = icon.rect.xMax + 5;
 				// Draw Boosts
-				for (int j = 0; j < bd.Boosts.Length; ++j)
+				for (int j = 0; j < item.Boosts.Length; ++j)
 				{
-					BoostBase boost = bd.Boosts[j];
+					BoostBase boost = item.Boosts[j];
 					
 					GUI.Box(boostRect, boost.ToString(), "BoostSkillPoints");
 					
@@ -97,10 +97,10 @@ public class GUIMyItemList : GUIMyElement
 			
 			// Draw status
 			Rect statusRect = new Rect(labelRect.xMax - 70f, labelRect.yMin + 3f, 64f, 64f);
-			if (inventory.HasItem(bd.ID))
+			if (inventory.HasItem(item.ID))
 			{
 				GUI.color = Color.black;
-				GUI.Box(statusRect, "owned\n" + bd.Prize + "$");
+				GUI.Box(statusRect, "owned\n" + item.Prize + "$");
 			}
 			else
 			{
@@ -109,7 +109,7 @@ public class GUIMyItemList : GUIMyElement
 				// Click sound only plays when this element is active and the GUI is enabled.
 				bool makeSound = isActive && GUI.enabled;
 
-				if (UtilityGUI.GUISoundButton(statusRect, "buy\n" + bd.Prize + "$", makeSound ? parent.audio : null))
+				if (UtilityGUI.GUISoundButton(statusRect, "buy\n" + item.Prize + "$", makeSound ? parent.audio : null))
 				{
 					m_buyCallback(i);
 				}
