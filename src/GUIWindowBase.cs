@@ -96,15 +96,15 @@ public abstract class GUIWindowBase
 		{
 			// The icon is a square half the element's height, placed at its top-right corner.
 			// Example: a 200x60 rect gives a 30x30 icon.
-			Rect tLockRect = new Rect(element.rect);
-			tLockRect.height *= 0.5f;
-			tLockRect.xMin = element.rect.xMax - tLockRect.height;
-			tLockRect.width = tLockRect.height;
-			GUIMyIcon tLockIcon = new GUIMyIcon(tLockRect, iconTexture, isIconAnimated);
+			Rect iconRect = new Rect(element.rect);
+			iconRect.height *= 0.5f;
+			iconRect.xMin = element.rect.xMax - iconRect.height;
+			iconRect.width = iconRect.height;
+			GUIMyIcon icon = new GUIMyIcon(iconRect, iconTexture, isIconAnimated);
 			// The icon follows the element's active state, so it dims along with it.
-			tLockIcon.isActive = element.isActive;
+			icon.isActive = element.isActive;
 			
-			m_elements.Add(tLockIcon);
+			m_elements.Add(icon);
 		}
 	}
 	
