@@ -124,14 +124,14 @@ public class TV : MonoBehaviour
 
 			int counter = 0;
 			// Loads numbered previews from 0 upward and stops at the first gap.
-			string levelName2 = "Textures/Level Preview/" + levelName;
+			string previewPath = "Textures/Level Preview/" + levelName;
 			System.Collections.Generic.List<Texture2D> list = new System.Collections.Generic.List<Texture2D>();
-			Texture2D tex = (Texture2D)Resources.Load(levelName2 + counter);
+			Texture2D tex = (Texture2D)Resources.Load(previewPath + counter);
 			while (tex != null)
 			{	
 				list.Add(tex);
 				++counter;
-				tex = (Texture2D)Resources.Load(levelName2 + counter);
+				tex = (Texture2D)Resources.Load(previewPath + counter);
 			}
 
 			m_previews = list.ToArray();
@@ -148,7 +148,7 @@ public class TV : MonoBehaviour
 		private Texture2D[] m_previews;
         private Material m_mat;
 		private int m_currIndex;
-		private float m_nextTextTime;
+		private float m_nextImageTime;
 
 		public override void Start()
 		{}
@@ -160,9 +160,9 @@ public class TV : MonoBehaviour
 		{
 			// The first call switches at once because the next time starts at 0; index 0 is
 			// skipped on the first pass.
-			if (m_previews.Length > 0 && m_nextTextTime < Time.realtimeSinceStartup)
+			if (m_previews.Length > 0 && m_nextImageTime < Time.realtimeSinceStartup)
 			{
-				m_nextTextTime = Time.realtimeSinceStartup + IMAGE_TIME;
+				m_nextImageTime = Time.realtimeSinceStartup + IMAGE_TIME;
 				
 				++m_currIndex;
 				if (m_currIndex >= m_previews.Length)
