@@ -129,7 +129,7 @@ public static class WebDatabase
         pWorker.StartCoroutine(WebCall(10, pName, pFriendName, pPassword, null, -1, null, pCallback));
 	}
 
-    private static IEnumerator WebCall(int pA, string pName, string pSavedGame, string pPassword, string pEmail, int pScore, string pTableName, ResultCallback pCallback)
+    private static IEnumerator WebCall(int pPage, string pName, string pSavedGame, string pPassword, string pEmail, int pScore, string pTableName, ResultCallback pCallback)
     {
  
         WWWForm _form = new WWWForm();
@@ -175,7 +175,7 @@ public static class WebDatabase
 											(pTableName != null ? pTableName : string.Empty) +
 											GetStoredString(2)));
 		
-        WWW _page = new WWW(GetStoredString(0) + GetStoredString(pA), _form);
+        WWW _page = new WWW(GetStoredString(0) + GetStoredString(pPage), _form);
         yield return _page;
 
 	    if (!string.IsNullOrEmpty(_page.error))
