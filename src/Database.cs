@@ -69,7 +69,7 @@ public class Database {
     public const string DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_MALE = "male|eyes|male_eyes_brown|face|male_face-1|hair|male_hair-1_brown";
     public const string DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_FEMALE = "female|eyes|female_eyes_brown|face|female_face-1|hair|female_hair-1_brown";
 
-    static Database m_instance = null;
+    static Database s_instance = null;
 
     private Database() { }
 
@@ -86,9 +86,9 @@ public class Database {
 
     public static Database Instance {
         get {
-            if (m_instance == null) {
-                m_instance = new Database();
-                // The property is re-entered here, which is fine because m_instance is already
+            if (s_instance == null) {
+                s_instance = new Database();
+                // The property is re-entered here, which is fine because s_instance is already
                 // assigned by this point.
                 float ver = Instance.GetFloat(Variable.VERSION, -1);
                 if (ver == -1 || ver < VERSION) {
@@ -97,7 +97,7 @@ public class Database {
                 }
             }
 
-            return m_instance;
+            return s_instance;
         }
     }
 

@@ -17,11 +17,11 @@ public class GUIMainMenu : GUIBase
 
 	static GUIWindowType s_currentWindowType = GUIWindowType.LOGIN;
 
-	static GUIMainMenu m_instance = null;
+	static GUIMainMenu s_instance = null;
 
 	public static GUIMainMenu Instance
 	{
-		get { return m_instance; }
+		get { return s_instance; }
 	}
 	
 	public GUIMissionBase LastMission
@@ -71,11 +71,11 @@ public class GUIMainMenu : GUIBase
 		MainMenuCamera.Instance.SetState(MainMenuCamera.State.STATE_LOADING);
 		Time.timeScale = 1f;
 
-		if (m_instance != null)
+		if (s_instance != null)
 		{
 			Debug.LogError("GUIMainMenu: Instance already set!");
 		}
-		m_instance = this;
+		s_instance = this;
 
 		if (s_currentWindowType == GUIWindowType.LOGIN)
 		{

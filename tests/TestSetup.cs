@@ -32,7 +32,7 @@ public static class TestSetup
 	/// level flow's mission, prefabs, mode and start choices).</summary>
 	public static void Restart()
 	{
-		SetStatic(typeof(Database), "m_instance", null);
+		SetStatic(typeof(Database), "s_instance", null);
 		Database.IsLocalProfile = true;
 		SetStatic(typeof(GUISettings), "s_qualityLevel", (int)(Database.Instance.GetFloat(Database.Variable.QUALITY, DatabaseHelper.GetInitialQuality()) + 0.01f));
 		SetStatic(typeof(GUISettings), "s_volume", Database.Instance.GetFloat(Database.Variable.GENERAL_VOLUME, 0.75f));
