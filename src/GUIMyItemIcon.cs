@@ -12,10 +12,10 @@ public class GUIMyItemIcon : GUIMyElement
 	public GUIMyButton.ButtonFunction m_funct;
 
 	public GUIMyItemIcon(Vector2 pPos, string pIconID, GUIMyButton.ButtonFunction pFunction)
-		: base(new Rect(pPos.x, pPos.y, 70f, 70f), string.Empty)
+		: base(new Rect(pPos.x, pPos.y, GUIConst.ITEM_ICON_BOX_SIZE, GUIConst.ITEM_ICON_BOX_SIZE), string.Empty)
 	{
 		m_iconID = pIconID;
-		m_iconRect = new Rect(rect.xMin + 3f, rect.yMin + 3f, 64f, 64f);
+		m_iconRect = new Rect(rect.xMin + GUIConst.ITEM_ICON_BOX_PADDING, rect.yMin + GUIConst.ITEM_ICON_BOX_PADDING, GUIConst.ITEM_ICON_SIZE, GUIConst.ITEM_ICON_SIZE);
 
 		m_funct = pFunction;
 		m_btn = new GUIMyButton(rect, string.Empty, new GUIMyButton.ButtonFunction(btnCallback), true, "Invisible");

@@ -141,7 +141,7 @@ public class UtilityGUI
 
 	public static Rect GetButtonRect(int buttonIndex, float left, float top) {
 		// Buttons are 40 high and stacked 50 apart; index 2 with the default top starts at 110.
-		return new Rect(left, top + buttonIndex * 50, 165f, 40f);
+		return new Rect(left, top + buttonIndex * 50, GUIConst.BTN_WIDTH, GUIConst.BTN_HEIGHT);
 	}
 
     public static string CleanUpString(string str)
