@@ -32,7 +32,7 @@ public class GUIMyControls : GUIMyElement
 		}
 		
 		// The button top sits at the union's vertical center, not centered on it.
-		Rect rBtnRight=new Rect(rTmp.center.x+rTmp.width*0.5f+10,rTmp.center.y,64,64);
+		Rect rBtnRight=new Rect(rTmp.center.x+rTmp.width*0.5f+10,rTmp.center.y,GUIConst.CONTROLS_LR_BTN_SIZE,GUIConst.CONTROLS_LR_BTN_SIZE);
 		// The button's own isActive gates clicks, keeping mCurrAnim within 0..Length-1.
 		mBtnRight=new GUIMyButton(rBtnRight,">>",delegate{mCurrAnim++;},true,"ControlsRLbtn");
 		

@@ -22,7 +22,7 @@ public class GUIMyControlsAnim : GUIMyElement
 	/// </summary>
 	public GUIMyControlsAnim(string pAnimName,string[] pImgNames,string[] pDesc,float[] pDurations):base(new Rect(),pAnimName,true)
 	{
-		mImgRect=new Rect(272,GUIConst.MF_WINDOW_TITLE_RECT.yMax+10,256,256);
+		mImgRect=new Rect(272,GUIConst.MF_WINDOW_TITLE_RECT.yMax+10,GUIConst.CONTROLS_IMG_SIZE,GUIConst.CONTROLS_IMG_SIZE);
 		
 		// Outer box is the image grown by 5 on left, right and top; the bottom is extended below
 		// to cover the tallest hint.
