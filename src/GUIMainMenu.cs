@@ -276,10 +276,10 @@ public class GUIMainMenu : GUIBase
 	                GUI.color = currentColor;
 
 	                Rect boostRect = new Rect(tooltipRect);
-	                boostRect.xMin = boostRect.xMin + 0.5f * (boostRect.width - 140);
+	                boostRect.xMin = boostRect.xMin + 0.5f * (boostRect.width - GUIConst.ITEM_BOOST_LABEL_WIDTH);
 	                boostRect.yMin += descriptionSize.y;
-	                boostRect.width = 140;
-	                boostRect.height = 50;
+	                boostRect.width = GUIConst.ITEM_BOOST_LABEL_WIDTH;
+	                boostRect.height = GUIConst.ITEM_BOOST_LABEL_HEIGHT;
 
 	                for (int j = 0; j < item.Boosts.Length; ++j)
 	                {

@@ -305,10 +305,10 @@ public class GUIMySkillBar : GUIMyElement
 		sliderTex = pSliderTex;
 
 		labelRect = new Rect (pRect);
-		labelRect.xMax = labelRect.xMin + 85;
+		labelRect.xMax = labelRect.xMin + GUIConst.SKILL_LABEL_WIDTH;
 
 		barRect = new Rect (pRect);
-		barRect.xMin += 85;
+		barRect.xMin += GUIConst.SKILL_LABEL_WIDTH;
 		// Label takes 85 px on the left, the plus button 40 px on the right.
 		barRect.xMax -= 40;
 

@@ -80,7 +80,7 @@ public class GUIMyItemList : GUIMyElement
 				// right, each 140 wide with a 5-pixel gap.
 				boostRect.yMin = boostRect.yMax - boostRect.height * 0.65f;
 				boostRect.height -= 5f;
-				boostRect.width = 140f;
+				boostRect.width = GUIConst.ITEM_BOOST_LABEL_WIDTH;
 				boostRect.x = icon.rect.xMax + 5;
 				// Draw Boosts
 				for (int j = 0; j < item.Boosts.Length; ++j)

@@ -37,7 +37,7 @@ public class GUIWindowSkills : GUIWindowBase
 
         // -- create skillbox skilpointsbox --
         Rect skillBoxRect = UtilityGUI.GetButtonRect(index, gap, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skillBoxRect.xMax += 85.0f;
+        skillBoxRect.xMax += GUIConst.SKILL_LABEL_WIDTH;
         AddElement(new GUIMyBox(skillBoxRect, "Skill Points Left: " + skillPointsLeft));
 
         // -- create level info --
@@ -69,7 +69,7 @@ public class GUIWindowSkills : GUIWindowBase
     private void createSkillBar(int skillBarIndex, string skillBarName, Database.Variable skillBarVariable, bool active, PlayerInventory pInventory)
     {
         Rect skillBarRect = UtilityGUI.GetButtonRect(skillBarIndex, 10, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skillBarRect.xMax += 85.0f;
+        skillBarRect.xMax += GUIConst.SKILL_LABEL_WIDTH;
         AddElement(new GUIMySkillBar(
             skillBarRect,
             skillBarName,
