@@ -252,7 +252,7 @@ public class GUIMainMenu : GUIBase
 
             switch (tooltipType)
             {
-				case "0":
+				case GUIConst.Tooltips.HOVER_ITEM:
 				{
 	                string[] parsedTooltipContent = tooltipContent.Split('|');
 	                string itemId = parsedTooltipContent[0];

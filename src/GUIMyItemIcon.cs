@@ -42,6 +42,6 @@ public class GUIMyItemIcon : GUIMyElement
 	{
 		// Tooltip key is "0", then the icon ID, then the right edge and top of the slot, separated
 		// by "|".
-		AddTooltip("0" + m_iconID + "|" + rect.xMax + "|" + rect.yMin);
+		AddTooltip(GUIConst.Tooltips.HOVER_ITEM + m_iconID + "|" + rect.xMax + "|" + rect.yMin);
 	}
 }
