@@ -17,11 +17,11 @@ public class GUIWindowLevelPreviewPopup : GUIWindowPopupBtnActionBase
         {
             if (m_trickModeCheckBtn.IsChecked)
             {
-                if (levelName == "Flacht")
+                if (levelName == GUIConst.Levels.FLACHT)
                 {
                     GUILevelBase.AddPrefabToLevel("Missions/FlachtRamps");
                 }
-                else if (levelName == "San Francisco")
+                else if (levelName == GUIConst.Levels.SAN_FRANCISCO)
                 {
                     GUILevelCreator.SetSpecificStartPosition(new Vector3(74.5f, 55.6f, 430.5f));
                     GUILevelCreator.SetSpecificStartRotation(Quaternion.Euler(Vector3.up * (-10)));
@@ -33,12 +33,12 @@ public class GUIWindowLevelPreviewPopup : GUIWindowPopupBtnActionBase
             }
             else
             {
-                if (levelName == "Flacht")
+                if (levelName == GUIConst.Levels.FLACHT)
                 {
                     GUILevelCreator.SetSpecificStartPosition(new Vector3(10.4f, 49.32f, 87.5f));
                     GUILevelCreator.SetSpecificStartRotation(Quaternion.Euler(Vector3.up * 91));
                 }
-                else if (levelName == "San Francisco")
+                else if (levelName == GUIConst.Levels.SAN_FRANCISCO)
                 {
                     GUILevelBase.AddPrefabToLevel("Missions/SanFranciscoEarlyFinish");
                 }

@@ -35,7 +35,7 @@ public class GUIWindowMain : GUIWindowBase
             if (UtilityGUI.GUISoundButton(new Rect(0, 415, 200, 35), "Reset Game", m_parent.audio))
             {
                 Database.Instance.Reset();
-                m_parent.LoadLevel("Menu");
+                m_parent.LoadLevel(GUIConst.Levels.MENU);
             }
         }
     }

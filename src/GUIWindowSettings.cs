@@ -67,7 +67,7 @@ public class GUIWindowSettings : GUIWindowBase
 		if(GUISettings.Quality != qualityLevel)
 		{
 			GUISettings.Quality = qualityLevel;
-			m_parent.LoadLevel("Menu");
+			m_parent.LoadLevel(GUIConst.Levels.MENU);
 		}
 	}
     
