@@ -115,7 +115,7 @@ public class Database {
         }
 
         if (PlayerPrefs.HasKey(varToString(name))) {
-            return PlayerPrefs.GetInt(varToString(name)) != (int)0;
+            return PlayerPrefs.GetInt(varToString(name)) != 0;
         } else {
             return false;
         }
@@ -143,7 +143,7 @@ public class Database {
         }
 
         string varName = varToString(name);
-        int newIntValue = (newValue ? (int)1 : (int)0);
+        int newIntValue = (newValue ? 1 : 0);
         // Writing an unchanged value is skipped, so no save or OnSave is raised for it.
         if (PlayerPrefs.HasKey(varName) && PlayerPrefs.GetInt(varName) == newIntValue) {
             return;
