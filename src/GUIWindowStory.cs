@@ -59,7 +59,7 @@ public class GUIWindowStory : GUIWindowLevelListBase
             descRect.xMin -= 330;
             descRect.xMax = descRect.xMin + 320;
             minX = descRect.xMin;
-            GUIMyBox b = new GUIMyBox(descRect, missions[i].Description, !missionStates[i] && !isLocked);
+            GUIMyBox descBox = new GUIMyBox(descRect, missions[i].Description, !missionStates[i] && !isLocked);
 			
             bool showStar = false;
             Texture2D tex;
@@ -87,7 +87,7 @@ public class GUIWindowStory : GUIWindowLevelListBase
                 tex = GUIConst.Textures.MF_ICON_LOCK;
             }
 
-            AddElementWithIcon(b, tex, showStar);
+            AddElementWithIcon(descBox, tex, showStar);
 
             // Every mission after the first unfinished one shows a lock icon.
             if (!missionStates[i])
