@@ -18,11 +18,11 @@ public static class PlayerGlobalRank
 					
 					if(!WebDatabase.ResultCodes.IsAnyError(serverAnswer))	// Return the BEST score of this account !
 					{				
-						string[] allPlayers = serverAnswer.Split(';');
+						string[] dataParts = serverAnswer.Split(';');
 
-						string playerScore = allPlayers[0];
+						string scoresAndRanks = dataParts[0];
 						
-						string[] arrayParts = playerScore.Split('#');
+						string[] arrayParts = scoresAndRanks.Split('#');
 						
 						if(arrayParts.Length == 9)
 						{
