@@ -18,11 +18,11 @@ public class GUIWindowShop : GUIWindowBase
         AddWindowTitle("Shop");
 
         // -- create moneybox --
-        PlayerInventory pInventory = new PlayerInventory();
+        PlayerInventory inventory = new PlayerInventory();
         // Slot 0 of the standard button column holds the credit readout; slot 1 is the back
         // button.
         Rect moneyBoxRect = UtilityGUI.GetButtonRect(0);
-        m_moneyBox = new GUIMyText(moneyBoxRect, getMoneyBoxText(pInventory.Money), "MoneyInfo");
+        m_moneyBox = new GUIMyText(moneyBoxRect, getMoneyBoxText(inventory.Money), "MoneyInfo");
         AddElement(m_moneyBox);
 
         // -- create back button --
@@ -53,14 +53,14 @@ public class GUIWindowShop : GUIWindowBase
         // The item table is fetched again rather than cached, so indices refer to whatever the
         // database returns now.
         ItemDescription[][] shopItems = DatabaseHelper.GetShopItems();
-        PlayerInventory pInventory = new PlayerInventory();
-        if (pInventory.Money >= shopItems[tabIndex][arrayIndex].Prize)
+        PlayerInventory inventory = new PlayerInventory();
+        if (inventory.Money >= shopItems[tabIndex][arrayIndex].Prize)
         {
             // Price is deducted by adding a negative amount; the inventory is then re-created so
             // the money box shows the updated balance.
             PlayerInventory.AddMoney(-shopItems[tabIndex][arrayIndex].Prize);
-            pInventory = new PlayerInventory();
-            m_moneyBox.text = getMoneyBoxText(pInventory.Money);
+            inventory = new PlayerInventory();
+            m_moneyBox.text = getMoneyBoxText(inventory.Money);
 
             // Clearing this flag marks the items screen as having unseen content after a purchase.
             Database.Instance.SetBool(Database.Variable.IS_ITEMS_VISITED, false);
@@ -69,13 +69,13 @@ public class GUIWindowShop : GUIWindowBase
             switch (tabIndex)
             {
                 case 0:
-                    pInventory.AddTopItem(shopItems[tabIndex][arrayIndex].ID);
+                    inventory.AddTopItem(shopItems[tabIndex][arrayIndex].ID);
                     break;
                 case 1:
-                    pInventory.AddPantsItem(shopItems[tabIndex][arrayIndex].ID);
+                    inventory.AddPantsItem(shopItems[tabIndex][arrayIndex].ID);
                     break;
                 case 2:
-                    pInventory.AddShoesItem(shopItems[tabIndex][arrayIndex].ID);
+                    inventory.AddShoesItem(shopItems[tabIndex][arrayIndex].ID);
                     break;
             }
 

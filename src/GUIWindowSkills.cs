@@ -21,16 +21,16 @@ public class GUIWindowSkills : GUIWindowBase
 
         AddWindowTitle("Skills");
 
-        PlayerInventory pInventory = new PlayerInventory();
-        PlayerSkills pSkills = new PlayerSkills();
+        PlayerInventory inventory = new PlayerInventory();
+        PlayerSkills skills = new PlayerSkills();
         // Bars can only be raised while unspent points remain.
-        int skillPointsLeft = pSkills.OverallSkillPoints - pSkills.UsedSkillPoints;
+        int skillPointsLeft = skills.OverallSkillPoints - skills.UsedSkillPoints;
         bool active = skillPointsLeft > 0;
 
-        createSkillBar(0, "Jump\nPower", Database.Variable.JUMP_POWER, active, pInventory);
-        createSkillBar(1, "Air\nSpin", Database.Variable.AIR_ROT_SPEED, active, pInventory);
-        createSkillBar(2, "Ground\nSpin&Grip", Database.Variable.GROUND_ROT_SPEED, active, pInventory);
-        createSkillBar(3, "Speed", Database.Variable.SPEED, active, pInventory);
+        createSkillBar(0, "Jump\nPower", Database.Variable.JUMP_POWER, active, inventory);
+        createSkillBar(1, "Air\nSpin", Database.Variable.AIR_ROT_SPEED, active, inventory);
+        createSkillBar(2, "Ground\nSpin&Grip", Database.Variable.GROUND_ROT_SPEED, active, inventory);
+        createSkillBar(3, "Speed", Database.Variable.SPEED, active, inventory);
 
         int index = 4;
         float gap = 10;
@@ -42,11 +42,11 @@ public class GUIWindowSkills : GUIWindowBase
 
         // -- create level info --
         Rect levelTextRect = UtilityGUI.GetButtonRect(0);
-        string levelText = "Level: " + pSkills.Level;
+        string levelText = "Level: " + skills.Level;
         // Level 17 is treated as the cap, so the XP progress line is hidden from that level on.
-        if (pSkills.Level < 17)
+        if (skills.Level < 17)
         {
-            levelText += "\nXP: " + pSkills.LevelXP + "/" + pSkills.LevelXPNeeded;
+            levelText += "\nXP: " + skills.LevelXP + "/" + skills.LevelXPNeeded;
         }
         AddElement(new GUIMyText(levelTextRect, levelText, "LevelAndXPInfo"));
 
