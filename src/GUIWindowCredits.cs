@@ -7,7 +7,7 @@ public class GUIWindowCredits : GUIWindowBase
 		AddWindowTitle("Credits");
 
 		// Fixed rect, 317.5 + 165/2 = 400, centres the button on an 800 wide layout.
-		Rect mainButtonRect = new Rect(317.5f,400,165,40);	        
+		Rect mainButtonRect = new Rect(317.5f,400,GUIConst.BTN_WIDTH,GUIConst.BTN_HEIGHT);	        
 		GUIMyButton mainButton = new GUIMyButton(mainButtonRect, "Back", delegate {
 			OnBackButtonClick(GUIWindowType.MAIN);
 		});

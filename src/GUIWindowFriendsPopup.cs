@@ -41,7 +41,7 @@ public class GUIWindowFriendsPopup : GUIWindowPopupBtnActionBase {
 			Rect friendsBoxRect = new Rect(GUIConst.MF_POPUP_HUGE_RECT);
 			friendsBoxRect.xMin += 10;
 			// Leaves a 165 px column plus margin on the right for the Add Friend button.
-			friendsBoxRect.xMax -= (165 + 20);
+			friendsBoxRect.xMax -= (GUIConst.BTN_WIDTH + 20);
 			friendsBoxRect.yMin += 40; //40 is playerdatahead height
 			friendsBoxRect.yMax -= 40 + 15; //40 is continue button height ( + 15 to clear from it)
 			AddElement(new GUIMyBox(friendsBoxRect, string.Empty, "MusicInfo"));
@@ -116,7 +116,7 @@ public class GUIWindowFriendsPopup : GUIWindowPopupBtnActionBase {
 
 			Rect addFriendRect = new Rect(friendsBoxRect);
 			addFriendRect.xMin = addFriendRect.xMax + 5;
-			addFriendRect.width = 165;
+			addFriendRect.width = GUIConst.BTN_WIDTH;
 			AddElement(new GUIMyButton(addFriendRect, "Add Friend",
 				delegate // add friend button
 				{

@@ -68,10 +68,10 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 							{
 								//Manage Friends button, more on the right
 								Rect friendsBtnRect = new Rect(tabRect);
-								friendsBtnRect.yMin = friendsBtnRect.yMax - 40 - 5;
-								friendsBtnRect.xMin = friendsBtnRect.xMax - 165 - 5;
-								friendsBtnRect.height = 40;//button height
-								friendsBtnRect.width = 165;//button width
+								friendsBtnRect.yMin = friendsBtnRect.yMax - GUIConst.BTN_HEIGHT - 5;
+								friendsBtnRect.xMin = friendsBtnRect.xMax - GUIConst.BTN_WIDTH - 5;
+								friendsBtnRect.height = GUIConst.BTN_HEIGHT;//button height
+								friendsBtnRect.width = GUIConst.BTN_WIDTH;//button width
 								panels[i].Add(new GUIMyButton(friendsBtnRect, "Manage Friends",
 									delegate // friends button
 									{
@@ -105,10 +105,10 @@ public class GUIWindowHighscoresPopup : GUIWindowPopupBase
 
 		//center bottom, clear from tabbox
 		Rect restartRect = new Rect(GUIConst.MF_POPUP_FULLSCREEN_RECT);
-		restartRect.yMin = restartRect.yMax - 40 - 5;
-		restartRect.xMin = restartRect.xMin + (restartRect.width - 165) * .5f;
-		restartRect.height = 40;//buttonheight
-		restartRect.width = 165;//button width
+		restartRect.yMin = restartRect.yMax - GUIConst.BTN_HEIGHT - 5;
+		restartRect.xMin = restartRect.xMin + (restartRect.width - GUIConst.BTN_WIDTH) * .5f;
+		restartRect.height = GUIConst.BTN_HEIGHT;//buttonheight
+		restartRect.width = GUIConst.BTN_WIDTH;//button width
 		if (isRestartable)
 		{
 			// With a restart button, the two buttons sit side by side, 85 px each way from centre.

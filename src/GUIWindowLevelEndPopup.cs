@@ -15,16 +15,16 @@ public class GUIWindowLevelEndPopup : GUIWindowPopupBtnActionBase
 
 		Rect rectXp = new Rect(GUIConst.MF_POPUP_HUGE_RECT);
 		rectXp.yMin += 40;
-		rectXp.height = 40;//button height
+		rectXp.height = GUIConst.BTN_HEIGHT;//button height
 		// Places the XP box left of centre with a 5 px gap; the money box sits right of it.
-		rectXp.xMin += .5f * (rectXp.width - 5) - 165;
-		rectXp.width = 165;//button width
+		rectXp.xMin += .5f * (rectXp.width - 5) - GUIConst.BTN_WIDTH;
+		rectXp.width = GUIConst.BTN_WIDTH;//button width
 
 		AddElement(new GUIMyBox(rectXp, "+" + levelXP + "XP", "LevelAndXPInfo"));
 
 
 		Rect rectMoney = new Rect(rectXp);
-		rectMoney.x += 165 + 5;
+		rectMoney.x += GUIConst.BTN_WIDTH + 5;
 		AddElement(new GUIMyBox(rectMoney, levelMoney + "$", "MoneyInfo"));
 
 		float buttonHeight = 40;

@@ -27,11 +27,11 @@ public class GUIWindowLogin : GUIWindowBase
         Rect btnRect = new Rect(nameRect);
         btnRect.yMax = passRect.yMax;
         btnRect.xMin = btnRect.xMax + 10;
-        btnRect.width = 165;
+        btnRect.width = GUIConst.BTN_WIDTH;
 
         AddElement(new GUIMyButton(btnRect, "Login", onLoginBtn));
 
-        Rect signupRect = new Rect(230, 400, 165, 40);
+        Rect signupRect = new Rect(230, 400, GUIConst.BTN_WIDTH, GUIConst.BTN_HEIGHT);
         GUIMyButton signupBtn = new GUIMyButton(signupRect, "Sign up", onSignupBtn);
         if(Database.Instance.GetBool(Database.Variable.IS_SIGN_UP_VISITED))
         {
