@@ -39,7 +39,7 @@ public abstract class GUIWindowLevelListBase : GUIWindowBase
         if (levelNames.Length > MAX_LEVEL_NO_SCROLL)
         {
             Rect buttonRect = UtilityGUI.GetButtonRect(0);
-            Rect nextButtonRect = UtilityGUI.GetButtonRect(6);
+            Rect nextButtonRect = UtilityGUI.GetButtonRect(MAX_LEVEL_NO_SCROLL - 1);
 
             if (buttonXMin != -1)
             {
@@ -64,7 +64,7 @@ public abstract class GUIWindowLevelListBase : GUIWindowBase
             AddElement(m_scrollView);
         }
 
-        AddElement(new GUIMyButton(UtilityGUI.GetButtonRect(Mathf.Min(levelNames.Length, 7)), "Back", delegate() { this.OnBackButtonClick(goBackWindow); }));
+        AddElement(new GUIMyButton(UtilityGUI.GetButtonRect(Mathf.Min(levelNames.Length, MAX_LEVEL_NO_SCROLL)), "Back", delegate() { this.OnBackButtonClick(goBackWindow); }));
     }
 
     protected virtual float InitFurtherGUI()
