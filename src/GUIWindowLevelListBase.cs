@@ -39,18 +39,18 @@ public abstract class GUIWindowLevelListBase : GUIWindowBase
         if (levelNames.Length > MAX_LEVEL_NO_SCROLL)
         {
             Rect buttonRect = UtilityGUI.GetButtonRect(0);
-            Rect nextButtonRect = UtilityGUI.GetButtonRect(MAX_LEVEL_NO_SCROLL - 1);
+            Rect lastVisibleButtonRect = UtilityGUI.GetButtonRect(MAX_LEVEL_NO_SCROLL - 1);
 
             if (buttonXMin != -1)
             {
                 buttonRect.xMin = buttonXMin;
-                nextButtonRect.xMin = buttonXMin;
+                lastVisibleButtonRect.xMin = buttonXMin;
             } 
 
             Rect lastButtonRect = UtilityGUI.GetButtonRect(levelNames.Length - 1);
 
             float scrollBarWidth = 10 + GUIConst.FBGUISkin.verticalScrollbar.fixedWidth;
-            Rect fullScrollViewRect = new Rect(buttonRect.xMin - scrollBarWidth, buttonRect.yMin, buttonRect.width + scrollBarWidth, nextButtonRect.yMax - buttonRect.yMin);
+            Rect fullScrollViewRect = new Rect(buttonRect.xMin - scrollBarWidth, buttonRect.yMin, buttonRect.width + scrollBarWidth, lastVisibleButtonRect.yMax - buttonRect.yMin);
             Rect scrollRect = new Rect(buttonRect.xMin, buttonRect.yMin, buttonRect.width, lastButtonRect.yMax - buttonRect.yMin);
 
             m_scrollView = new GUIMyScrollView(fullScrollViewRect, scrollRect);
