@@ -193,7 +193,7 @@ class GUIWindowDressingRoom : GUIWindowBase
             {
                 // The popup registers itself on construction, so the local variable is not needed
                 // to show it.
-                GUIWindowPopupFail popup = new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, "No items available", null, new string[] { "Ok" });
+                new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, "No items available", null, new string[] { "Ok" });
             }
 		};
 		itemIconGUI.AddTooltip();
