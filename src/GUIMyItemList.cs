@@ -45,7 +45,7 @@ public class GUIMyItemList : GUIMyElement
 				});
 			// Rows are 74 pixels apart, a 64-pixel step plus a 10-pixel gap; three items make the
 			// view end 232 pixels below the list top.
-			iconPos.y += 64 + 10f;
+			iconPos.y += GUIConst.ITEM_ICON_SIZE + 10f;
 		}
 		m_viewRect.yMax = iconPos.y;
 	}
@@ -96,7 +96,7 @@ public class GUIMyItemList : GUIMyElement
 			}
 			
 			// Draw status
-			Rect statusRect = new Rect(labelRect.xMax - 70f, labelRect.yMin + 3f, 64f, 64f);
+			Rect statusRect = new Rect(labelRect.xMax - GUIConst.ITEM_ICON_BOX_SIZE, labelRect.yMin + GUIConst.ITEM_ICON_BOX_PADDING, GUIConst.ITEM_ICON_SIZE, GUIConst.ITEM_ICON_SIZE);
 			if (inventory.HasItem(item.ID))
 			{
 				GUI.color = Color.black;

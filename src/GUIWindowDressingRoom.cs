@@ -59,12 +59,12 @@ class GUIWindowDressingRoom : GUIWindowBase
 		AddElement(new GUIMyBox(backgroundRect, "Apparel", "BoxWithHeading"));
 
 		// Centres the 70 wide item icons in the box; each slot below adds 70 plus a 10 gap.
-		float clothesX = backgroundRect.xMin + (boxWidth-70)*0.5f;
+		float clothesX = backgroundRect.xMin + (boxWidth-GUIConst.ITEM_ICON_BOX_SIZE)*0.5f;
 		Vector2 topPos = new Vector2(clothesX, backgroundRect.yMin + 30);
 		AddItemIcon(topPos, "top");
-		Vector2 pantsPos = new Vector2(clothesX, topPos.y + 70 + 10);
+		Vector2 pantsPos = new Vector2(clothesX, topPos.y + GUIConst.ITEM_ICON_BOX_SIZE + 10);
 		AddItemIcon(pantsPos, "pants");
-		Vector2 shoesPos = new Vector2(clothesX, pantsPos.y + 70 + 10);
+		Vector2 shoesPos = new Vector2(clothesX, pantsPos.y + GUIConst.ITEM_ICON_BOX_SIZE + 10);
 		AddItemIcon(shoesPos, "shoes");
 
 		Rect backBtnRect = UtilityGUI.GetButtonRect(0);

@@ -9,7 +9,7 @@ public class GUIWindowItemDropDownPopup : GUIWindowPopupBase
         : base(parent)
 	{
         float width = itemSelection.Length * 80 + 10;
-        Rect rect = new Rect(parentItemPos.x + 70, parentItemPos.y - 10, width, 90);
+        Rect rect = new Rect(parentItemPos.x + GUIConst.ITEM_ICON_BOX_SIZE, parentItemPos.y - 10, width, 90);
         AddElement(new GUIMyBox(rect, string.Empty));
         
         Vector2 iconPos = new Vector2(rect.xMin + 10, rect.yMin + 10);
