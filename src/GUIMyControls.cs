@@ -22,22 +22,22 @@ public class GUIMyControls : GUIMyElement
 		mAnimArray[3]=GRAB_ANIM;
 		
 		//Calc Btn Rects
-		Rect rTmp=new Rect(400,225,0,0);
+		Rect rUnion=new Rect(400,225,0,0);
 		for(int i=0;i<mAnimArray.Length;i++)
 		{
-			rTmp.xMin=Mathf.Min(rTmp.xMin,mAnimArray[i].rect.xMin);
-			rTmp.yMin=Mathf.Min(rTmp.yMin,mAnimArray[i].rect.yMin);
-			rTmp.xMax=Mathf.Max(rTmp.xMax,mAnimArray[i].rect.xMax);
-			rTmp.yMax=Mathf.Max(rTmp.yMax,mAnimArray[i].rect.yMax);
+			rUnion.xMin=Mathf.Min(rUnion.xMin,mAnimArray[i].rect.xMin);
+			rUnion.yMin=Mathf.Min(rUnion.yMin,mAnimArray[i].rect.yMin);
+			rUnion.xMax=Mathf.Max(rUnion.xMax,mAnimArray[i].rect.xMax);
+			rUnion.yMax=Mathf.Max(rUnion.yMax,mAnimArray[i].rect.yMax);
 		}
 		
 		// The button top sits at the union's vertical center, not centered on it.
-		Rect rBtnRight=new Rect(rTmp.center.x+rTmp.width*0.5f+10,rTmp.center.y,GUIConst.CONTROLS_LR_BTN_SIZE,GUIConst.CONTROLS_LR_BTN_SIZE);
+		Rect rBtnRight=new Rect(rUnion.center.x+rUnion.width*0.5f+10,rUnion.center.y,GUIConst.CONTROLS_LR_BTN_SIZE,GUIConst.CONTROLS_LR_BTN_SIZE);
 		// The button's own isActive gates clicks, keeping mCurrAnim within 0..Length-1.
 		mBtnRight=new GUIMyButton(rBtnRight,">>",delegate{mCurrAnim++;},true,"ControlsRLbtn");
 		
 		Rect rBtnLeft=new Rect(rBtnRight);
-		rBtnLeft.x=rTmp.center.x-rTmp.width*0.5f-10-rBtnRight.width;
+		rBtnLeft.x=rUnion.center.x-rUnion.width*0.5f-10-rBtnRight.width;
 		mBtnLeft=new GUIMyButton(rBtnLeft,"<<",delegate{mCurrAnim--;},true,"ControlsRLbtn");
 	}
 	
