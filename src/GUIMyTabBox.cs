@@ -23,10 +23,10 @@ public class GUIMyTabBox : GUIMyElement
 		
 		for (int i = 0; i < pTabNames.Length; ++i)
 		{
-			int tempI = i;
+			int tabIndex = i;
 			mButtons[i] = new GUIMyButton(btnRect, pTabNames[i], delegate
 				{
-					mSelectedTab = tempI;
+					mSelectedTab = tabIndex;
 				});
 			
 			btnRect.x += btnRect.width;
