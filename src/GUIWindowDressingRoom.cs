@@ -145,9 +145,9 @@ class GUIWindowDressingRoom : GUIWindowBase
 		// the window was built.
 		itemIconGUI.m_funct = delegate {
 			// choose a new item
-			PlayerInventory inventorySub = new PlayerInventory();
-			string currentItemId = inventorySub.GetEquipedItem(categoryName);
-			string[] allItems = inventorySub.GetItems(categoryName);
+			PlayerInventory clickInventory = new PlayerInventory();
+			string currentItemId = clickInventory.GetEquipedItem(categoryName);
+			string[] allItems = clickInventory.GetItems(categoryName);
 
             // remove current item for the list
             var items = new List<string>();
@@ -167,8 +167,8 @@ class GUIWindowDressingRoom : GUIWindowBase
     			// Equipping may change skill boosts, so the skills window is queued to rebuild.
     			itemChooser.Callback = delegate(string selectedItemId)
     			{
-    				PlayerInventory inventorySub2 = new PlayerInventory();
-    				inventorySub2.EquipItem(categoryName, selectedItemId);
+    				PlayerInventory equipInventory = new PlayerInventory();
+    				equipInventory.EquipItem(categoryName, selectedItemId);
     				itemIconGUI.m_iconID = selectedItemId;
     				itemIconGUI.AddTooltip();
     				generator.ChangeElement(categoryName, selectedItemId);
