@@ -278,7 +278,7 @@ public class GUIMySkillBar : GUIMyElement
 
 	public Function function;
 
-	public float currentValue = 1f / 11f;
+	public float currentValue = MIN_VALUE;
 	public int boostValue;
 	public Texture2D bgTex;
 	public Texture2D sliderTex;

@@ -13,7 +13,7 @@ public class GUIWindowMain : GUIWindowBase
         AddElement(new GUIMyButton(UtilityGUI.GetButtonRect(2), "Controls", OnControlsButtonClick));
         AddElement(new GUIMyButton(UtilityGUI.GetButtonRect(3), "Credits", OnCreditsButtonClick));
         GUIMyButton moreGamesButton = new GUIMyButton(UtilityGUI.GetButtonRect(4), "More Games", OnMoreGamesButtonClick);
-        moreGamesButton.color = new Color(0, 1, 0, 1);
+        moreGamesButton.color = Color.green;
         AddElement(moreGamesButton);
 
         if(!Database.Instance.GetBool(Database.Variable.IS_CHARACTER_SET))
