@@ -276,22 +276,22 @@ class GUIWindowDressingRoom : GUIWindowBase
 		GUI.enabled = true;
 		if (!m_isCharLoaded)
 		{
-			string temp = "Loading";
+			string loadingText = "Loading";
 			
 			// Cycles 0 to 3 twice a second; dots are padded on the left so the text length stays
 			// 10.
 			int i = (int)(Time.time * 2) % 4;
 			for (int j = 0; j < i; j++)
 			{
-				temp += ".";
+				loadingText += ".";
 			}
 			
 			for (int j = 0; j < 3 - i; j++)
 			{
-				temp = "." + temp;
+				loadingText = "." + loadingText;
 			}
 			
-			GUI.Box(rect, temp);
+			GUI.Box(rect, loadingText);
 		}
 	}
 
