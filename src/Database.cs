@@ -69,7 +69,7 @@ public class Database {
     public const string DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_MALE = "male|eyes|male_eyes_brown|face|male_face-1|hair|male_hair-1_brown";
     public const string DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_FEMALE = "female|eyes|female_eyes_brown|face|female_face-1|hair|female_hair-1_brown";
 
-    static Database m_instance = null;
+    static Database s_instance = null;
 
     private Database() { }
 
@@ -86,9 +86,9 @@ public class Database {
 
     public static Database Instance {
         get {
-            if (m_instance == null) {
-                m_instance = new Database();
-                // The property is re-entered here, which is fine because m_instance is already
+            if (s_instance == null) {
+                s_instance = new Database();
+                // The property is re-entered here, which is fine because s_instance is already
                 // assigned by this point.
                 float ver = Instance.GetFloat(Variable.VERSION, -1);
                 if (ver == -1 || ver < VERSION) {
@@ -97,7 +97,7 @@ public class Database {
                 }
             }
 
-            return m_instance;
+            return s_instance;
         }
     }
 
@@ -115,7 +115,7 @@ public class Database {
         }
 
         if (PlayerPrefs.HasKey(varToString(name))) {
-            return PlayerPrefs.GetInt(varToString(name)) != (int)0;
+            return PlayerPrefs.GetInt(varToString(name)) != 0;
         } else {
             return false;
         }
@@ -143,7 +143,7 @@ public class Database {
         }
 
         string varName = varToString(name);
-        int newIntValue = (newValue ? (int)1 : (int)0);
+        int newIntValue = (newValue ? 1 : 0);
         // Writing an unchanged value is skipped, so no save or OnSave is raised for it.
         if (PlayerPrefs.HasKey(varName) && PlayerPrefs.GetInt(varName) == newIntValue) {
             return;

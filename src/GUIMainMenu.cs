@@ -17,11 +17,11 @@ public class GUIMainMenu : GUIBase
 
 	static GUIWindowType s_currentWindowType = GUIWindowType.LOGIN;
 
-	static GUIMainMenu m_instance = null;
+	static GUIMainMenu s_instance = null;
 
 	public static GUIMainMenu Instance
 	{
-		get { return m_instance; }
+		get { return s_instance; }
 	}
 	
 	public GUIMissionBase LastMission
@@ -71,11 +71,11 @@ public class GUIMainMenu : GUIBase
 		MainMenuCamera.Instance.SetState(MainMenuCamera.State.STATE_LOADING);
 		Time.timeScale = 1f;
 
-		if (m_instance != null)
+		if (s_instance != null)
 		{
 			Debug.LogError("GUIMainMenu: Instance already set!");
 		}
-		m_instance = this;
+		s_instance = this;
 
 		if (s_currentWindowType == GUIWindowType.LOGIN)
 		{
@@ -252,7 +252,7 @@ public class GUIMainMenu : GUIBase
 
             switch (tooltipType)
             {
-				case "0":
+				case GUIConst.Tooltips.HOVER_ITEM:
 				{
 	                string[] parsedTooltipContent = tooltipContent.Split('|');
 	                string itemId = parsedTooltipContent[0];
@@ -276,10 +276,10 @@ public class GUIMainMenu : GUIBase
 	                GUI.color = currentColor;
 
 	                Rect boostRect = new Rect(tooltipRect);
-	                boostRect.xMin = boostRect.xMin + 0.5f * (boostRect.width - 140);
+	                boostRect.xMin = boostRect.xMin + 0.5f * (boostRect.width - GUIConst.ITEM_BOOST_LABEL_WIDTH);
 	                boostRect.yMin += descriptionSize.y;
-	                boostRect.width = 140;
-	                boostRect.height = 50;
+	                boostRect.width = GUIConst.ITEM_BOOST_LABEL_WIDTH;
+	                boostRect.height = GUIConst.ITEM_BOOST_LABEL_HEIGHT;
 
 	                for (int j = 0; j < item.Boosts.Length; ++j)
 	                {

@@ -52,19 +52,19 @@ class GUIWindowDressingRoom : GUIWindowBase
 		float emptyWidth, width;
 		GUIConst.FBGUISkin.GetStyle("BoxWithHeading").CalcMinMaxWidth(new GUIContent("Apparel"), out emptyWidth, out width);
 		// The apparel box is at least 90 wide but widens to fit the heading text.
-		float margin = Mathf.Max(90, width);
+		float boxWidth = Mathf.Max(90, width);
 
-		Rect backgroundRect = new Rect(10, GUIConst.MF_HEADING_TEX_RECT.yMax + 40, margin, 270);
+		Rect backgroundRect = new Rect(10, GUIConst.MF_HEADING_TEX_RECT.yMax + 40, boxWidth, 270);
 		
 		AddElement(new GUIMyBox(backgroundRect, "Apparel", "BoxWithHeading"));
 
 		// Centres the 70 wide item icons in the box; each slot below adds 70 plus a 10 gap.
-		float clothesX = backgroundRect.xMin + (margin-70)*0.5f;
+		float clothesX = backgroundRect.xMin + (boxWidth-GUIConst.ITEM_ICON_BOX_SIZE)*0.5f;
 		Vector2 topPos = new Vector2(clothesX, backgroundRect.yMin + 30);
 		AddItemIcon(topPos, "top");
-		Vector2 pantsPos = new Vector2(clothesX, topPos.y + 70 + 10);
+		Vector2 pantsPos = new Vector2(clothesX, topPos.y + GUIConst.ITEM_ICON_BOX_SIZE + 10);
 		AddItemIcon(pantsPos, "pants");
-		Vector2 shoesPos = new Vector2(clothesX, pantsPos.y + 70 + 10);
+		Vector2 shoesPos = new Vector2(clothesX, pantsPos.y + GUIConst.ITEM_ICON_BOX_SIZE + 10);
 		AddItemIcon(shoesPos, "shoes");
 
 		Rect backBtnRect = UtilityGUI.GetButtonRect(0);
@@ -145,9 +145,9 @@ class GUIWindowDressingRoom : GUIWindowBase
 		// the window was built.
 		itemIconGUI.m_funct = delegate {
 			// choose a new item
-			PlayerInventory inventorySub = new PlayerInventory();
-			string currentItemId = inventorySub.GetEquipedItem(categoryName);
-			string[] allItems = inventorySub.GetItems(categoryName);
+			PlayerInventory clickInventory = new PlayerInventory();
+			string currentItemId = clickInventory.GetEquipedItem(categoryName);
+			string[] allItems = clickInventory.GetItems(categoryName);
 
             // remove current item for the list
             var items = new List<string>();
@@ -167,8 +167,8 @@ class GUIWindowDressingRoom : GUIWindowBase
     			// Equipping may change skill boosts, so the skills window is queued to rebuild.
     			itemChooser.Callback = delegate(string selectedItemId)
     			{
-    				PlayerInventory inventorySub2 = new PlayerInventory();
-    				inventorySub2.EquipItem(categoryName, selectedItemId);
+    				PlayerInventory equipInventory = new PlayerInventory();
+    				equipInventory.EquipItem(categoryName, selectedItemId);
     				itemIconGUI.m_iconID = selectedItemId;
     				itemIconGUI.AddTooltip();
     				generator.ChangeElement(categoryName, selectedItemId);
@@ -193,7 +193,7 @@ class GUIWindowDressingRoom : GUIWindowBase
             {
                 // The popup registers itself on construction, so the local variable is not needed
                 // to show it.
-                GUIWindowPopupFail popup = new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, "No items available", null, new string[] { "Ok" });
+                new GUIWindowPopupFail(m_parent, this, GUIConst.MF_POPUP_BIG_RECT, "No items available", null, new string[] { "Ok" });
             }
 		};
 		itemIconGUI.AddTooltip();
@@ -276,22 +276,22 @@ class GUIWindowDressingRoom : GUIWindowBase
 		GUI.enabled = true;
 		if (!m_isCharLoaded)
 		{
-			string temp = "Loading";
+			string loadingText = "Loading";
 			
 			// Cycles 0 to 3 twice a second; dots are padded on the left so the text length stays
 			// 10.
 			int i = (int)(Time.time * 2) % 4;
 			for (int j = 0; j < i; j++)
 			{
-				temp += ".";
+				loadingText += ".";
 			}
 			
 			for (int j = 0; j < 3 - i; j++)
 			{
-				temp = "." + temp;
+				loadingText = "." + loadingText;
 			}
 			
-			GUI.Box(rect, temp);
+			GUI.Box(rect, loadingText);
 		}
 	}
 
@@ -342,11 +342,11 @@ class GUIWindowDressingRoom : GUIWindowBase
 	{
 		if (DatabaseHelper.IsFemale)
 		{
-			Database.Instance.CharacterGeneratorConfigString = "male|eyes|male_eyes_brown|face|male_face-1|hair|male_hair-1_brown";
+			Database.Instance.CharacterGeneratorConfigString = Database.DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_MALE;
 		}
 		else
 		{
-			Database.Instance.CharacterGeneratorConfigString = "female|eyes|female_eyes_brown|face|female_face-1|hair|female_hair-1_brown";
+			Database.Instance.CharacterGeneratorConfigString = Database.DEFAULT_CHARACTER_GENERATOR_CONFIG_STRING_FEMALE;
 		}
 		
 		PlayerInventory inventory = new PlayerInventory();
@@ -358,9 +358,9 @@ class GUIWindowDressingRoom : GUIWindowBase
 		newCharacterRequested = true;
 	}
 
-	private void ChangeElement(string catagory, bool next, string anim)
+	private void ChangeElement(string category, bool next, string anim)
 	{
-		generator.ChangeElement(catagory, next);
+		generator.ChangeElement(category, next);
 		usingLatestConfig = false;
 		// Called with a null anim for all current categories.
 		if (!character.GetComponent<Animation>().IsPlaying(anim))

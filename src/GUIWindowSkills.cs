@@ -21,32 +21,32 @@ public class GUIWindowSkills : GUIWindowBase
 
         AddWindowTitle("Skills");
 
-        PlayerInventory pInventory = new PlayerInventory();
-        PlayerSkills pSkills = new PlayerSkills();
+        PlayerInventory inventory = new PlayerInventory();
+        PlayerSkills skills = new PlayerSkills();
         // Bars can only be raised while unspent points remain.
-        int skillPointsLeft = pSkills.OverallSkillPoints - pSkills.UsedSkillPoints;
+        int skillPointsLeft = skills.OverallSkillPoints - skills.UsedSkillPoints;
         bool active = skillPointsLeft > 0;
 
-        createSkillBar(0, "Jump\nPower", Database.Variable.JUMP_POWER, active, pInventory);
-        createSkillBar(1, "Air\nSpin", Database.Variable.AIR_ROT_SPEED, active, pInventory);
-        createSkillBar(2, "Ground\nSpin&Grip", Database.Variable.GROUND_ROT_SPEED, active, pInventory);
-        createSkillBar(3, "Speed", Database.Variable.SPEED, active, pInventory);
+        createSkillBar(0, "Jump\nPower", Database.Variable.JUMP_POWER, active, inventory);
+        createSkillBar(1, "Air\nSpin", Database.Variable.AIR_ROT_SPEED, active, inventory);
+        createSkillBar(2, "Ground\nSpin&Grip", Database.Variable.GROUND_ROT_SPEED, active, inventory);
+        createSkillBar(3, "Speed", Database.Variable.SPEED, active, inventory);
 
         int index = 4;
         float gap = 10;
 
         // -- create skillbox skilpointsbox --
-        Rect skilBoxRect = UtilityGUI.GetButtonRect(index, gap, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skilBoxRect.xMax += 85.0f;
-        AddElement(new GUIMyBox(skilBoxRect, "Skill Points Left: " + skillPointsLeft));
+        Rect skillBoxRect = UtilityGUI.GetButtonRect(index, gap, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
+        skillBoxRect.xMax += GUIConst.SKILL_LABEL_WIDTH;
+        AddElement(new GUIMyBox(skillBoxRect, "Skill Points Left: " + skillPointsLeft));
 
         // -- create level info --
         Rect levelTextRect = UtilityGUI.GetButtonRect(0);
-        string levelText = "Level: " + pSkills.Level;
+        string levelText = "Level: " + skills.Level;
         // Level 17 is treated as the cap, so the XP progress line is hidden from that level on.
-        if (pSkills.Level < 17)
+        if (skills.Level < 17)
         {
-            levelText += "\nXP: " + pSkills.LevelXP + "/" + pSkills.LevelXPNeeded;
+            levelText += "\nXP: " + skills.LevelXP + "/" + skills.LevelXPNeeded;
         }
         AddElement(new GUIMyText(levelTextRect, levelText, "LevelAndXPInfo"));
 
@@ -68,17 +68,17 @@ public class GUIWindowSkills : GUIWindowBase
     /// </summary>
     private void createSkillBar(int skillBarIndex, string skillBarName, Database.Variable skillBarVariable, bool active, PlayerInventory pInventory)
     {
-        Rect skilBarRect = UtilityGUI.GetButtonRect(skillBarIndex, 10, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
-        skilBarRect.xMax += 85.0f;
+        Rect skillBarRect = UtilityGUI.GetButtonRect(skillBarIndex, 10, GUIConst.MF_HEADING_TEX_RECT.yMax + 10);
+        skillBarRect.xMax += GUIConst.SKILL_LABEL_WIDTH;
         AddElement(new GUIMySkillBar(
-            skilBarRect,
+            skillBarRect,
             skillBarName,
             delegate(float nextValue)
             {
                 onBarChange(skillBarVariable, nextValue);
             },
             Database.Instance.GetFloat(skillBarVariable, 0f),
-            (int) (pInventory.GetBoost(DatabaseHelper.VatiableToBoostType(skillBarVariable)) / 0.1f + 0.5f),
+            (int) (pInventory.GetBoost(DatabaseHelper.VariableToBoostType(skillBarVariable)) / 0.1f + 0.5f),
             (Texture2D) Resources.Load("Textures/SkillBarBG"),
             (Texture2D) Resources.Load("Textures/SkillBarSlider"),
             active));
