@@ -100,7 +100,7 @@ public class GUIMyItemList : GUIMyElement
 			if (inventory.HasItem(item.ID))
 			{
 				GUI.color = Color.black;
-				GUI.Box(statusRect, "owned\n" + item.Prize + "$");
+				GUI.Box(statusRect, "owned\n" + item.Price + "$");
 			}
 			else
 			{
@@ -109,7 +109,7 @@ public class GUIMyItemList : GUIMyElement
 				// Click sound only plays when this element is active and the GUI is enabled.
 				bool makeSound = isActive && GUI.enabled;
 
-				if (UtilityGUI.GUISoundButton(statusRect, "buy\n" + item.Prize + "$", makeSound ? parent.audio : null))
+				if (UtilityGUI.GUISoundButton(statusRect, "buy\n" + item.Price + "$", makeSound ? parent.audio : null))
 				{
 					m_buyCallback(i);
 				}

@@ -54,11 +54,11 @@ public class GUIWindowShop : GUIWindowBase
         // database returns now.
         ItemDescription[][] shopItems = DatabaseHelper.GetShopItems();
         PlayerInventory inventory = new PlayerInventory();
-        if (inventory.Money >= shopItems[tabIndex][arrayIndex].Prize)
+        if (inventory.Money >= shopItems[tabIndex][arrayIndex].Price)
         {
             // Price is deducted by adding a negative amount; the inventory is then re-created so
             // the money box shows the updated balance.
-            PlayerInventory.AddMoney(-shopItems[tabIndex][arrayIndex].Prize);
+            PlayerInventory.AddMoney(-shopItems[tabIndex][arrayIndex].Price);
             inventory = new PlayerInventory();
             m_moneyBox.text = getMoneyBoxText(inventory.Money);
 

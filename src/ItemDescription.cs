@@ -4,15 +4,15 @@ public class ItemDescription
 {
 	private string m_id;
 	private string m_descr;
-	private int m_prize;
+	private int m_price;
 	private BoostBase[] m_boosts;
 	private Color m_color = Color.clear;
 
-	public ItemDescription(string pID, string pDescr, int pPrize, BoostBase[] pBoosts)
+	public ItemDescription(string pID, string pDescr, int pPrice, BoostBase[] pBoosts)
 	{
 		m_id = pID;
 		m_descr = pDescr;
-		m_prize = pPrize;
+		m_price = pPrice;
 		m_boosts = pBoosts;
 	}
 
@@ -24,9 +24,9 @@ public class ItemDescription
 	{
 		get { return m_descr; }
 	}
-	public int Prize
+	public int Price
 	{
-		get { return m_prize; }
+		get { return m_price; }
 	}
 	public BoostBase[] Boosts
 	{

@@ -130,7 +130,7 @@ public class RulesTests
 		ItemDescription[][] shop = DatabaseHelper.GetShopItems();
 		Assert.Equal(DatabaseHelper.GetShopTabNames().Length, shop.Length);
 		Assert.Equal(new[] { 7, 7, 6 }, shop.Select(tab => tab.Length));
-		Assert.Equal(new[] { 0, 15, 29, 99, 599, 999, 1499 }, shop[0].Select(item => item.Prize));
+		Assert.Equal(new[] { 0, 15, 29, 99, 599, 999, 1499 }, shop[0].Select(item => item.Price));
 		Assert.Equal("female_top-1_blue", DatabaseHelper.GetInitialTop());
 		Assert.Equal("Shabby shirt", shop[0][0].Description);
 		Assert.Throws<KeyNotFoundException>(delegate { DatabaseHelper.GetItem("male_top-1_blue"); });
